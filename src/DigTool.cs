@@ -1,0 +1,52 @@
+using UnityEngine;
+
+/// <summary>
+/// Pickup that hides its sprite while the dig tool is held.
+/// </summary>
+public class DigTool : MonoBehaviour
+{
+    SpriteRenderer mySP;
+
+    int oneTime;
+
+    private void Awake()
+    {
+        mySP = transform.GetComponent<SpriteRenderer>();
+        oneTime = 0;
+    }
+    private void FixedUpdate()
+    {
+        // The sprite refresh runs every fixed step only after 25 warm-up steps.
+        if(oneTime >= 25)
+        {
+            Refesh();
+        }
+        else
+        {
+            oneTime++;
+        }
+    }
+
+    private void OnMouseDown()
+    {
+        // Picking up works only during battle and only if the tool is not already held.
+        if(ManagerBase<CurrentDataHub>.Instance.isBattle && !ManagerBase<CurrentDataHub>.Instance.holdDigTool)
+        {
+            ManagerBase<CurrentDataHub>.Instance.holdDigTool = true;
+            Refesh();
+            ManagerBase<GuideManager>.Instance.BeOpened(-11);
+        }
+    }
+
+    private void Refesh()
+    {
+        if (ManagerBase<CurrentDataHub>.Instance.holdDigTool)
+        {
+            mySP.enabled = false;
+        }
+        else
+        {
+            mySP.enabled = true;
+        }
+    }
+}
