@@ -1,5 +1,4 @@
 using System.Diagnostics.CodeAnalysis;
-using System.IO.Ports;
 using UnityEngine;
 
 public class AchievementManager : ManagerBase<AchievementManager>

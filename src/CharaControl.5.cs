@@ -4,7 +4,7 @@ using UnityEngine;
 
 public partial class CharaControl : MonoBehaviour
 {
-    private void SakuyaDamage(float tim, int dmg, int hitFX)
+    private void SakuyaDamage(float tim, int dmg, int hitFX = 0)
     {
         StartCoroutine(SakuyaDamageWait(tim, dmg,hitFX));
     }

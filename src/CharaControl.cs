@@ -46,11 +46,6 @@ public partial class CharaControl : MonoBehaviour
     private int dashWait;
     private int atkMode;
     private int comboTime;
-    public float baseRadius;
-    public float radiusOffset;
-    public float baseAngleSpeed;
-    public float angleNoise;
-    public float figureEightStrength;
 
     public bool CheckAlive()
     {

@@ -11,6 +11,14 @@ public class GameManager : ManagerBase<GameManager>
 {
     #region Fields
 
+    /// <summary>Slots of settingDic: 0 master volume, 1 music volume, 2 sound effect volume.</summary>
+    public enum SETTING
+    {
+        Main_Vol,
+        BGM_Vol,
+        FX_Vol
+    }
+
     public Texture2D HandleIcon;
 
     public GameObject GM;

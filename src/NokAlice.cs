@@ -1,6 +1,4 @@
 using System.Diagnostics.CodeAnalysis;
-using System.IO.Ports;
-using Unity.VisualScripting;
 using UnityEngine;
 using UnityEngine.EventSystems;
 

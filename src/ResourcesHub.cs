@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using Unity.VisualScripting;
 using UnityEngine;
 using UnityEngine.Tilemaps;
 using UnityEngine.U2D;
@@ -326,7 +325,7 @@ public class ResourcesHub : ManagerBase<ResourcesHub>
     /// <summary>
     /// Builds a pooled effect from prefabsDic_FX; idd must be a loaded key or the lookup throws.
     /// </summary>
-    public GameObject CreateFX(int idd, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool oneTim, bool isBrk, Vector3 starPos, Vector3 dir, int rotat)
+    public GameObject CreateFX(int idd, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool normalOffset, bool isFloatingData, Vector3 starPos, Vector3 dir = default(Vector3), int rotat = 0)
     {
         // When setting 10 is zero or below, listed effects are skipped and null is returned,
         // unless exempted or their prefab has a Rigidbody2D; callers must accept null.
@@ -335,17 +334,17 @@ public class ResourcesHub : ManagerBase<ResourcesHub>
         var a = ObjectPoolManager.Instance.InstantiateGameObject(prefabsDic_FX[idd]);
         // The pooled object must carry FXControl; ResetData reinitialises it because the pool may
         // hand back a used instance.
-        a.transform.GetComponent<FXControl>().ResetData(src, pt, dmg, kpTim, flySpd, oneTim, isBrk, starPos, dir, rotat);
+        a.transform.GetComponent<FXControl>().ResetData(src, pt, dmg, kpTim, flySpd, normalOffset, isFloatingData, starPos, dir, rotat);
         return a;
     }
 
-    public void WaitCreateFX(float wtTim, int idd, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool oneTim, bool isBrk, Vector3 starPos, Vector3 dir, int rotat)
+    public void WaitCreateFX(float wtTim, int idd, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool normalOffset, bool isFloatingData, Vector3 starPos, Vector3 dir = default(Vector3), int rotat = 0)
     {
-        StartCoroutine(WaitCreateFX_Wait(wtTim, idd, src, pt, dmg, kpTim, flySpd, oneTim, isBrk, starPos, dir, rotat));
+        StartCoroutine(WaitCreateFX_Wait(wtTim, idd, src, pt, dmg, kpTim, flySpd, normalOffset, isFloatingData, starPos, dir, rotat));
     }
-    public void WaitCreateFX_Follow(float wtTim, int idd, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool oneTim, bool isBrk, GameObject starPos, Vector3 dir, int rotat)
+    public void WaitCreateFX_Follow(float wtTim, int idd, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool normalOffset, bool isFloatingData, GameObject starPos, Vector3 dir = default(Vector3), int rotat = 0)
     {
-        StartCoroutine(WaitCreateFX_Wait_Follow(wtTim, idd, src, pt, dmg, kpTim, flySpd, oneTim, isBrk, starPos, dir, rotat));
+        StartCoroutine(WaitCreateFX_Wait_Follow(wtTim, idd, src, pt, dmg, kpTim, flySpd, normalOffset, isFloatingData, starPos, dir, rotat));
     }
 
 

@@ -1,7 +1,5 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
-using System.IO.Ports;
-using Unity.VisualScripting;
 using UnityEngine;
 using UnityEngine.EventSystems;
 

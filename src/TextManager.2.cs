@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 
 
-public class TextManager : ManagerBase<TextManager>
+public partial class TextManager : ManagerBase<TextManager>
 {
     /// <summary>
     /// Rebuilds the three Chinese tables from scratch on every call. Each table uses disjoint key
@@ -37,7 +37,7 @@ public class TextManager : ManagerBase<TextManager>
         systemTextDic_CN.Add(-112, "XIII");
         systemTextDic_CN.Add(-113, "XIV");
         systemTextDic_CN.Add(-114, "XV");
-        systemTextDic_CN.Add(-115, "XV");
+        systemTextDic_CN.Add(-115, "XVI");
         systemTextDic_CN.Add(-116, "防御模式");
         systemTextDic_CN.Add(-117, "加入愿望单");
         systemTextDic_CN.Add(-118, "撤退");

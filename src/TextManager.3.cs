@@ -28,7 +28,7 @@ public partial class TextManager: ManagerBase<TextManager>
         systemTextDic_JP.Add(-112, "XIII");
         systemTextDic_JP.Add(-113, "XIV");
         systemTextDic_JP.Add(-114, "XV");
-        systemTextDic_JP.Add(-115, "XV");
+        systemTextDic_JP.Add(-115, "XVI");
         systemTextDic_JP.Add(-116, "防御モード");
         systemTextDic_JP.Add(-117, "ウィッシュリストに追加");
         systemTextDic_JP.Add(-118, "撤退");

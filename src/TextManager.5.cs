@@ -30,7 +30,7 @@ public partial class TextManager : ManagerBase<TextManager>
         systemTextDic_KR.Add(-112, "XIII");
         systemTextDic_KR.Add(-113, "XIV");
         systemTextDic_KR.Add(-114, "XV");
-        systemTextDic_KR.Add(-115, "XV");
+        systemTextDic_KR.Add(-115, "XVI");
         systemTextDic_KR.Add(-116, "방어 모드");
         systemTextDic_KR.Add(-117, "위시리스트에 추가");
         systemTextDic_KR.Add(-118, "후퇴");

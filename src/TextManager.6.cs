@@ -37,7 +37,7 @@ public partial class TextManager : ManagerBase<TextManager>
         systemTextDic_FR.Add(-112, "XIII");
         systemTextDic_FR.Add(-113, "XIV");
         systemTextDic_FR.Add(-114, "XV");
-        systemTextDic_FR.Add(-115, "XV");
+        systemTextDic_FR.Add(-115, "XVI");
         systemTextDic_FR.Add(-116, "Mode de défense");
         systemTextDic_FR.Add(-117, "Ajouter à la liste de souhaits");
         systemTextDic_FR.Add(-118, "Retraite");

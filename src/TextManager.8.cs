@@ -1,12 +1,8 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.Networking;
 using LitJson;
-using DG.Tweening;
 using UnityEngine.SceneManagement;
-using Unity.VisualScripting;
-using Steamworks;
 
 public partial class TextManager : ManagerBase<TextManager>
 {
@@ -43,7 +39,7 @@ public partial class TextManager : ManagerBase<TextManager>
         systemTextDic_ES.Add(-112                   ,           "XIII");
         systemTextDic_ES.Add(-113                   ,           "XIV");
         systemTextDic_ES.Add(-114                   ,           "XV");
-        systemTextDic_ES.Add(-115                   ,           "XV");
+        systemTextDic_ES.Add(-115                   ,           "XVI");
         systemTextDic_ES.Add(-116                   ,           "Modo de defensa");
         systemTextDic_ES.Add(-117                   ,           "Agregar a la lista de deseos");
         systemTextDic_ES.Add(-118                   ,           "Retirada");

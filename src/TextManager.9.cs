@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using LitJson;
 
-public class TextManager : ManagerBase<TextManager>
+public partial class TextManager : ManagerBase<TextManager>
 {
 
     /// <summary>
@@ -34,7 +34,7 @@ public class TextManager : ManagerBase<TextManager>
         systemTextDic_PT.Add(-113, "XIV");
         systemTextDic_PT.Add(-114, "XV");
         // -115 reuses the same numeral text as -114; each key must still be distinct for Add.
-        systemTextDic_PT.Add(-115, "XV");
+        systemTextDic_PT.Add(-115, "XVI");
         systemTextDic_PT.Add(-116, "Modo de defesa");
         systemTextDic_PT.Add(-117, "Adicionar à lista de desejos");
         systemTextDic_PT.Add(-118, "Retirada");

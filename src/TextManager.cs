@@ -6,8 +6,6 @@ using LitJson;
 
 using UnityEngine;
 
-using VeltaNia.Fantasy;
-using VeltaNia.TaoTie;
 
 /// <summary>
 /// 文本管理器，负责游戏内多语言文本的管理
