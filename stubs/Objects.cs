@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine.Rendering.Universal;
 using UnityEngine.UI;
 
@@ -98,6 +99,8 @@ namespace UnityEngine
         }
 
         public T GetComponent<T>() => (T)(object)GetComponent(typeof(T));
+        // Every component of type T on this object; none is made up.
+        public T[] GetComponents<T>() => components.OfType<T>().ToArray();
 
         // A view component that a scene would have put there is made up blank; game scripts,
         // colliders and rigidbodies never are (the scripts ask for them to tell objects apart).

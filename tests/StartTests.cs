@@ -1,0 +1,40 @@
+using System;
+using System.IO;
+using Xunit;
+
+public class StartTests
+{
+    /// <summary>Boots the game from the start on a fresh data folder; returns its save folder.</summary>
+    internal static string Boot()
+    {
+        string data = Path.Combine(Path.GetTempPath(), "game-" + Guid.NewGuid().ToString("N"));
+        Scene.Boot(data);
+        return Path.Combine(data, "MrsF");
+    }
+
+    internal static string Run(params string[] lines)
+    {
+        string output = "";
+        foreach (string line in lines)
+            output += Commands.Execute(line);
+        return output;
+    }
+
+    [Fact]
+    public void FreshStartWritesTheDefaultsAndShowsTheEnglishTitleThenNewGameOpensGuideOne()
+    {
+        string save = Boot();
+        Assert.Equal("[7,5,5,5,1,3,10,3,4,1,10,1,1,10,1,0,0,1,0,0]", File.ReadAllText(Path.Combine(save, "sz.ms")).Trim());
+        Assert.StartsWith("{\"0\":0,\"1\":0,", File.ReadAllText(Path.Combine(save, "wj.ms")));
+        Assert.StartsWith("[0,0,0,", File.ReadAllText(Path.Combine(save, "jl.ms")));
+
+        string title = Run("screen");
+        Assert.Contains("StartWindow/1/0: New Game", title);
+        Assert.DoesNotContain("StartWindow/0/0", title);
+
+        string guide = Run("click StartWindow/1", "frames 200", "screen");
+        Assert.Contains("open: GuideManager", guide);
+        Assert.Contains("GuideManager/0/0: Click Alice's house to start the tutorial.", guide);
+        Assert.DoesNotContain("StartWindow/1/0", guide);
+    }
+}
