@@ -5,9 +5,9 @@ using Xunit;
 public class StartTests
 {
     /// <summary>Boots the game from the start on a fresh data folder; returns its save folder.</summary>
-    internal static string Boot()
+    internal static string Boot(string data = null)
     {
-        string data = Path.Combine(Path.GetTempPath(), "game-" + Guid.NewGuid().ToString("N"));
+        data ??= Path.Combine(Path.GetTempPath(), "game-" + Guid.NewGuid().ToString("N"));
         Scene.Boot(data);
         return Path.Combine(data, "MrsF");
     }
@@ -18,6 +18,15 @@ public class StartTests
         foreach (string line in lines)
             output += Commands.Execute(line);
         return output;
+    }
+
+    /// <summary>From a fresh start, as a player: New game, through the first guides to the meeting window, Start.</summary>
+    internal static string Battle(string data = null)
+    {
+        string save = Boot(data);
+        Run("click StartWindow/1", "frames 200", "press Space", "click TerrainManager/AliceHouse", "frames 60", "press Space",
+            "click TerrainManager/AliceHouse", "frames 200", "click MeetingWindow/0/5", "frames 5");
+        return save;
     }
 
     [Fact]

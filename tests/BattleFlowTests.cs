@@ -1,0 +1,60 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+using static StartTests;
+
+public class BattleFlowTests
+{
+    [Fact]
+    public void ABattleStartsTheBossIsBeatenTheBattleIsLeftAndTheEndingLeadsHome()
+    {
+        // A player who has been through the tutorial: records 1 to 14 are set.
+        string data = Path.Combine(Path.GetTempPath(), "game-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(Path.Combine(data, "MrsF"));
+        File.WriteAllText(Path.Combine(data, "MrsF", "jl.ms"), "[" + string.Join(",", Enumerable.Range(0, 200).Select(i => i >= 1 && i <= 14 ? 1 : 0)) + "]");
+        Battle(data);
+        CurrentDataHub hub = CurrentDataHub.Instance;
+        Assert.True(hub.isBattle);
+        Assert.True(GameManager.Instance.IsBattle());
+        Assert.Equal(0, hub.nowPhase);
+        Run("frames 160");
+        for (int i = 0; i < 14; i++)
+            Run("press Space", "frames 8");
+        Assert.Equal(0, TerrainManager.Instance.showTime);
+
+        // Hits on the house drop books until the stage bar is full: Marisa comes out, and at 0 HP
+        // the game goes on to the next phase.
+        for (int i = 0; i < 20 && !hub.isMarisa; i++)
+        {
+            hub.DownBook(1000);
+            Run("frames 100");
+        }
+        Assert.True(hub.isMarisa);
+        Run("frames 120");
+        hub.DownBook(hub.marisaHP);
+        Assert.False(hub.isMarisa);
+        Assert.Equal(1, hub.nowPhase);
+        Assert.Equal(1, hub.totalPhase);
+        Assert.Contains("PhaseControl/1/8: II", Run("frames 2", "screen"));
+
+        // Retreat: the battle is left once the retreat show has run out.
+        Run("click PhaseControl/2", "click RetreatConfirm/0", "frames 5");
+        Assert.True(hub.isBattle);
+        Run("frames 600");
+        Assert.False(hub.isBattle);
+        Assert.False(GameManager.Instance.IsBattle());
+
+        // A new battle, then the ending: the credits, and any key leads home.
+        Run("click TerrainManager/AliceHouse", "frames 200", "click MeetingWindow/0/5", "frames 5");
+        Assert.True(hub.isBattle);
+        Rocket.Instance.Shoot();
+        Run("frames 950");
+        Assert.True(GameManager.Instance.isOver);
+        Run("frames 1050", "press Space");
+        Assert.False(hub.isBattle);
+        Assert.False(GameManager.Instance.isOver);
+        Assert.True(hub.houseIMG);
+    }
+}
