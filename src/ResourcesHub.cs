@@ -342,7 +342,7 @@ public class ResourcesHub : ManagerBase<ResourcesHub>
     {
         StartCoroutine(WaitCreateFX_Wait(wtTim, idd, src, pt, dmg, kpTim, flySpd, normalOffset, isFloatingData, starPos, dir, rotat));
     }
-    public void WaitCreateFX_Follow(float wtTim, int idd, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool normalOffset, bool isFloatingData, GameObject starPos, Vector3 dir = default(Vector3), int rotat = 0)
+    public void WaitCreateFX_Follow(float wtTim, int idd, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool normalOffset, bool isFloatingData, GameObject starPos, Vector3 dir, int rotat = 0)
     {
         StartCoroutine(WaitCreateFX_Wait_Follow(wtTim, idd, src, pt, dmg, kpTim, flySpd, normalOffset, isFloatingData, starPos, dir, rotat));
     }
