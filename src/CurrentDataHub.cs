@@ -1142,8 +1142,6 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 		franSplit = 0;
 		saveTime = 0;
 		autoSaveTime = 0;
-		// The autosave interval is counted in FixedUpdate ticks.
-		autoSaveSet = 9000;
 		isFirsDown = false;
 		if (damageRankList != null)
 		{

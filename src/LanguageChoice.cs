@@ -24,13 +24,14 @@ public class LanguageChoice : MonoBehaviour
 
     private void GetLanguage(int iddd)
     {
-        // Setting 14 holds the language index. HintTips refreshes last so its text uses the new
+        // Setting 14 holds the language index. The F2 help texts refresh last so they use the new
         // choice.
         ManagerBase<GameManager>.Instance.settingDic[14] = iddd;
         ManagerBase<DataHub>.Instance.SaveSetting();
         ManagerBase<StartWindow>.Instance.Refresh();
         Close();
         ManagerBase<HintTips>.Instance.Refresh();
+        ManagerBase<HintControl>.Instance.Refresh();
     }
 
     public void Close()

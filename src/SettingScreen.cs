@@ -204,13 +204,14 @@ public class SettingScreen : MonoBehaviour, IPointerEnterHandler, IPointerExitHa
         ManagerBase<GameManager>.Instance.settingDic[14] = tarID;
         ManagerBase<DataHub>.Instance.SaveSetting();
         Refresh();
-        // The start menu is refreshed only while it is showing. The hint tips are always refreshed
-        // so their text follows the new language.
+        // The start menu is refreshed only while it is showing. The F2 help texts are always
+        // refreshed so their text follows the new language.
         if (ManagerBase<StartWindow>.Instance.CheckMenu())
         {
             ManagerBase<StartWindow>.Instance.Refresh();
         }
         ManagerBase<HintTips>.Instance.Refresh();
+        ManagerBase<HintControl>.Instance.Refresh();
     }
     #endregion
 
