@@ -197,6 +197,8 @@ public class TerrainManager : ManagerBase<TerrainManager>
         ManagerBase<GameManager>.Instance.ChangeBattle(false);
         ManagerBase<PhaseControl>.Instance.Close();
         ManagerBase<PhaseControl>.Instance.ShowRetreat();
+        // Aya's button works only in a battle, so she is hidden on the way home.
+        ManagerBase<AyaReport>.Instance.HideAya();
         ManagerBase<CameraFollow>.Instance.GoToAliceHome();
         ManagerBase<AudioManager>.Instance.PlayBGM(4);
     }

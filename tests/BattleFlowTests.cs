@@ -49,8 +49,7 @@ public class BattleFlowTests
         // A new battle, then the ending: the credits, and any key leads home.
         Run("click TerrainManager/AliceHouse", "frames 200", "click MeetingWindow/0/5", "frames 5");
         Assert.True(hub.isBattle);
-        Rocket.Instance.Shoot();
-        Run("frames 950");
+        Run("click LaunchButton", "frames 950");
         Assert.True(GameManager.Instance.isOver);
         Run("frames 1050", "press Space");
         Assert.False(hub.isBattle);
