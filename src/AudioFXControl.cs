@@ -20,18 +20,18 @@ public class AudioFXControl : MonoBehaviour
         {
             tim--;
         }
-        else
+        else if (!isBGM)
         {
             TimeOver();
         }
 
-        // Volume moves toward the manager's target by addSpd each step and can overshoot and
-        // alternate if the gap is smaller than addSpd.
-        if (audioPlayer_Audio.volume < ManagerBase<AudioManager>.Instance.targetVol)
+        // The music's volume moves toward the manager's target by addSpd each step and can
+        // overshoot and alternate if the gap is smaller than addSpd.
+        if (isBGM && audioPlayer_Audio.volume < ManagerBase<AudioManager>.Instance.targetVol)
         {
             audioPlayer_Audio.volume += ManagerBase<AudioManager>.Instance.addSpd;
         }
-        else if (audioPlayer_Audio.volume > ManagerBase<AudioManager>.Instance.targetVol)
+        else if (isBGM && audioPlayer_Audio.volume > ManagerBase<AudioManager>.Instance.targetVol)
         {
             audioPlayer_Audio.volume -= ManagerBase<AudioManager>.Instance.addSpd;
         }

@@ -306,9 +306,9 @@ public partial class CharaControl : MonoBehaviour
         {
             this.PosReset();
         }
-        // Up arrow toggles manual control only while a battle is running, no rocket is active, no
+        // F1 toggles manual control only while a battle is running, no rocket is active, no
         // retreat show is playing and the game is not over. Otherwise it always releases control.
-        if (Input.GetKeyDown(KeyCode.UpArrow) && this.modelID == 536)
+        if (Input.GetKeyDown(KeyCode.F1) && this.modelID == 536)
         {
             if (ManagerBase<CurrentDataHub>.Instance.isBattle && !ManagerBase<Rocket>.Instance.CheckRocket() && ManagerBase<CurrentDataHub>.Instance.retreatShowTime <= 0 && !ManagerBase<GameManager>.Instance.isOver)
             {

@@ -31,6 +31,8 @@ public class ObjectPoolManager : ManagerBase<ObjectPoolManager>
         if (!obj.activeSelf)
             return;
         obj.SetActive(false);
+        // Leaves its list (a doll leaves charaList_base, so the base-doll count drops).
+        obj.transform.SetParent(null);
         if (!poolDic.ContainsKey(obj.name))
             poolDic.Add(obj.name, new Queue<GameObject>());
         poolDic[obj.name].Enqueue(obj);

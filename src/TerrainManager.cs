@@ -35,9 +35,26 @@ public class TerrainManager : ManagerBase<TerrainManager>
     /// </summary>
     private bool isRetreat;
 
+    /// <summary>
+    /// Fixed steps of a battle since the last ingredient came out on the field.
+    /// </summary>
+    private int foodTime;
+
     protected override void Awake()
     {
         base.Awake();
+    }
+
+    /// <summary>
+    /// A left click drops a click probe at the pointer; the probe hits what it touches there: the
+    /// house, an ingredient, a clickable effect (ClickArea).
+    /// </summary>
+    private void Update()
+    {
+        if (Input.GetMouseButtonDown(0))
+        {
+            ManagerBase<ObjectPoolManager>.Instance.InstantiateGameObject(ManagerBase<ResourcesHub>.Instance.prefabs_clickArea).GetComponent<ClickArea>().ResetAll(ManagerBase<GameManager>.Instance.mousePosWorld);
+        }
     }
 
     private void FixedUpdate()
@@ -53,6 +70,16 @@ public class TerrainManager : ManagerBase<TerrainManager>
         if (!ManagerBase<CurrentDataHub>.Instance.isBattle)
         {
             return;
+        }
+        // An ingredient lasts 500 steps (FoodMeta), so one is out on the field at a time.
+        if (foodTime < 500)
+        {
+            foodTime++;
+        }
+        else
+        {
+            foodTime = 0;
+            ManagerBase<ResourcesHub>.Instance.CreateFoodMeta();
         }
         if (isRetreat)
         {

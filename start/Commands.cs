@@ -84,11 +84,11 @@ public static class Commands
             Input.SetKey((KeyCode)Enum.Parse(typeof(KeyCode), key, true), down);
     }
 
-    /// <summary>An object by its path in the hierarchy: a root's name, then each child by name or index.</summary>
+    /// <summary>An object by its path in the hierarchy: a root's name (a shown one first, as pooled copies share names), then each child by name or index.</summary>
     public static GameObject Find(string path)
     {
         string[] parts = path.Split('/');
-        Transform t = EngineLoop.Roots.FirstOrDefault(r => r.name == parts[0])?.transform;
+        Transform t = EngineLoop.Roots.Where(r => r.name == parts[0]).OrderBy(r => !r.activeInHierarchy).FirstOrDefault()?.transform;
         for (int i = 1; t != null && i < parts.Length; i++)
         {
             Transform next = null;

@@ -62,6 +62,8 @@ public static class Scene
         Root("RetreatConfirm").AddComponent<RetreatConfirm>();
         GameObject phase = Root("PhaseControl");
         phase.transform.GetChild(1).gameObject.AddComponent<GuideClick>().id = 9;
+        for (int i = 0; i < 11; i++)
+            SetField(phase.transform.GetChild(3).GetChild(i).gameObject.AddComponent<ExtraMessageShow>(), "myID", i);
         phase.AddComponent<PhaseControl>();
         Root("AyaReport").AddComponent<AyaReport>();
         Root("GuideTips").AddComponent<GuideTips>();

@@ -1,0 +1,212 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+using static StartTests;
+
+/// <summary>The field's jobs from the start: building projects, letters and unlocks, books and stacks, food, the dolls.</summary>
+public class FieldTests
+{
+    static CurrentDataHub Hub => CurrentDataHub.Instance;
+    static readonly string NL = Environment.NewLine;
+
+    /// <summary>A returning player (tutorial records 1 to 14) continues a saved battle; save holds the battle's keys.</summary>
+    static string Continue(string save)
+    {
+        string data = Path.Combine(Path.GetTempPath(), "game-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(Path.Combine(data, "MrsF"));
+        File.WriteAllText(Path.Combine(data, "MrsF", "jl.ms"), "[0" + string.Concat(Enumerable.Repeat(",1", 14)) + "]");
+        File.WriteAllText(Path.Combine(data, "MrsF", "wj.ms"), "{\"1\":1," + save + "}");
+        string folder = Boot(data);
+        Run("click StartWindow/0", "frames 100");
+        return folder;
+    }
+
+    /// <summary>A new game's first steps: the talk, a click on the house, Alice's building and its menu; her letter lies there.</summary>
+    static string Tutorial()
+    {
+        string folder = Battle();
+        for (int i = 0; i < 30 && Hub.CheckRecord(3) <= 0; i++)
+            Run("press Space", "frames 60");
+        Click(TerrainManager.Instance.house);
+        Run("frames 60", "press Space", "click TerrainManager/Buildings/0", "frames 60", "press Space", "frames 60", "press Space",
+            "click TerrainManager/Buildings/0", "frames 60", "press Space", "frames 60", "press Space", "frames 60");
+        return folder;
+    }
+
+    /// <summary>A left click on a field object: the pointer over it, the button, and the physics' report that the click probe touches it.</summary>
+    static void Click(GameObject target)
+    {
+        Vector3 p = Camera.main.WorldToScreenPoint(target.transform.position);
+        Run(string.Format(CultureInfo.InvariantCulture, "move {0} {1}", p.x, p.y), "press mouse0");
+        GameObject probe = EngineLoop.Roots.First(r => r.activeInHierarchy && r.GetComponent<ClickArea>());
+        EngineLoop.Trigger(probe, target.GetComponent<Collider2D>(), false);
+    }
+
+    static GameObject Find(string path) => Commands.Find(path);
+
+    [Fact]
+    public void ABuildingsMenuShowsLevelsAndCostsARowBuysALevelRightClickClosesAndTheLevelIsSaved()
+    {
+        string folder = Continue("\"2\":10,\"100\":1,\"1198\":1");
+        string menu = Run("click TerrainManager/Buildings/0", "enter ProjectControl", "frames 5", "screen");
+        Assert.Contains("ProjectControl/0/0: Alice Margatroid(3)" + NL, menu);
+        Assert.Contains("ProjectControl/0/1/0: Shanghai Doll" + NL, menu);
+        Assert.Contains("ProjectControl/0/2/0/0/0: 1" + NL, menu);
+
+        string bought = Run("click ProjectControl/0/1/0", "frames 5", "screen");
+        Assert.Contains("ProjectControl/0/0: Alice Margatroid(5)" + NL, bought);
+        Assert.Contains("ProjectControl/0/1/0: Shanghai Doll(1)" + NL, bought);
+        Assert.Contains("ProjectControl/0/2/0/0/0: 2" + NL, bought);
+        Assert.Contains("ResShowControl/0/0: 9" + NL, bought);
+
+        Assert.DoesNotContain("ProjectControl/0", Run("leave ProjectControl", "press mouse1", "screen"));
+        Run("press Escape", "click QuitWindow/0/1");
+        Assert.Contains("\"1000\":1,", File.ReadAllText(Path.Combine(folder, "wj.ms")));
+    }
+
+    [Fact]
+    public void ALettersClickUnlocksItsBuildingAndFiveHundredHouseClicksUnlockTheSecretOne()
+    {
+        string folder = Tutorial();  // its click on the house is the first of the 500
+        GameObject letter = Find("letter(Clone)");
+        Assert.Equal(Find("TerrainManager/Buildings/1").transform.position, letter.transform.position);
+        Run("click letter(Clone)", "frames 60");
+        Assert.True(Find("TerrainManager/Buildings/1").GetComponent<BuildingControl>().CheckUnLock());
+        Assert.Equal(3, TerrainManager.Instance.charaList_doll.transform.childCount);
+        Assert.Equal(1, (int)LitJson.JsonMapper.ToObject(File.ReadAllText(Path.Combine(folder, "jl.ms")))[101]);
+
+        for (int i = 1; i < 499; i++)
+        {
+            Click(TerrainManager.Instance.house);
+            Run("frames 14");
+        }
+        Assert.False(Hub.CheckCharaUnlock(36));
+        Click(TerrainManager.Instance.house);
+        Assert.True(Hub.CheckCharaUnlock(36));
+        Assert.Contains("Hidden character unlocked", Run("frames 30", "screen"));
+    }
+
+    [Fact]
+    public void HitsOnTheHouseDropBooksIntoTheStacksAndACatDollCarriesThemToThePlayer()
+    {
+        Tutorial();
+        string field = Run("click letter(Clone)", "frames 100", "screen");
+        Assert.True(Hub.bookStackList.Take(6).Sum() > 0);
+        Assert.Matches(@"PhaseControl/1/4 fill 0\.\d+" + NL, field);
+
+        CharaControl cat = TerrainManager.Instance.charaList_doll.transform.GetChild(0).GetComponent<CharaControl>();
+        Assert.Contains(cat.target, TerrainManager.Instance.stackOBJ);
+        int id = cat.target.GetComponent<BooKStack>().id, stack = Hub.bookStackList[id];
+        EngineLoop.Trigger(cat.gameObject, cat.target.GetComponent<Collider2D>(), true);
+        Assert.Equal(stack - 1, Hub.bookStackList[id]);
+        Assert.Equal(1, cat.BookHold());
+        Run("frames 1");
+        Assert.Same(TerrainManager.Instance.finalStackOBJ, cat.target);
+        EngineLoop.Trigger(cat.gameObject, cat.target.GetComponent<Collider2D>(), true);
+        Assert.Equal(0, cat.BookHold());
+        Assert.Contains("ResShowControl/0/0: 1" + NL, Run("frames 1", "screen"));
+    }
+
+    [Fact]
+    public void IngredientsAreCreditedWithBuilding131UnlockedAndItCooksThemIntoABuff()
+    {
+        Continue("\"131\":1,\"1121\":1,\"322\":1,\"325\":1");
+        Run("frames 110");
+        Assert.Equal(0, Hub.chickenLeg + Hub.negi);
+        Assert.True(Hub.CheckBuff(8));
+
+        Run("frames 510");
+        Click(EngineLoop.Roots.First(r => r.activeInHierarchy && r.GetComponent<FoodMeta>()));
+        Assert.Equal(12, Hub.chickenLeg + Hub.yatsumeunagi + Hub.kinoko + Hub.negi);
+        Assert.Matches(@"ResShowControl/3/[2-5]/0: 12" + NL, Run("frames 1", "screen"));
+    }
+
+    [Fact]
+    public void DollsGoForTheHouseFallToTheBossAndRiseAgainAndTheKokoroDollIsDrivenWithF1()
+    {
+        Continue("\"100\":1,\"142\":1,\"1143\":1,\"1198\":1,\"300\":6000");
+        Assert.Contains("GuideManager/0/0: [F1] Control the Kokoro doll", Run("screen"));
+        CharaControl doll = TerrainManager.Instance.charaList_base.transform.GetChild(0).GetComponent<CharaControl>();
+        float far = Vector3.Distance(doll.transform.position, TerrainManager.Instance.house.transform.position);
+        Run("press Space", "frames 60", "press Space", "frames 60", "press Space", "frames 100");
+        Assert.True(Vector3.Distance(doll.transform.position, TerrainManager.Instance.house.transform.position) < far);
+
+        Assert.True(Hub.isMarisa);
+        foreach (GameObject star in EngineLoop.Roots.Where(r => r.activeInHierarchy && r.GetComponent<FXControl>() && r.GetComponent<FXControl>().id == 5221).ToArray())
+            EngineLoop.Trigger(star, doll.GetComponent<Collider2D>(), false);
+        Assert.False(doll.CheckAlive());
+        Run("frames 300");
+        Assert.True(doll.CheckAlive());
+
+        Transform kokoro = Hub.kkr.transform;
+        Run("press F1");
+        Assert.True(Hub.kkkrControl);
+        float y = kokoro.position.y;
+        Run("hold UpArrow", "frames 20", "release UpArrow");
+        Assert.True(Hub.kkkrControl);
+        Assert.True(kokoro.position.y > y);
+        int hp = Hub.marisaHP;
+        Run("press mouse0");
+        EngineLoop.Trigger(EngineLoop.Roots.Last(r => r.activeInHierarchy && r.GetComponent<FXControl>() && r.GetComponent<FXControl>().id == 5298),
+            TerrainManager.Instance.house.GetComponent<Collider2D>(), false);
+        Assert.True(Hub.marisaHP < hp);
+        Run("press F1");
+        Assert.False(Hub.kkkrControl);
+    }
+
+    [Fact]
+    public void AProjectsCostRisesWithItsLevelAndAtItsMaxLevelItShowsMaxAndSellsNoMore()
+    {
+        Continue("\"2\":300,\"101\":1,\"1003\":1,\"1004\":3,\"1198\":1");
+        string menu = Run("click TerrainManager/Buildings/1", "enter ProjectControl", "frames 5", "screen");
+        Assert.Contains("ProjectControl/0/2/0/2/0: 1" + NL, menu);
+        Assert.Contains("ProjectControl/0/1/1: Capacity Up(3)" + NL, menu);
+        Assert.Contains("ProjectControl/0/2/1/0/0: 256" + NL, menu);
+        Assert.DoesNotContain("ProjectControl/0/1/2", menu);
+
+        Assert.Contains("ResShowControl/2/0: 2" + NL, Run("click ProjectControl/0/1/0", "frames 5", "screen"));
+        Assert.Equal(2, TerrainManager.Instance.charaList_doll.transform.childCount);
+
+        string max = Run("click ProjectControl/0/1/1", "frames 5", "click ProjectControl/0/1/1", "frames 5", "screen");
+        Assert.Contains("ProjectControl/0/1/1: Capacity Up [Max]" + NL, max);
+        Assert.Contains("ProjectControl/0/1/2: ", max);
+        Assert.Equal(4, Hub.CheckProjectLevel(304));
+        Assert.Equal(44, Hub.nowBook);
+    }
+
+    [Fact]
+    public void APurchaseThePlayerCannotPayIsRefusedAndSpendsNothing()
+    {
+        Continue("\"2\":31,\"101\":1,\"1003\":1");
+        Run("click TerrainManager/Buildings/1", "enter ProjectControl", "frames 5", "click ProjectControl/0/1/0", "click ProjectControl/0/1/1", "frames 5");
+        Assert.Equal(1, Hub.CheckProjectLevel(303));
+        Assert.Equal(1, TerrainManager.Instance.charaList_doll.transform.childCount);
+        Assert.Equal(0, Hub.CheckProjectLevel(304));
+        Assert.Equal(31, Hub.nowBook);
+    }
+
+    [Fact]
+    public void BooksStopFallingIntoTheStacksPast350BooksUntilRecord9AndPast400UntilRecord8()
+    {
+        Battle();
+        House house = TerrainManager.Instance.house.GetComponent<House>();
+        Hub.bookStackList[0] = 351;
+        Run("frames 1");
+        house.BeHit(5);
+        Run("frames 100");
+        Assert.Equal(351, Hub.totalBook);
+        Hub.RecordAdd(9, 1);
+        Hub.bookStackList[0] = 400;
+        Run("frames 1");
+        house.BeHit(5);
+        Run("frames 100");
+        Assert.Equal(400, Hub.totalBook);
+        Hub.RecordAdd(8, 1);
+        house.BeHit(5);
+        Run("frames 100");
+        Assert.Equal(405, Hub.totalBook);
+    }
+}
