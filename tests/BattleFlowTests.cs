@@ -11,10 +11,7 @@ public class BattleFlowTests
     public void ABattleStartsTheBossIsBeatenTheBattleIsLeftAndTheEndingLeadsHome()
     {
         // A player who has been through the tutorial: records 1 to 14 are set.
-        string data = Path.Combine(Path.GetTempPath(), "game-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(Path.Combine(data, "MrsF"));
-        File.WriteAllText(Path.Combine(data, "MrsF", "jl.ms"), "[" + string.Join(",", Enumerable.Range(0, 200).Select(i => i >= 1 && i <= 14 ? 1 : 0)) + "]");
-        Battle(data);
+        Battle(PastTutorial());
         CurrentDataHub hub = CurrentDataHub.Instance;
         Assert.True(hub.isBattle);
         Assert.True(GameManager.Instance.IsBattle());

@@ -9,15 +9,7 @@ using static StartTests;
 public class BattleTests
 {
     /// <summary>A player past the tutorial (records 1 to 14) comes back to the game on a save whose battle file holds the given keys.</summary>
-    static string Returning(string battle)
-    {
-        string data = Path.Combine(Path.GetTempPath(), "game-" + Guid.NewGuid().ToString("N"));
-        string save = Path.Combine(data, "MrsF");
-        Directory.CreateDirectory(save);
-        File.WriteAllText(Path.Combine(save, "wj.ms"), battle);
-        File.WriteAllText(Path.Combine(save, "jl.ms"), "[" + string.Join(",", Enumerable.Range(0, 200).Select(i => i >= 1 && i <= 14 ? 1 : 0)) + "]");
-        return Boot(data);
-    }
+    static string Returning(string battle) => Boot(PastTutorial(battle));
 
     static CurrentDataHub Hub => CurrentDataHub.Instance;
 

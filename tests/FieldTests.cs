@@ -15,11 +15,7 @@ public class FieldTests
     /// <summary>A returning player (tutorial records 1 to 14) continues a saved battle; save holds the battle's keys.</summary>
     static string Continue(string save)
     {
-        string data = Path.Combine(Path.GetTempPath(), "game-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(Path.Combine(data, "MrsF"));
-        File.WriteAllText(Path.Combine(data, "MrsF", "jl.ms"), "[0" + string.Concat(Enumerable.Repeat(",1", 14)) + "]");
-        File.WriteAllText(Path.Combine(data, "MrsF", "wj.ms"), "{\"1\":1," + save + "}");
-        string folder = Boot(data);
+        string folder = Boot(PastTutorial("{\"1\":1," + save + "}"));
         Run("click StartWindow/0", "frames 100");
         return folder;
     }

@@ -68,12 +68,9 @@ public class HomeTests
     [Fact]
     public void AutosaveAndOkInTheQuitDialogWriteTheBattleAndContinueOnANewStartRestoresIt()
     {
-        string data = Path.Combine(Path.GetTempPath(), "game-" + Guid.NewGuid().ToString("N"));
+        string data = StartTests.PastTutorial();
         string save = Path.Combine(data, "MrsF");
-        Directory.CreateDirectory(save);
-        // The records of a player past the tutorial (records 1 to 14).
-        string records = "[" + string.Join(",", Enumerable.Range(0, 200).Select(i => i >= 1 && i <= 14 ? 1 : 0)) + "]";
-        File.WriteAllText(Path.Combine(save, "jl.ms"), records);
+        string records = File.ReadAllText(Path.Combine(save, "jl.ms"));
         Scene.Boot(data);
         Assert.Equal(records, File.ReadAllText(Path.Combine(save, "jl.ms")));
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 public class StartTests
@@ -10,6 +11,17 @@ public class StartTests
         data ??= Path.Combine(Path.GetTempPath(), "game-" + Guid.NewGuid().ToString("N"));
         Scene.Boot(data);
         return Path.Combine(data, "MrsF");
+    }
+
+    /// <summary>A data folder of a player past the tutorial (records 1 to 14), with a battle file holding the given keys.</summary>
+    internal static string PastTutorial(string battle = null)
+    {
+        string data = Path.Combine(Path.GetTempPath(), "game-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(Path.Combine(data, "MrsF"));
+        File.WriteAllText(Path.Combine(data, "MrsF", "jl.ms"), "[0" + string.Concat(Enumerable.Repeat(",1", 14)) + "]");
+        if (battle != null)
+            File.WriteAllText(Path.Combine(data, "MrsF", "wj.ms"), battle);
+        return data;
     }
 
     internal static string Run(params string[] lines)
