@@ -32,7 +32,8 @@ public static class Commands
                 Frames(arg == "" ? 1 : int.Parse(arg));
                 return "";
             case "click":
-                return Report(EngineLoop.Click(Find(arg)), arg);
+                GameObject target = Find(arg);
+                return Report(EngineLoop.Click(target) || ClickField(target), arg);
             case "enter":
                 return Report(EngineLoop.PointerEnter(Find(arg)), arg);
             case "leave":
@@ -68,6 +69,19 @@ public static class Commands
     {
         for (int i = 0; i < count && !Application.quitRequested; i++)
             EngineLoop.Frame();
+    }
+
+    /// <summary>A left click on a field object: the pointer over it, the button, and what the physics would report, the click probe touching it.</summary>
+    public static bool ClickField(GameObject target)
+    {
+        Collider2D collider = target.GetComponents<Collider2D>().FirstOrDefault();
+        if (collider == null)
+            return false;
+        Vector3 p = Camera.main.WorldToScreenPoint(target.transform.position);
+        Input.SetMousePosition(new Vector3(p.x, p.y, 0));
+        Execute("press mouse0");
+        GameObject probe = EngineLoop.Roots.First(r => r.activeInHierarchy && r.GetComponents<ClickArea>().Length > 0);
+        return EngineLoop.Trigger(probe, collider, false);
     }
 
     static string Report(bool received, string path)

@@ -32,14 +32,7 @@ public class FieldTests
         return folder;
     }
 
-    /// <summary>A left click on a field object: the pointer over it, the button, and the physics' report that the click probe touches it.</summary>
-    static void Click(GameObject target)
-    {
-        Vector3 p = Camera.main.WorldToScreenPoint(target.transform.position);
-        Run(string.Format(CultureInfo.InvariantCulture, "move {0} {1}", p.x, p.y), "press mouse0");
-        GameObject probe = EngineLoop.Roots.First(r => r.activeInHierarchy && r.GetComponent<ClickArea>());
-        EngineLoop.Trigger(probe, target.GetComponent<Collider2D>(), false);
-    }
+    static void Click(GameObject target) => Commands.ClickField(target);
 
     static GameObject Find(string path) => Commands.Find(path);
 
