@@ -117,6 +117,13 @@ public class TerrainManager : ManagerBase<TerrainManager>
             }
         }
         hub.isBattle = true;
+        // The dig spots stand for the battle (dug with the shovel, DigTool); the dragon ball lies
+        // under spot dragonBallPos, where ContinueGameLoad puts it back once found.
+        Transform digSpots = transform.GetChild(0).GetChild(6);
+        for (int i = 0; i < digSpots.childCount; i++)
+        {
+            ManagerBase<ResourcesHub>.Instance.CreateFX(i == hub.dragonBallPos ? 5258 : 5257, gameObject, 0, 0, 9999f, 0f, false, false, digSpots.GetChild(i).position, Vector3.up);
+        }
         ManagerBase<GameManager>.Instance.ChangeBattle(true);
         // Long enough for NokAlice's talk to start (3 s); the talk itself holds the show.
         showTime = 250;

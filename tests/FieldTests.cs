@@ -198,4 +198,19 @@ public class FieldTests
         Run("frames 100");
         Assert.Equal(405, Hub.totalBook);
     }
+
+    [Fact]
+    public void WithTheShovelFiveDigsAtTheDigSpotUnearthTheDragonBallWhichIsRecordedAndSaved()
+    {
+        string folder = Continue("\"4\":0");
+        Run("click 5258(Clone)", "frames 50", "click DigTool", "frames 60", "press Space");
+        for (int i = 0; i < 4; i++)
+            Run("click 5258(Clone)", "frames 50");
+        Assert.Equal(0, Hub.CheckProjectLevel(441));
+        Run("click 5258(Clone)", "frames 50");
+        Assert.Equal(1, Hub.CheckProjectLevel(441));
+        Assert.Equal(1, (int)LitJson.JsonMapper.ToObject(File.ReadAllText(Path.Combine(folder, "jl.ms")))[146]);
+        Run("press Escape", "click QuitWindow/0/1");
+        Assert.Contains("\"1141\":1,", File.ReadAllText(Path.Combine(folder, "wj.ms")));
+    }
 }
