@@ -20,8 +20,6 @@ namespace UnityEngine
 
         // The root objects of the scene, in creation order.
         public static IReadOnlyList<GameObject> Roots => roots;
-        // Exceptions thrown by scripts the engine called; the engine logs them and goes on.
-        public static readonly List<Exception> Exceptions = new List<Exception>();
 
         internal static void AddRoot(GameObject g) { if (!g.inRoots) { g.inRoots = true; roots.Add(g); } }
         internal static void RemoveRoot(GameObject g) { if (g.inRoots) { g.inRoots = false; roots.Remove(g); } }
@@ -58,7 +56,6 @@ namespace UnityEngine
             roots.Clear();
             toStart.Clear();
             routines.Clear();
-            Exceptions.Clear();
             gameTime = realTime = fixedAccum = 0;
             Time.Reset();
             Input.Reset();
@@ -96,8 +93,6 @@ namespace UnityEngine
                 if (c is IPointerExitHandler h && Enabled(c)) any |= Guard(() => h.OnPointerExit(new PointerEventData()));
             return SendTo(target, "OnMouseExit") | any;
         }
-
-        public static bool MouseOver(GameObject target) => SendTo(target, "OnMouseOver");
 
         // What the physics would report: OnTriggerEnter2D, or OnTriggerStay2D when stay.
         public static bool Trigger(GameObject target, Collider2D other, bool stay) =>
@@ -193,11 +188,8 @@ namespace UnityEngine
             catch (TargetInvocationException ex) { Report(ex.InnerException); }
         }
 
-        internal static void Report(Exception ex)
-        {
-            Exceptions.Add(ex);
-            Console.Error.WriteLine(ex);
-        }
+        // A script's exception is logged and the engine goes on.
+        internal static void Report(Exception ex) => Console.Error.WriteLine(ex);
 
         internal static Coroutine StartRoutine(MonoBehaviour owner, IEnumerator routine)
         {
