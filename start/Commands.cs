@@ -22,6 +22,18 @@ public static class Commands
 
     public static string Execute(string line)
     {
+        try
+        {
+            return Command(line);
+        }
+        catch (ArgumentException ex)
+        {
+            return ex.Message + "\n";
+        }
+    }
+
+    static string Command(string line)
+    {
         string[] words = line.Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
         if (words.Length == 0 || words[0].StartsWith("#"))
             return "";
@@ -71,17 +83,15 @@ public static class Commands
             EngineLoop.Frame();
     }
 
-    /// <summary>A left click on a field object: the pointer over it, the button, and what the physics would report, the click probe touching it.</summary>
+    /// <summary>A left click on a field object with a collider: the pointer over it and the button pressed; what the click probe that drops there touches, the physics reports.</summary>
     public static bool ClickField(GameObject target)
     {
-        Collider2D collider = target.GetComponents<Collider2D>().FirstOrDefault();
-        if (collider == null)
+        if (!target.activeInHierarchy || !target.GetComponents<Collider2D>().Any(c => c.enabled))
             return false;
         Vector3 p = Camera.main.WorldToScreenPoint(target.transform.position);
         Input.SetMousePosition(new Vector3(p.x, p.y, 0));
         Execute("press mouse0");
-        GameObject probe = EngineLoop.Roots.First(r => r.activeInHierarchy && r.GetComponents<ClickArea>().Length > 0);
-        return EngineLoop.Trigger(probe, collider, false);
+        return true;
     }
 
     static string Report(bool received, string path)

@@ -97,9 +97,14 @@ public static class Scene
         Root("LaunchButton").GetComponent<Button>().onClick.AddListener(rocket.Shoot);
         GameObject hole = Root("HoleClick");
         hole.transform.position = new Vector3(3, -24, 0);
+        hole.AddComponent<BoxCollider2D>();
         hole.AddComponent<HoleClick>();
-        Root("JunkoClick").AddComponent<JunkoClick>();
-        Root("DigTool").AddComponent<DigTool>();
+        GameObject junko = Root("JunkoClick");
+        junko.AddComponent<BoxCollider2D>();
+        junko.AddComponent<JunkoClick>();
+        GameObject digTool = Root("DigTool");
+        digTool.AddComponent<BoxCollider2D>();
+        digTool.AddComponent<DigTool>();
         Root("LightChange").AddComponent<LightChange>();
 
         EngineLoop.Frame();
@@ -110,8 +115,9 @@ public static class Scene
     {
         GameObject field = Held("TerrainManager");
         Transform terrain = field.transform.GetChild(0);
-        terrain.GetChild(3).GetChild(0);
-        terrain.GetChild(6).GetChild(0);
+        // A food spawn point and a dig spot, clear of the house.
+        terrain.GetChild(3).GetChild(0).position = new Vector3(-8, 3, 0);
+        terrain.GetChild(6).GetChild(0).position = new Vector3(8, 3, 0);
         terrain.GetChild(8).gameObject.AddComponent<NokAlice>();
 
         GameObject house = field.transform.GetChild(1).gameObject;
@@ -147,6 +153,7 @@ public static class Scene
 
         Transform garden = field.transform.GetChild(6);
         garden.GetChild(3).GetChild(7);
+        garden.GetChild(0).gameObject.AddComponent<BoxCollider2D>();
         garden.GetChild(0).gameObject.AddComponent<WaterDoll>();
 
         GameObject akyuu = field.transform.GetChild(7).gameObject;

@@ -1,7 +1,9 @@
-// Stand-in for the Unity engine (UnityEngine): the frame loop, messages, coroutines, time and input, driven by a host.
+// Stand-in for the Unity engine (UnityEngine): the frame loop, messages, coroutines, time and input, driven by a host;
+// its 2D physics only reports, as triggers, where colliders overlap.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using UnityEngine.EventSystems;
 
@@ -15,6 +17,7 @@ namespace UnityEngine
         static readonly List<MonoBehaviour> toStart = new List<MonoBehaviour>();
         static readonly List<Coroutine> routines = new List<Coroutine>();
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
+        static HashSet<(Collider2D, Collider2D)> contacts = new HashSet<(Collider2D, Collider2D)>();
         static double fixedAccum;
         internal static double gameTime, realTime;
 
@@ -41,6 +44,7 @@ namespace UnityEngine
                 Time.inFixedStep = true;
                 RunStarts();
                 Send("FixedUpdate");
+                Contacts();
                 Time.inFixedStep = false;
             }
             RunStarts();
@@ -56,6 +60,7 @@ namespace UnityEngine
             roots.Clear();
             toStart.Clear();
             routines.Clear();
+            contacts.Clear();
             gameTime = realTime = fixedAccum = 0;
             Time.Reset();
             Input.Reset();
@@ -66,6 +71,7 @@ namespace UnityEngine
             Screen.Reset();
         }
 
+        // A button or toggle, else OnMouseDown, which reaches only an object with an enabled collider.
         public static bool Click(GameObject target)
         {
             if (!target || !target.activeInHierarchy) return false;
@@ -73,7 +79,7 @@ namespace UnityEngine
                 return Guard(() => b.onClick.Invoke());
             if (target.Find(typeof(UI.Toggle)) is UI.Toggle t && t.enabled && t.interactable)
                 return Guard(() => t.isOn = !t.isOn);
-            return SendTo(target, "OnMouseDown");
+            return target.components.Any(c => c is Collider2D col && col.enabled) && SendTo(target, "OnMouseDown");
         }
 
         public static bool PointerEnter(GameObject target)
@@ -94,9 +100,45 @@ namespace UnityEngine
             return SendTo(target, "OnMouseExit") | any;
         }
 
-        // What the physics would report: OnTriggerEnter2D, or OnTriggerStay2D when stay.
-        public static bool Trigger(GameObject target, Collider2D other, bool stay) =>
-            SendTo(target, stay ? "OnTriggerStay2D" : "OnTriggerEnter2D", typeof(Collider2D), other);
+        // The physics step: each pair of enabled colliders on active objects that overlap, one of them
+        // with a Rigidbody2D (on its object or above), is a contact. Both objects' scripts get
+        // OnTriggerEnter2D(the other's collider) on its first step and OnTriggerStay2D on each later one.
+        static void Contacts()
+        {
+            var all = new List<Collider2D.Shape>();
+            foreach (var r in roots) Colliders(r, false, all);
+            var now = new HashSet<(Collider2D, Collider2D)>();
+            var pairs = new List<(Collider2D, Collider2D)>();
+            for (int i = 0; i < all.Count; i++)
+                if (all[i].body)
+                    for (int j = 0; j < all.Count; j++)
+                    {
+                        Collider2D a = all[i].collider, b = all[j].collider;
+                        if ((j > i || !all[j].body) && a.gameObject != b.gameObject && all[i].Overlaps(all[j]) && now.Add((a, b)))
+                            pairs.Add((a, b));
+                    }
+            foreach (var (a, b) in pairs)
+            {
+                string msg = contacts.Contains((a, b)) || contacts.Contains((b, a)) ? "OnTriggerStay2D" : "OnTriggerEnter2D";
+                if (a.enabled && b.enabled) SendTo(a.gameObject, msg, typeof(Collider2D), b);
+                if (a.enabled && b.enabled) SendTo(b.gameObject, msg, typeof(Collider2D), a);
+            }
+            contacts = now;
+        }
+
+        static void Colliders(GameObject g, bool body, List<Collider2D.Shape> list)
+        {
+            if (!g.active) return;
+            body |= g.Find(typeof(Rigidbody2D)) != null;
+            foreach (var c in g.components)
+                if (c is Collider2D col && col.enabled)
+                {
+                    var shape = col.Place();
+                    shape.body = body;
+                    list.Add(shape);
+                }
+            foreach (var t in g.transform.children) Colliders(t.gameObject, body, list);
+        }
 
         public static void Focus(bool focus)
         {

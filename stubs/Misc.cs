@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (UnityEngine): application, screen, camera, renderers, sound, animation, particles and colliders as plain state; no drawing, no physics, no sound output.
+// Stand-in for the Unity engine (UnityEngine): application, screen, camera, renderers, sound, animation, particles and colliders as plain state (their shapes for the physics step in EngineLoop); no drawing, no sound output.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -212,10 +212,41 @@ namespace UnityEngine
         }
     }
 
-    public class Collider2D : Behaviour { }
+    // The engine's default shapes at the object's position and scale, unrotated: a circle of radius
+    // 0.5, a box of 1 x 1, a capsule as its box.
+    public class Collider2D : Behaviour
+    {
+        internal virtual bool round => false;
+
+        // Where the shape stands now: its centre, and half its sides (a circle's radius in both).
+        internal Shape Place()
+        {
+            var s = transform.lossyScale;
+            float x = Math.Abs(s.x) / 2, y = Math.Abs(s.y) / 2;
+            return new Shape { collider = this, centre = transform.position, half = round ? new Vector2(Math.Max(x, y), Math.Max(x, y)) : new Vector2(x, y) };
+        }
+
+        internal struct Shape
+        {
+            public Collider2D collider;
+            public Vector2 centre, half;
+            public bool body;
+
+            public bool Overlaps(Shape o)
+            {
+                Vector2 a = centre, b = o.centre;
+                bool ra = collider.round, rb = o.collider.round;
+                if (ra && rb) return (a - b).magnitude < half.x + o.half.x;
+                if (!ra && !rb) return Math.Abs(a.x - b.x) < half.x + o.half.x && Math.Abs(a.y - b.y) < half.y + o.half.y;
+                var (c, r, box, h) = ra ? (a, half.x, b, o.half) : (b, o.half.x, a, half);
+                var near = new Vector2(Math.Clamp(c.x, box.x - h.x, box.x + h.x), Math.Clamp(c.y, box.y - h.y, box.y + h.y));
+                return (c - near).magnitude < r;
+            }
+        }
+    }
     public sealed class BoxCollider2D : Collider2D { }
     public sealed class CapsuleCollider2D : Collider2D { }
-    public sealed class CircleCollider2D : Collider2D { }
+    public sealed class CircleCollider2D : Collider2D { internal override bool round => true; }
     public sealed class Rigidbody2D : Component { }
 }
 

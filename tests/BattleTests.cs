@@ -22,6 +22,7 @@ public class BattleTests
         Returning("{\"0\":6}");
         Assert.Contains("MeetingWindow/0/6: 6", Run("click StartWindow/1", "frames 60", "click TerrainManager/AliceHouse", "frames 200", "screen"));
         Assert.Contains("nothing there takes it", Run("click MeetingWindow/0/3/0"));
+        Assert.Equal("no object at MeetingWindow/Nowhere\n", Run("click MeetingWindow/Nowhere"));
         Assert.Contains("MeetingWindow/0/6: 4", Run("click MeetingWindow/0/1/0", "click MeetingWindow/0/2/3", "screen"));
         Assert.Contains("MeetingWindow/0/6: 5", Run("click MeetingWindow/0/1/0", "screen"));
         Assert.DoesNotContain("MeetingWindow", Run("press Escape", "screen"));

@@ -60,6 +60,8 @@ public class FieldTests
     public void ALettersClickUnlocksItsBuildingAndFiveHundredHouseClicksUnlockTheSecretOne()
     {
         string folder = Tutorial();  // its click on the house is the first of the 500
+        Assert.Contains("nothing there takes it", Run("click TerrainManager/Buildings/1", "frames 60"));
+        Assert.False(Find("TerrainManager/Buildings/1").GetComponent<BuildingControl>().CheckUnLock());
         GameObject letter = Find("letter(Clone)");
         Assert.Equal(Find("TerrainManager/Buildings/1").transform.position, letter.transform.position);
         Run("click letter(Clone)", "frames 60");
@@ -79,24 +81,14 @@ public class FieldTests
     }
 
     [Fact]
-    public void HitsOnTheHouseDropBooksIntoTheStacksAndACatDollCarriesThemToThePlayer()
+    public void ABattleLeftToTheDollsKnocksBooksLooseAndTheCatDollsBringThemHome()
     {
         Tutorial();
-        string field = Run("click letter(Clone)", "frames 100", "screen");
-        Assert.True(Hub.bookStackList.Take(6).Sum() > 0);
+        Run("click letter(Clone)", "frames 60", "press Space", "frames 60", "press Space");
+        Assert.Contains("ResShowControl/0/0: 0" + NL, Run("screen"));
+        string field = Run("frames 2000", "screen");
         Assert.Matches(@"PhaseControl/1/4 fill 0\.\d+" + NL, field);
-
-        CharaControl cat = TerrainManager.Instance.charaList_doll.transform.GetChild(0).GetComponent<CharaControl>();
-        Assert.Contains(cat.target, TerrainManager.Instance.stackOBJ);
-        int id = cat.target.GetComponent<BooKStack>().id, stack = Hub.bookStackList[id];
-        EngineLoop.Trigger(cat.gameObject, cat.target.GetComponent<Collider2D>(), true);
-        Assert.Equal(stack - 1, Hub.bookStackList[id]);
-        Assert.Equal(1, cat.BookHold());
-        Run("frames 1");
-        Assert.Same(TerrainManager.Instance.finalStackOBJ, cat.target);
-        EngineLoop.Trigger(cat.gameObject, cat.target.GetComponent<Collider2D>(), true);
-        Assert.Equal(0, cat.BookHold());
-        Assert.Contains("ResShowControl/0/0: 1" + NL, Run("frames 1", "screen"));
+        Assert.Matches(@"ResShowControl/0/0: ([3-9]|\d\d+)" + NL, field);
     }
 
     [Fact]
@@ -111,6 +103,8 @@ public class FieldTests
         Click(EngineLoop.Roots.First(r => r.activeInHierarchy && r.GetComponent<FoodMeta>()));
         Assert.Equal(12, Hub.chickenLeg + Hub.yatsumeunagi + Hub.kinoko + Hub.negi);
         Assert.Matches(@"ResShowControl/3/[2-5]/0: 12" + NL, Run("frames 1", "screen"));
+        Assert.Contains("nothing there takes it", Run("frames 60", "click foodMeta(Clone)"));
+        Assert.Equal(12, Hub.chickenLeg + Hub.yatsumeunagi + Hub.kinoko + Hub.negi);
     }
 
     [Fact]
@@ -124,8 +118,8 @@ public class FieldTests
         Assert.True(Vector3.Distance(doll.transform.position, TerrainManager.Instance.house.transform.position) < far);
 
         Assert.True(Hub.isMarisa);
-        foreach (GameObject star in EngineLoop.Roots.Where(r => r.activeInHierarchy && r.GetComponent<FXControl>() && r.GetComponent<FXControl>().id == 5221).ToArray())
-            EngineLoop.Trigger(star, doll.GetComponent<Collider2D>(), false);
+        for (int i = 0; i < 100 && doll.CheckAlive(); i++)
+            Run("frames 10");
         Assert.False(doll.CheckAlive());
         Run("frames 300");
         Assert.True(doll.CheckAlive());
@@ -137,10 +131,14 @@ public class FieldTests
         Run("hold UpArrow", "frames 20", "release UpArrow");
         Assert.True(Hub.kkkrControl);
         Assert.True(kokoro.position.y > y);
+        Vector3 house = TerrainManager.Instance.house.transform.position;
+        for (int i = 0; i < 100 && Vector2.Distance(kokoro.position, house) > 2f; i++)
+        {
+            string key = Math.Abs(house.x - kokoro.position.x) > 1f ? (house.x > kokoro.position.x ? "D" : "A") : (house.y > kokoro.position.y ? "W" : "S");
+            Run("hold " + key, "frames 2", "release " + key);
+        }
         int hp = Hub.marisaHP;
-        Run("press mouse0");
-        EngineLoop.Trigger(EngineLoop.Roots.Last(r => r.activeInHierarchy && r.GetComponent<FXControl>() && r.GetComponent<FXControl>().id == 5298),
-            TerrainManager.Instance.house.GetComponent<Collider2D>(), false);
+        Run("press mouse0", "frames 5");
         Assert.True(Hub.marisaHP < hp);
         Run("press F1");
         Assert.False(Hub.kkkrControl);

@@ -123,17 +123,11 @@ public class GuideSoundTests
     {
         Battle();
         CurrentDataHub hub = CurrentDataHub.Instance;
-        // The dolls that projects 300 and 303 make; the physics' reports when the carrier reaches a stack.
+        // The dolls that projects 300 and 303 make.
         ProjectControl.Instance.ProjectEffect(300);
         ProjectControl.Instance.ProjectEffect(303);
-        GameObject carrier = TerrainManager.Instance.charaList_doll.transform.GetChild(0).gameObject;
-        for (int i = 0; i < 2000 && hub.recycleRank_Value[0] == 0; i++)
-        {
-            Run("frames 1");
-            foreach (GameObject stack in TerrainManager.Instance.stackOBJ.Append(TerrainManager.Instance.finalStackOBJ))
-                if (Vector2.Distance(stack.transform.position, carrier.transform.position) < 1f)
-                    EngineLoop.Trigger(carrier, stack.GetComponent<BoxCollider2D>(), true);
-        }
+        for (int i = 0; i < 200 && hub.recycleRank_Value[0] == 0; i++)
+            Run("frames 10");
         // The cook (building 31), as its letter unlocks it: the food counts show.
         TerrainManager.Instance.bulding.transform.GetChild(31).GetComponent<BuildingControl>().Unlock();
         string shown = Run("click TerrainManager/Akyuu", "frames 1", "screen");

@@ -78,7 +78,7 @@ public class HomeTests
             "click TerrainManager/AliceHouse", "frames 200", "click MeetingWindow/0/5", "frames 200");
         for (int i = 0; i < 12; i++)
             StartTests.Run("press Space", "frames 10");
-        StartTests.Run("click TerrainManager/Buildings/1", "frames 2700");
+        StartTests.Run("click TerrainManager/Buildings/0", "frames 60", "click letter(Clone)", "frames 2640");
         var auto = JsonSerializer.Deserialize<Dictionary<string, int>>(File.ReadAllText(Path.Combine(save, "wj.ms")));
         Assert.Equal(1, auto["1"]);
         Assert.Equal(1, auto["101"]);
