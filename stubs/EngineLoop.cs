@@ -120,11 +120,15 @@ namespace UnityEngine
             foreach (var (a, b) in pairs)
             {
                 string msg = contacts.Contains((a, b)) || contacts.Contains((b, a)) ? "OnTriggerStay2D" : "OnTriggerEnter2D";
-                if (a.enabled && b.enabled) SendTo(a.gameObject, msg, typeof(Collider2D), b);
-                if (a.enabled && b.enabled) SendTo(b.gameObject, msg, typeof(Collider2D), a);
+                if (Touching(a, b)) SendTo(a.gameObject, msg, typeof(Collider2D), b);
+                if (Touching(a, b)) SendTo(b.gameObject, msg, typeof(Collider2D), a);
             }
             contacts = now;
         }
+
+        // A script may have turned off or recycled either one earlier in the step.
+        static bool Touching(Collider2D a, Collider2D b) =>
+            a.enabled && b.enabled && a.gameObject.activeInHierarchy && b.gameObject.activeInHierarchy;
 
         static void Colliders(GameObject g, bool body, List<Collider2D.Shape> list)
         {
