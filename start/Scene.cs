@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Reflection;
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// The engine's part of the start: the objects that the game's scene would hold, with the
@@ -94,7 +93,6 @@ public static class Scene
         rocket.threePahseTime = 650;
         rocket.gameObject.SetActive(true);
         TerrainManager.Instance.rocket = rocket.gameObject;
-        Root("LaunchButton").GetComponent<Button>().onClick.AddListener(rocket.Shoot);
         GameObject hole = Root("HoleClick");
         hole.transform.position = new Vector3(3, -24, 0);
         hole.AddComponent<HoleClick>();

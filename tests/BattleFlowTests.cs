@@ -8,7 +8,7 @@ using static StartTests;
 public class BattleFlowTests
 {
     [Fact]
-    public void ABattleStartsTheBossIsBeatenTheBattleIsLeftAndTheEndingLeadsHome()
+    public void ABattleStartsTheBossIsBeatenAndTheBattleIsLeft()
     {
         // A player who has been through the tutorial: records 1 to 14 are set.
         Battle(PastTutorial());
@@ -42,15 +42,5 @@ public class BattleFlowTests
         Run("frames 600");
         Assert.False(hub.isBattle);
         Assert.False(GameManager.Instance.IsBattle());
-
-        // A new battle, then the ending: the credits, and any key leads home.
-        Run("click TerrainManager/AliceHouse", "frames 200", "click MeetingWindow/0/5", "frames 5");
-        Assert.True(hub.isBattle);
-        Run("click LaunchButton", "frames 950");
-        Assert.True(GameManager.Instance.isOver);
-        Run("frames 1050", "press Space");
-        Assert.False(hub.isBattle);
-        Assert.False(GameManager.Instance.isOver);
-        Assert.True(hub.houseIMG);
     }
 }

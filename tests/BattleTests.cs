@@ -127,7 +127,11 @@ public class BattleTests
         Hit(Hub.marisaHP);
         Run("frames 5");
         Assert.True(Rocket.Instance.CheckRocket());
-        Run("frames 700");
+        Run("frames 300");
+        Transform rocket = TerrainManager.Instance.rocket.transform.GetChild(1);
+        Assert.True(rocket.position.y > 50);
+        Assert.InRange(Vector2.Distance(Camera.main.transform.position, rocket.position), 0f, 1f);
+        Run("frames 400");
         Assert.True(GameManager.Instance.isOver);
         Assert.False(Hub.houseIMG);
 

@@ -74,7 +74,7 @@ public class GuideSoundTests
     }
 
     [Fact]
-    public void CameraZoomsAndDragsWithinBoundsFollowsTheDrivenDollAndTheRocketCursorAndLightFollowTheirSlots()
+    public void CameraZoomsAndDragsWithinBoundsFollowsTheDrivenDollCursorAndLightFollowTheirSlots()
     {
         Battle();
         Camera camera = Camera.main;
@@ -106,16 +106,11 @@ public class GuideSoundTests
         Run("enter Setting3", "click Setting3/0/7", "frames 60");
         Assert.Equal(1f, light.color.r, 3);
 
-        // The doll that project 443 makes, driven with F1 and WASD; then the ending's rocket.
+        // The doll that project 443 makes, driven with F1 and WASD.
         GameObject kokoro = CurrentDataHub.Instance.kkr = CurrentDataHub.Instance.CreateNewDoll(536, new Vector3(3, -4, 0));
         Run("press F1", "hold D", "frames 60", "release D", "frames 10");
         Assert.True(kokoro.transform.position.x > 5);
         Assert.InRange(Vector2.Distance(camera.transform.position, kokoro.transform.position), 0f, 0.5f);
-
-        Run("click LaunchButton", "frames 300");
-        Transform rocket = TerrainManager.Instance.rocket.transform.GetChild(1);
-        Assert.True(rocket.position.y > 50);
-        Assert.InRange(Vector2.Distance(camera.transform.position, rocket.position), 0f, 1f);
     }
 
     [Fact]
