@@ -86,7 +86,7 @@ public partial class TextManager : ManagerBase<TextManager>
         talkTextDic_EN.Add(-20, "Where am I...");
         talkTextDic_EN.Add(-21, "Oh, right...\nThis seems to be a different game...");
         talkTextDic_EN.Add(-22, "My name is Kokoro! The mask spirit who governs all emotions!\nThat's how I'm supposed to introduce myself, I think...");
-        talkTextDic_EN.Add(-23, "That's right... this is a crossover!\nAnyway, because [Marisa! Return the Books!] is collaborating with [Touhou Blooming Soul], I've shown up here...");
+        talkTextDic_EN.Add(-23, "That's right... this is a crossover!\nAnyway, because this game is collaborating with another game, I've shown up here...");
         talkTextDic_EN.Add(-24, "And on the way here I lost my Mask of Hope again...\nI can't just go back without finding it...");
         talkTextDic_EN.Add(-25, "Looks like there are lots of folks full of hope around here... \nHand over your hope!");
         talkTextDic_EN.Add(-26, "What a strange one...\nBut you say you want to steal my hope? Interesting. I won't just sit back and take it!");

@@ -33,7 +33,6 @@ public partial class TextManager : ManagerBase<TextManager>
         systemTextDic_PT.Add(-112, "XIII");
         systemTextDic_PT.Add(-113, "XIV");
         systemTextDic_PT.Add(-114, "XV");
-        // -115 reuses the same numeral text as -114; each key must still be distinct for Add.
         systemTextDic_PT.Add(-115, "XVI");
         systemTextDic_PT.Add(-116, "Modo de defesa");
         systemTextDic_PT.Add(-117, "Adicionar à lista de desejos");
