@@ -164,8 +164,8 @@ public class TerrainManager : ManagerBase<TerrainManager>
         CurrentDataHub hub = ManagerBase<CurrentDataHub>.Instance;
         hub.isMarisa = false;
         peaceTime = 0;
-        // maxStackSys has one cap per phase; GetMaxStageCount indexes it by nowPhase.
-        if (hub.nowPhase < ManagerBase<DataHub>.Instance.maxStackSys.Length - 1)
+        // Phase 16, the defense mode (system text -116), is the last.
+        if (hub.nowPhase < 16)
         {
             hub.nowPhase++;
         }

@@ -48,7 +48,7 @@ public class BattleTests
     }
 
     [Fact]
-    public void HitsFillTheStageBarTheBossComesHerHPBarFallsAndPhaseXVIFollowsXV()
+    public void HitsFillTheStageBarTheBossComesHerHPBarFallsAndPhaseXVIFollowsXVThenDefenseModeIsTheLast()
     {
         Returning("{\"0\":14,\"1\":1,\"4\":14,\"300\":99899000}");
         string fifteen = Run("click StartWindow/0", "frames 5", "screen");
@@ -65,6 +65,17 @@ public class BattleTests
         Assert.Contains("PhaseControl/1/8: XVI", sixteen);
         Assert.Contains("PhaseControl/1/4 fill 0.71", sixteen);
         Assert.Equal(15, Hub.totalPhase);
+
+        for (int i = 0; i < 2; i++)
+        {
+            Hit(70000000);
+            Run("frames 200");
+            Assert.True(Hub.isMarisa);
+            Run("frames 100");
+            Hit(Hub.marisaHP);
+            Assert.Contains("PhaseControl/1/8: Defense Mode", Run("frames 1", "screen"));
+            Assert.Equal(16, Hub.nowPhase);
+        }
     }
 
     [Fact]
