@@ -86,6 +86,11 @@ public class TerrainManager : ManagerBase<TerrainManager>
             if (ManagerBase<CurrentDataHub>.Instance.retreatShowTime <= 0)
             {
                 LeaveBattle();
+                // Saved now out of battle, as the credits' way home does (OverControl).
+                if (ManagerBase<CurrentDataHub>.Instance.CheckRecord(14) > 0)
+                {
+                    ManagerBase<DataHub>.Instance.SaveFile();
+                }
             }
             return;
         }

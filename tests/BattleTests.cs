@@ -96,9 +96,9 @@ public class BattleTests
     }
 
     [Fact]
-    public void RetreatAsksFirstNoKeepsTheBattleOkLeavesItOnceReimuIsDone()
+    public void RetreatAsksFirstNoKeepsTheBattleOkLeavesItOnceReimuIsDoneAndSavesItLeft()
     {
-        Returning("{\"0\":3,\"1\":1}");
+        string save = Returning("{\"0\":3,\"1\":1}");
         Run("click StartWindow/0", "frames 60", "click PhaseControl/2");
         Assert.Equal("", Run("click RetreatConfirm/1"));
         Assert.Contains("nothing there takes it", Run("click RetreatConfirm/1"));
@@ -109,6 +109,9 @@ public class BattleTests
         Run("frames 500");
         Assert.False(Hub.isBattle);
         Assert.DoesNotContain("PhaseControl", Run("screen"));
+        Run("press Escape", "click QuitWindow/0/1");
+        Boot(Path.GetDirectoryName(save));
+        Assert.DoesNotContain("Continue", Run("screen"));
     }
 
     [Fact]
