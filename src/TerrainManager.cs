@@ -81,6 +81,12 @@ public class TerrainManager : ManagerBase<TerrainManager>
             foodTime = 0;
             ManagerBase<ResourcesHub>.Instance.CreateFoodMeta();
         }
+        // Now and then (one step in 500) a leaf falls from above the field while building 34 is
+        // locked; five clicks on leaves unlock it (Hapa).
+        if (!ManagerBase<CurrentDataHub>.Instance.CheckCharaUnlock(34) && ToolManager.LotteryFloat(20))
+        {
+            ManagerBase<ObjectPoolManager>.Instance.InstantiateGameObject(ManagerBase<ResourcesHub>.Instance.prefabs_hapa).GetComponent<Hapa>().ResetAll(new Vector3(Random.Range(-16f, 16f), 9f, 0f));
+        }
         if (isRetreat)
         {
             if (ManagerBase<CurrentDataHub>.Instance.retreatShowTime <= 0)
@@ -129,6 +135,15 @@ public class TerrainManager : ManagerBase<TerrainManager>
         {
             ManagerBase<ResourcesHub>.Instance.CreateFX(i == hub.dragonBallPos ? 5258 : 5257, gameObject, 0, 0, 9999f, 0f, false, false, digSpots.GetChild(i).position, Vector3.up);
         }
+        // The hidden characters' prompts lie at their buildings (Tewi 32, Mystia 31, Parsee 33,
+        // Kokoro 42); each removes itself once its character is unlocked, so on Continue the
+        // ones already unlocked go. Junko's click is ready again.
+        int[] prompts = { 5244, 32, 5246, 31, 5249, 33, 5305, 42 };
+        for (int i = 0; i < prompts.Length; i += 2)
+        {
+            ManagerBase<ResourcesHub>.Instance.CreateFX(prompts[i], gameObject, 0, 0, 9999f, 0f, false, false, hub.GetCharaPos(prompts[i + 1]), Vector3.up);
+        }
+        ManagerBase<JunkoClick>.Instance.ResetAll();
         ManagerBase<GameManager>.Instance.ChangeBattle(true);
         // Long enough for NokAlice's talk to start (3 s); the talk itself holds the show.
         showTime = 250;

@@ -96,7 +96,7 @@ public static class Scene
         GameObject hole = Root("HoleClick");
         hole.transform.position = new Vector3(3, -24, 0);
         hole.AddComponent<HoleClick>();
-        Root("JunkoClick").AddComponent<JunkoClick>();
+        Root("JunkoClick").AddComponent<BoxCollider2D>().gameObject.AddComponent<JunkoClick>();
         Root("DigTool").AddComponent<DigTool>();
         Root("LightChange").AddComponent<LightChange>();
 

@@ -162,6 +162,26 @@ public class BattleTests
     }
 
     [Fact]
+    public void InABattleTheHiddenCharactersPromptsLeavesAndJunkoAreClickedAndUnlockThem()
+    {
+        string save = Returning("{\"1\":1}");
+        Run("click StartWindow/0", "frames 60");
+        string shown = string.Concat(new[] { "5244", "5246", "5247", "5249", "5305" }.Select(fx => Run("click " + fx + "(Clone)", "frames 60", "screen", "press Space")));
+        for (int i = 0; i < 1000 && !Hub.CheckCharaUnlock(34); i++)
+        {
+            Run("frames 10");
+            if (EngineLoop.Roots.Any(r => r.activeInHierarchy && r.name == "hapa(Clone)"))
+                shown += Run("click hapa(Clone)", "screen");
+        }
+        Run("click JunkoClick");
+        foreach (string name in new[] { "Tewi Inaba", "Mystia Lorelei", "Parsee Mizuhashi", "Hata no Kokoro", "Shizuha Aki & Minoriko Aki" })
+            Assert.Contains("Hidden character unlocked\\n<color=#FFFF00>" + name, shown);
+        LitJson.JsonData records = LitJson.JsonMapper.ToObject(File.ReadAllText(Path.Combine(save, "jl.ms")));
+        Assert.All(new[] { 131, 132, 133, 134, 148 }, r => Assert.Equal(1, (int)records[r]));
+        Assert.Subset(SteamUserStats.Achievements.ToHashSet(), new[] { "AC1", "AC2", "AC3", "AC4", "AC16", "AC13" }.ToHashSet());
+    }
+
+    [Fact]
     public void RecordsAreSavedAsTheyChangeAndHoldingQROWhilePressingPResetsTheAchievements()
     {
         string save = Boot();
