@@ -49,7 +49,7 @@ public class BattleTests
     }
 
     [Fact]
-    public void HitsFillTheStageBarTheBossComesHerHPBarFallsAndPhaseXVIFollowsXV()
+    public void HitsFillTheStageBarTheBossComesHerHPBarFallsAndPhaseXVIFollowsXVThenDefenseModeIsTheLast()
     {
         Returning("{\"0\":14,\"1\":1,\"4\":14,\"300\":99899000}");
         string fifteen = Run("click StartWindow/0", "frames 5", "screen");
@@ -66,6 +66,17 @@ public class BattleTests
         Assert.Contains("PhaseControl/1/8: XVI", sixteen);
         Assert.Contains("PhaseControl/1/4 fill 0.71", sixteen);
         Assert.Equal(15, Hub.totalPhase);
+
+        for (int i = 0; i < 2; i++)
+        {
+            Hit(70000000);
+            Run("frames 200");
+            Assert.True(Hub.isMarisa);
+            Run("frames 100");
+            Hit(Hub.marisaHP);
+            Assert.Contains("PhaseControl/1/8: Defense Mode", Run("frames 1", "screen"));
+            Assert.Equal(16, Hub.nowPhase);
+        }
     }
 
     [Fact]
@@ -86,9 +97,9 @@ public class BattleTests
     }
 
     [Fact]
-    public void RetreatAsksFirstNoKeepsTheBattleOkLeavesItOnceReimuIsDone()
+    public void RetreatAsksFirstNoKeepsTheBattleOkLeavesItOnceReimuIsDoneAndSavesItLeft()
     {
-        Returning("{\"0\":3,\"1\":1}");
+        string save = Returning("{\"0\":3,\"1\":1}");
         Run("click StartWindow/0", "frames 60", "click PhaseControl/2");
         Assert.Equal("", Run("click RetreatConfirm/1"));
         Assert.Contains("nothing there takes it", Run("click RetreatConfirm/1"));
@@ -99,6 +110,9 @@ public class BattleTests
         Run("frames 500");
         Assert.False(Hub.isBattle);
         Assert.DoesNotContain("PhaseControl", Run("screen"));
+        Run("press Escape", "click QuitWindow/0/1");
+        Boot(Path.GetDirectoryName(save));
+        Assert.DoesNotContain("Continue", Run("screen"));
     }
 
     [Fact]
@@ -128,7 +142,11 @@ public class BattleTests
         Hit(Hub.marisaHP);
         Run("frames 5");
         Assert.True(Rocket.Instance.CheckRocket());
-        Run("frames 700");
+        Run("frames 300");
+        Transform rocket = TerrainManager.Instance.rocket.transform.GetChild(1);
+        Assert.True(rocket.position.y > 50);
+        Assert.InRange(Vector2.Distance(Camera.main.transform.position, rocket.position), 0f, 1f);
+        Run("frames 400");
         Assert.True(GameManager.Instance.isOver);
         Assert.False(Hub.houseIMG);
 
@@ -142,6 +160,26 @@ public class BattleTests
         Assert.StartsWith("{\"0\":1,\"1\":0,", File.ReadAllText(Path.Combine(save, "wj.ms")));
         Assert.StartsWith("[0,1,1,1,1,1,1,1,1,1,1,1,1,1,1,0,0,15,0,1,", File.ReadAllText(Path.Combine(save, "jl.ms")));
         Assert.Contains("MeetingWindow/0/7: Best Record:\\n0 : 00 : 15", Run("click TerrainManager/AliceHouse", "frames 200", "screen"));
+    }
+
+    [Fact]
+    public void InABattleTheHiddenCharactersPromptsLeavesAndJunkoAreClickedAndUnlockThem()
+    {
+        string save = Returning("{\"1\":1}");
+        Run("click StartWindow/0", "frames 60");
+        string shown = string.Concat(new[] { "5244", "5246", "5247", "5249", "5305" }.Select(fx => Run("click " + fx + "(Clone)", "frames 60", "screen", "press Space")));
+        for (int i = 0; i < 1000 && !Hub.CheckCharaUnlock(34); i++)
+        {
+            Run("frames 10");
+            if (EngineLoop.Roots.Any(r => r.activeInHierarchy && r.name == "hapa(Clone)"))
+                shown += Run("click hapa(Clone)", "screen");
+        }
+        Run("click JunkoClick");
+        foreach (string name in new[] { "Tewi Inaba", "Mystia Lorelei", "Parsee Mizuhashi", "Hata no Kokoro", "Shizuha Aki & Minoriko Aki" })
+            Assert.Contains("Hidden character unlocked\\n<color=#FFFF00>" + name, shown);
+        LitJson.JsonData records = LitJson.JsonMapper.ToObject(File.ReadAllText(Path.Combine(save, "jl.ms")));
+        Assert.All(new[] { 131, 132, 133, 134, 148 }, r => Assert.Equal(1, (int)records[r]));
+        Assert.Subset(SteamUserStats.Achievements.ToHashSet(), new[] { "AC1", "AC2", "AC3", "AC4", "AC16", "AC13" }.ToHashSet());
     }
 
     [Fact]
