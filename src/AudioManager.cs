@@ -44,9 +44,9 @@ public class AudioManager : ManagerBase<AudioManager>
     /// <param name="volume"></param>
     public void Volume_BGM(int volume)
     {
-        // The raw setting is applied without the 0.1 scaling used in PlayBGM, and the fade toward
-        // targetVol can replace it.
-        audioPlayer_BGM.volume = (float)volume;
+        // The setting is scaled by 0.1 as in PlayBGM and becomes the fade target as well.
+        targetVol = volume * 0.1f * (ManagerBase<GameManager>.Instance.settingDic[(int)GameManager.SETTING.Main_Vol] * 0.1f) * (nowMuisc == 4 ? 0.5f : 1f);
+        audioPlayer_BGM.volume = targetVol;
         //将设置保存到游戏管理器的游戏设置数据里
         ManagerBase<GameManager>.Instance.settingDic[(int)GameManager.SETTING.BGM_Vol] = volume;
         ManagerBase<DataHub>.Instance.SaveSetting();
