@@ -122,6 +122,7 @@ public class CameraFollow : ManagerBase<CameraFollow>
             {
                 transform.position = new Vector3(ManagerBase<TerrainManager>.Instance.rocket.transform.GetChild(1).position.x,
                     ManagerBase<TerrainManager>.Instance.rocket.transform.GetChild(1).position.y, -10);
+                shakeOffset = Vector3.zero;
                 return;
             }
             if (isMoving)
@@ -149,12 +150,19 @@ public class CameraFollow : ManagerBase<CameraFollow>
                  );
             }
 
-            // Shake offsets the position from its current value, so the camera drifts randomly
-            // rather than returning to where it started.
+            // Shake offsets the position from where it stood without the previous shake offset,
+            // and the offset is removed once the shake ends.
             if (shakeDuration > 0)
             {
-                transform.localPosition = new Vector3(transform.position.x, transform.position.y, -10) + new Vector3(Random.insideUnitSphere.x, Random.insideUnitSphere.y, 0f) * shakeAmount;
+                Vector3 nextShake = new Vector3(Random.insideUnitSphere.x, Random.insideUnitSphere.y, 0f) * shakeAmount;
+                transform.localPosition = new Vector3(transform.position.x, transform.position.y, -10) - shakeOffset + nextShake;
+                shakeOffset = nextShake;
                 shakeDuration -= Time.deltaTime * decreaseFactor;
+            }
+            else if (shakeOffset != Vector3.zero)
+            {
+                transform.position -= shakeOffset;
+                shakeOffset = Vector3.zero;
             }
         }
     }
@@ -184,6 +192,8 @@ public class CameraFollow : ManagerBase<CameraFollow>
     public float decreaseFactor = 1f;
 
     public float shakeDuration;
+
+    Vector3 shakeOffset;
 
     /// <summary>
     /// shakePower is a duration in seconds, divided by decreaseFactor.

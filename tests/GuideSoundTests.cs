@@ -88,6 +88,10 @@ public class GuideSoundTests
         Assert.Equal(new Vector3(6, 6, -10), camera.transform.position);
         Run("move -5000 -5000", "frames 1", "release mouse1");
         Assert.Equal(new Vector3(16, 8, -10), camera.transform.position);
+        // Marisa's spark shakes the camera; once the shake ends it stands where it stood.
+        CameraFollow.Instance.Shake(3f);
+        Run("frames 200");
+        Assert.InRange(Vector3.Distance(camera.transform.position, new Vector3(16, 8, -10)), 0f, 0.001f);
 
         Transform mouse = Commands.Find("Mouse").transform;
         Run("move 300 200", "frames 1");
