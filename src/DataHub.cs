@@ -233,8 +233,8 @@ public class DataHub : ManagerBase<DataHub>
     //读取设置数据
     public void LoadSettingData()
     {
-        // A new dictionary is made even when the source is null. In that case it stays empty and
-        // the settingDic[5] read below throws KeyNotFoundException.
+        // A new dictionary is made even when the source is null. In that case all 20 slots are
+        // filled with 0.
         ManagerBase<GameManager>.Instance.settingDic = new Dictionary<int, int>();
         // Settings are read by array index (0 to 19), while the save file is read by string key.
         if (ManagerBase<JsonManager>.Instance.settingDataSource_JD!= null)
@@ -259,8 +259,12 @@ public class DataHub : ManagerBase<DataHub>
         }
         else
         {
-            // This only logs. Execution continues into the settingDic[5] read.
+            // This logs and fills the 20 slots with 0. Execution continues into the settingDic[5] read.
             ManagerBase<DebugController>.Instance.WriteDebugContent(1, "'settingDataSource_JD' is Null!");
+            for (int i = 0; i < 20; i++)
+            {
+                ManagerBase<GameManager>.Instance.settingDic.Add(i, 0);
+            }
         }
 
 
