@@ -74,7 +74,7 @@ public class SakuyaKnife : MonoBehaviour
 
                 // 半径调整（逐渐靠近目标）
                 Vector2 radialAdjust = Vector2.Distance(transform.position, target.position) > _currentTargetRadius
-                    ? dirioo * 0.2f
+                    ? (Vector2)transform.InverseTransformDirection(dirioo) * 0.2f
                     : Vector2.zero;
 
                 // 继续向上飞行

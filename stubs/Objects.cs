@@ -307,6 +307,8 @@ namespace UnityEngine
             return parentT == null ? q : parentT.TransformVector(q);
         }
 
+        public Vector3 InverseTransformDirection(Vector3 d) => Quaternion.Inverse(rotation) * d;
+
         public void Translate(Vector3 translation) => Translate(translation, Space.Self);
         public void Translate(float x, float y, float z, Space relativeTo) => Translate(new Vector3(x, y, z), relativeTo);
         public void Translate(Vector3 translation, Space relativeTo) =>
