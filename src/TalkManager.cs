@@ -142,7 +142,7 @@ public class TalkManager : ManagerBase<TalkManager>
 			this.kokoroTalk_TXT.text = "";
 			break;
 		}
-		base.StartCoroutine(this.ShowTheText(this.allTxt.Length));
+		this.typing = base.StartCoroutine(this.ShowTheText(this.allTxt.Length));
 	}
 
 	private IEnumerator ShowTheText(int len)
@@ -167,9 +167,6 @@ public class TalkManager : ManagerBase<TalkManager>
 			}
 			num = i;
 		}
-		// Ends this coroutine once the last letter is shown; it also stops any other coroutine
-		// running here.
-		base.StopAllCoroutines();
 		yield break;
 	}
 
@@ -179,7 +176,7 @@ public class TalkManager : ManagerBase<TalkManager>
 		// does a press advance the conversation.
 		if (this.tempTxt != this.allTxt)
 		{
-			base.StopAllCoroutines();
+			base.StopCoroutine(this.typing);
 			this.tempTxt = this.allTxt;
 			switch (this.id)
 			{
@@ -293,4 +290,6 @@ public class TalkManager : ManagerBase<TalkManager>
 	private int talkID;
 
 	private int waitTime;
+
+	private Coroutine typing;
 }

@@ -246,6 +246,12 @@ namespace UnityEngine
 
         public Coroutine StartCoroutine(IEnumerator routine) => EngineLoop.StartRoutine(this, routine);
 
+        public void StopCoroutine(Coroutine routine)
+        {
+            routine.done = true;
+            routines.Remove(routine);
+        }
+
         public void StopAllCoroutines()
         {
             foreach (var c in routines) c.done = true;
