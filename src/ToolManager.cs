@@ -29,8 +29,8 @@ public class ToolManager : ManagerBase<ToolManager>
             //获取里面的数字，如果多个数字请用这个
             str = Regex.Replace(str, "[^0-9]+", "");
             // Every digit in the string is joined into one number, so "a1b2" gives 12; a string
-            // with no digits leaves "" and int.Parse throws on it.
-            result = int.Parse(str);
+            // with no digits, or with more digits than int holds, gives 0.
+            int.TryParse(str, out result);
         }
         return result;
     }
