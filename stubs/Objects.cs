@@ -246,6 +246,12 @@ namespace UnityEngine
 
         public Coroutine StartCoroutine(IEnumerator routine) => EngineLoop.StartRoutine(this, routine);
 
+        public void StopCoroutine(Coroutine routine)
+        {
+            routine.done = true;
+            routines.Remove(routine);
+        }
+
         public void StopAllCoroutines()
         {
             foreach (var c in routines) c.done = true;
@@ -306,6 +312,8 @@ namespace UnityEngine
             var q = m_LocalRotation * Vector3.Scale(m_LocalScale, v);
             return parentT == null ? q : parentT.TransformVector(q);
         }
+
+        public Vector3 InverseTransformDirection(Vector3 d) => Quaternion.Inverse(rotation) * d;
 
         public void Translate(Vector3 translation) => Translate(translation, Space.Self);
         public void Translate(float x, float y, float z, Space relativeTo) => Translate(new Vector3(x, y, z), relativeTo);
