@@ -43,18 +43,18 @@ public partial class CharaControl : MonoBehaviour
           oneTime = 50;
           if (this.modelID == 507 && ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(327) > 0)
           {
-            int num = 5;
+            int dashThreshold = 5;
             if (ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(328) > 0)
             {
-              num = 3;
+              dashThreshold = 3;
             }
             if (ManagerBase<CurrentDataHub>.Instance.CheckMeeting(206))
             {
-              num = 1;
+              dashThreshold = 1;
             }
             // The threshold is 5 by default, 3 with upgrade 328 and 1 with meeting 206. The
             // meeting check comes last, so it overrides 328 when both are held.
-            if (uniqueSkill >= num)
+            if (uniqueSkill >= dashThreshold)
             {
               // While mark_MeiLingDash is set, the check below stops uniqueSkill from charging.
               // The counter therefore stays at 0 until whatever clears the flag has run. Setting
@@ -119,47 +119,47 @@ public partial class CharaControl : MonoBehaviour
             if (this.uniqueSkill >= 4)
             {
               this.uniqueSkill = 0;
-              Vector3 vector = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
+              Vector3 houseDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
               ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5109, this.gameObject, 0, 0, 3.33f, 0f, false, false, base.transform.position, Vector3.up);
-              float dashDamage = 2.2f;
+              float needleLife = 2.2f;
               // There are two waves, 0.5 s apart. Each aims four effects at -15, -5, 5 and 15
               // degrees around the house direction, from a point 1.5 units left of the unit.
               for (int i = 0; i < 2; i++)
               {
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)i * 0.5f + 1.04f, 5106, this.gameObject, 0, 0, dashDamage + UnityEngine.Random.Range(0f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), vector, -5);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)i * 0.5f + 1.04f, 5111, this.gameObject, 0, 0, dashDamage + UnityEngine.Random.Range(0f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), vector, 5);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)i * 0.5f + 1.04f, 5112, this.gameObject, 0, 0, dashDamage + UnityEngine.Random.Range(0f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), vector, -15);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)i * 0.5f + 1.04f, 5113, this.gameObject, 0, 0, dashDamage + UnityEngine.Random.Range(0f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), vector, 15);
-                // The damage delay is dashDamage plus the same spawn offset. With dashDamage =
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)i * 0.5f + 1.04f, 5106, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(0f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), houseDir, -5);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)i * 0.5f + 1.04f, 5111, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(0f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), houseDir, 5);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)i * 0.5f + 1.04f, 5112, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(0f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), houseDir, -15);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)i * 0.5f + 1.04f, 5113, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(0f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), houseDir, 15);
+                // The damage delay is needleLife plus the same spawn offset. With needleLife =
                 // 2.2, the hits land at 3.24 and 3.74 seconds.
-                this.SakuyaDamage(dashDamage + (float)i * 0.5f + 1.04f, 130, 2);
+                this.SakuyaDamage(needleLife + (float)i * 0.5f + 1.04f, 130, 2);
                 // With meeting 214, each wave gets an echo 0.3 s later at wider angles (±8, ±24)
                 // and its own damage tick.
                 if (ManagerBase<CurrentDataHub>.Instance.CheckMeeting(214))
                 {
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)i * 0.5f + 1.04f, 5106, this.gameObject, 0, 0, dashDamage + UnityEngine.Random.Range(0f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), vector, -8);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)i * 0.5f + 1.04f, 5111, this.gameObject, 0, 0, dashDamage + UnityEngine.Random.Range(0f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), vector, 8);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)i * 0.5f + 1.04f, 5112, this.gameObject, 0, 0, dashDamage + UnityEngine.Random.Range(0f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), vector, -24);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)i * 0.5f + 1.04f, 5113, this.gameObject, 0, 0, dashDamage + UnityEngine.Random.Range(0f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), vector, 24);
-                  this.SakuyaDamage(0.3f + dashDamage + (float)i * 0.5f + 1.04f, 130, 2);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)i * 0.5f + 1.04f, 5106, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(0f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), houseDir, -8);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)i * 0.5f + 1.04f, 5111, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(0f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), houseDir, 8);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)i * 0.5f + 1.04f, 5112, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(0f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), houseDir, -24);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)i * 0.5f + 1.04f, 5113, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(0f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), houseDir, 24);
+                  this.SakuyaDamage(0.3f + needleLife + (float)i * 0.5f + 1.04f, 130, 2);
                 }
               }
               // These two more waves start at 2 s from a point just right of the unit, so the four
               // waves alternate sides.
               for (int j = 0; j < 2; j++)
               {
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)j * 0.5f + 2f, 5106, this.gameObject, 0, 0, dashDamage + UnityEngine.Random.Range(-0.2f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), vector, -5);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)j * 0.5f + 2f, 5111, this.gameObject, 0, 0, dashDamage + UnityEngine.Random.Range(-0.2f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), vector, 5);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)j * 0.5f + 2f, 5112, this.gameObject, 0, 0, dashDamage + UnityEngine.Random.Range(-0.2f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), vector, -15);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)j * 0.5f + 2f, 5113, this.gameObject, 0, 0, dashDamage + UnityEngine.Random.Range(-0.2f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), vector, 15);
-                this.SakuyaDamage(dashDamage + (float)j * 0.5f + 2f, 130, 2);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)j * 0.5f + 2f, 5106, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), houseDir, -5);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)j * 0.5f + 2f, 5111, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), houseDir, 5);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)j * 0.5f + 2f, 5112, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), houseDir, -15);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)j * 0.5f + 2f, 5113, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), houseDir, 15);
+                this.SakuyaDamage(needleLife + (float)j * 0.5f + 2f, 130, 2);
                 if (ManagerBase<CurrentDataHub>.Instance.CheckMeeting(214))
                 {
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)j * 0.5f + 2f, 5106, this.gameObject, 0, 0, dashDamage + UnityEngine.Random.Range(-0.2f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), vector, -8);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)j * 0.5f + 2f, 5111, this.gameObject, 0, 0, dashDamage + UnityEngine.Random.Range(-0.2f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), vector, 8);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)j * 0.5f + 2f, 5112, this.gameObject, 0, 0, dashDamage + UnityEngine.Random.Range(-0.2f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), vector, -24);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)j * 0.5f + 2f, 5113, this.gameObject, 0, 0, dashDamage + UnityEngine.Random.Range(-0.2f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), vector, 24);
-                  this.SakuyaDamage(0.3f + dashDamage + (float)j * 0.5f + 2f, 130, 2);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)j * 0.5f + 2f, 5106, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), houseDir, -8);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)j * 0.5f + 2f, 5111, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), houseDir, 8);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)j * 0.5f + 2f, 5112, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), houseDir, -24);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)j * 0.5f + 2f, 5113, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), houseDir, 24);
+                  this.SakuyaDamage(0.3f + needleLife + (float)j * 0.5f + 2f, 130, 2);
                 }
               }
             }
@@ -177,7 +177,7 @@ public partial class CharaControl : MonoBehaviour
               specialSkill = -1;
               Vector3 dashDirR = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
               int projectLevel2 = ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(394);
-              float dashDamage2 = 1.5f;
+              float boltLife = 1.5f;
               // Fires one wave per level of upgrade 394. Waves are spaced 1 second apart through
               // the j * 1f term in every delay, so level 3 gives waves starting at 0, 1 and 2
               // seconds. At level 0 this branch is never entered.
@@ -190,38 +190,38 @@ public partial class CharaControl : MonoBehaviour
                 for (int i = 0; i < 3; i++)
                 {
                   ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)j * 1f, 5185, this.gameObject, 0, 0, 0.6f, 0f, false, false, base.transform.position + new Vector3(0f, 1.4f, 0f), Vector3.up);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f + (float)j * 1f, 5186, this.gameObject, 0, 0, dashDamage2, 1.5f, false, false, base.transform.position + new Vector3(0f, 1.4f, 0f), dashDirR);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f + (float)j * 1f, 5186, this.gameObject, 0, 0, boltLife, 1.5f, false, false, base.transform.position + new Vector3(0f, 1.4f, 0f), dashDirR);
                   ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + (float)j * 1f, 5185, this.gameObject, 0, 0, 0.6f, 0f, false, false, base.transform.position + new Vector3(-0.4f, 0.8f, 0f), Vector3.up);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f + (float)j * 1f, 5186, this.gameObject, 0, 0, dashDamage2, 1.5f, false, false, base.transform.position + new Vector3(-0.4f, 0.8f, 0f), dashDirR);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f + (float)j * 1f, 5186, this.gameObject, 0, 0, boltLife, 1.5f, false, false, base.transform.position + new Vector3(-0.4f, 0.8f, 0f), dashDirR);
                   ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + (float)j * 1f, 5185, this.gameObject, 0, 0, 0.6f, 0f, false, false, base.transform.position + new Vector3(0.4f, 0.8f, 0f), Vector3.up);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1f + (float)j * 1f, 5186, this.gameObject, 0, 0, dashDamage2, 1.5f, false, false, base.transform.position + new Vector3(0.4f, 0.8f, 0f), dashDirR);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1f + (float)j * 1f, 5186, this.gameObject, 0, 0, boltLife, 1.5f, false, false, base.transform.position + new Vector3(0.4f, 0.8f, 0f), dashDirR);
                 }
-                // The damage delay is dashDamage2 plus the wave offset. With dashDamage2 = 1.5,
+                // The damage delay is boltLife plus the wave offset. With boltLife = 1.5,
                 // wave 0 lands at 1.5 s and wave 1 at 2.5 s. The second and third groups add 0.2
                 // and 0.4 to match their later spawn times.
-                this.SakuyaDamage(dashDamage2 + (float)j * 1f, 120, 8);
+                this.SakuyaDamage(boltLife + (float)j * 1f, 120, 8);
                 ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + (float)j * 1f, 5182, this.gameObject, 0, 0, 2f, 0f, false, false, base.transform.position + new Vector3(-1f, 0f, 0f), Vector3.up);
                 for (int i = 0; i < 3; i++)
                 {
                   ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + (float)j * 1f, 5185, this.gameObject, 0, 0, 0.6f, 0f, false, false, base.transform.position + new Vector3(-1f, 0.4f, 0f), Vector3.up);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f + (float)j * 1f, 5186, this.gameObject, 0, 0, dashDamage2, 1.5f, false, false, base.transform.position + new Vector3(-1f, 0.4f, 0f), dashDirR);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f + (float)j * 1f, 5186, this.gameObject, 0, 0, boltLife, 1.5f, false, false, base.transform.position + new Vector3(-1f, 0.4f, 0f), dashDirR);
                   ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + (float)j * 1f, 5185, this.gameObject, 0, 0, 0.6f, 0f, false, false, base.transform.position + new Vector3(-1.4f, -0.2f, 0f), Vector3.up);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1f + (float)j * 1f, 5186, this.gameObject, 0, 0, dashDamage2, 1.5f, false, false, base.transform.position + new Vector3(-1.4f, -0.2f, 0f), dashDirR);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1f + (float)j * 1f, 5186, this.gameObject, 0, 0, boltLife, 1.5f, false, false, base.transform.position + new Vector3(-1.4f, -0.2f, 0f), dashDirR);
                   ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f + (float)j * 1f, 5185, this.gameObject, 0, 0, 0.6f, 0f, false, false, base.transform.position + new Vector3(-0.6f, -0.2f, 0f), Vector3.up);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1.2f + (float)j * 1f, 5186, this.gameObject, 0, 0, dashDamage2, 1.5f, false, false, base.transform.position + new Vector3(-0.6f, -0.2f, 0f), dashDirR);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1.2f + (float)j * 1f, 5186, this.gameObject, 0, 0, boltLife, 1.5f, false, false, base.transform.position + new Vector3(-0.6f, -0.2f, 0f), dashDirR);
                 }
-                this.SakuyaDamage(dashDamage2 + 0.2f + (float)j * 1f, 120, 8);
+                this.SakuyaDamage(boltLife + 0.2f + (float)j * 1f, 120, 8);
                 ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + (float)j * 1f, 5182, this.gameObject, 0, 0, 2f, 0f, false, false, base.transform.position + new Vector3(1f, 0f, 0f), Vector3.up);
                 for (int i = 0; i < 3; i++)
                 {
                   ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + (float)j * 1f, 5185, this.gameObject, 0, 0, 0.6f, 0f, false, false, base.transform.position + new Vector3(1f, 0.4f, 0f), Vector3.up);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1f + (float)j * 1f, 5186, this.gameObject, 0, 0, dashDamage2, 1.5f, false, false, base.transform.position + new Vector3(1f, 0.4f, 0f), dashDirR);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1f + (float)j * 1f, 5186, this.gameObject, 0, 0, boltLife, 1.5f, false, false, base.transform.position + new Vector3(1f, 0.4f, 0f), dashDirR);
                   ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f + (float)j * 1f, 5185, this.gameObject, 0, 0, 0.6f, 0f, false, false, base.transform.position + new Vector3(0.6f, -0.2f, 0f), Vector3.up);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1.2f + (float)j * 1f, 5186, this.gameObject, 0, 0, dashDamage2, 1.5f, false, false, base.transform.position + new Vector3(0.6f, -0.2f, 0f), dashDirR);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1.2f + (float)j * 1f, 5186, this.gameObject, 0, 0, boltLife, 1.5f, false, false, base.transform.position + new Vector3(0.6f, -0.2f, 0f), dashDirR);
                   ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f + (float)j * 1f, 5185, this.gameObject, 0, 0, 0.6f, 0f, false, false, base.transform.position + new Vector3(1.4f, -0.2f, 0f), Vector3.up);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1.4f + (float)j * 1f, 5186, this.gameObject, 0, 0, dashDamage2, 1.5f, false, false, base.transform.position + new Vector3(1.4f, -0.2f, 0f), dashDirR);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1.4f + (float)j * 1f, 5186, this.gameObject, 0, 0, boltLife, 1.5f, false, false, base.transform.position + new Vector3(1.4f, -0.2f, 0f), dashDirR);
                 }
-                this.SakuyaDamage(dashDamage2 + 0.4f + (float)j * 1f, 120, 8);
+                this.SakuyaDamage(boltLife + 0.4f + (float)j * 1f, 120, 8);
               }
             }
             else
@@ -276,26 +276,26 @@ public partial class CharaControl : MonoBehaviour
           }
           if (modelID == 527 && ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(402) > 0)
           {
-            int projectLevel3 = 4;
+            int threshold = 4;
             if (ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(403) > 0)
             {
-              projectLevel3 = 2;
+              threshold = 2;
             }
             // The threshold is 4, or 2 with upgrade 403, and with 403 the else branch below also
             // adds 2 per tick. Both changes together make the cycle about four times shorter, for
             // example from 5 ticks to 2.
-            if (specialSkill >= projectLevel3)
+            if (specialSkill >= threshold)
             {
               specialSkill = 0;
-              Vector3 ____dashDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
+              Vector3 houseDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
               // The effect spawns on a fixed child of a fixed child of the model. GetChild works
               // by index, so reordering that prefab hierarchy moves the effect to another part or
               // throws if the child is missing.
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5196, this.gameObject, 0, 0, 1.3f, 2f, false, false, base.transform.GetChild(2).GetChild(2).position, ____dashDir, 0);
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5196, this.gameObject, 0, 0, 1.3f, 2f, false, false, base.transform.GetChild(2).GetChild(2).position, houseDir, 0);
               this.SakuyaDamage(1.3f, 800, 1);
               if (ManagerBase<CurrentDataHub>.Instance.CheckMeeting(226))
               {
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f, 5196, this.gameObject, 0, 0, 1.3f, 2f, false, false, base.transform.GetChild(2).GetChild(2).position, ____dashDir, 0);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f, 5196, this.gameObject, 0, 0, 1.3f, 2f, false, false, base.transform.GetChild(2).GetChild(2).position, houseDir, 0);
                 this.SakuyaDamage(1.8f, 800, 1);
               }
             }
@@ -310,32 +310,32 @@ public partial class CharaControl : MonoBehaviour
           }
           if (modelID == 527 && ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(404) > 0)
           {
-            int num2 = 2;
+            int threshold = 2;
             // Upgrade 403 halves this threshold and doubles the increment, just as it does for the
             // other two 527 skills. Going from threshold 2 with +1 per tick to threshold 1 with +2
             // per tick turns a 3-tick cycle into a 2-tick one.
             if (ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(403) > 0)
             {
-              num2 = 1;
+              threshold = 1;
             }
-            float dashDamage3 = 0.8f;
-            if (this.exSkill >= num2)
+            float boltLife = 0.8f;
+            if (this.exSkill >= threshold)
             {
               exSkill = 0;
-              Vector3 ____dashDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
+              Vector3 houseDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
               ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5140, this.gameObject, 0, 0, 0.58f, 0f, false, false, base.transform.GetChild(2).GetChild(3).position, Vector3.up, 0);
               ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f, 5140, this.gameObject, 0, 0, 0.58f, 0f, false, false, base.transform.GetChild(2).GetChild(3).position, Vector3.up, 0);
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f, 5142, this.gameObject, 0, 0, dashDamage3, 3f, false, false, base.transform.GetChild(2).GetChild(3).position, ____dashDir, -5);
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f, 5142, this.gameObject, 0, 0, dashDamage3, 3f, false, false, base.transform.GetChild(2).GetChild(3).position, ____dashDir, 0);
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f, 5142, this.gameObject, 0, 0, dashDamage3, 3f, false, false, base.transform.GetChild(2).GetChild(3).position, ____dashDir, 5);
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f, 5142, this.gameObject, 0, 0, dashDamage3, 3f, false, false, base.transform.GetChild(2).GetChild(3).position, ____dashDir, -5);
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f, 5142, this.gameObject, 0, 0, dashDamage3, 3f, false, false, base.transform.GetChild(2).GetChild(3).position, ____dashDir, 0);
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f, 5142, this.gameObject, 0, 0, dashDamage3, 3f, false, false, base.transform.GetChild(2).GetChild(3).position, ____dashDir, 5);
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f, 5142, this.gameObject, 0, 0, boltLife, 3f, false, false, base.transform.GetChild(2).GetChild(3).position, houseDir, -5);
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f, 5142, this.gameObject, 0, 0, boltLife, 3f, false, false, base.transform.GetChild(2).GetChild(3).position, houseDir, 0);
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f, 5142, this.gameObject, 0, 0, boltLife, 3f, false, false, base.transform.GetChild(2).GetChild(3).position, houseDir, 5);
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f, 5142, this.gameObject, 0, 0, boltLife, 3f, false, false, base.transform.GetChild(2).GetChild(3).position, houseDir, -5);
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f, 5142, this.gameObject, 0, 0, boltLife, 3f, false, false, base.transform.GetChild(2).GetChild(3).position, houseDir, 0);
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f, 5142, this.gameObject, 0, 0, boltLife, 3f, false, false, base.transform.GetChild(2).GetChild(3).position, houseDir, 5);
               // This gives two damage ticks 0.3 s apart, at 0.8 and 1.1 seconds, matching the two
               // volleys of bolts spawned at 0.2 and 0.5 seconds.
               for (int i = 0; i < 2; i++)
               {
-                this.SakuyaDamage(dashDamage3 + (float)i * 0.3f, ToolManager.FloatToInt_ByUp(300f), 1);
+                this.SakuyaDamage(boltLife + (float)i * 0.3f, ToolManager.FloatToInt_ByUp(300f), 1);
               }
               // With meeting 226 the whole volley repeats 0.5 s later, together with its damage at
               // 1.3 and 1.6 seconds.
@@ -343,15 +343,15 @@ public partial class CharaControl : MonoBehaviour
               {
                 ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f, 5140, this.gameObject, 0, 0, 0.58f, 0f, false, false, base.transform.GetChild(2).GetChild(3).position, Vector3.up, 0);
                 ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f, 5140, this.gameObject, 0, 0, 0.58f, 0f, false, false, base.transform.GetChild(2).GetChild(3).position, Vector3.up, 0);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.7f, 5142, this.gameObject, 0, 0, dashDamage3, 3f, false, false, base.transform.GetChild(2).GetChild(3).position, ____dashDir, -5);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.7f, 5142, this.gameObject, 0, 0, dashDamage3, 3f, false, false, base.transform.GetChild(2).GetChild(3).position, ____dashDir, 0);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.7f, 5142, this.gameObject, 0, 0, dashDamage3, 3f, false, false, base.transform.GetChild(2).GetChild(3).position, ____dashDir, 5);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1f, 5142, this.gameObject, 0, 0, dashDamage3, 3f, false, false, base.transform.GetChild(2).GetChild(3).position, ____dashDir, -5);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1f, 5142, this.gameObject, 0, 0, dashDamage3, 3f, false, false, base.transform.GetChild(2).GetChild(3).position, ____dashDir, 0);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1f, 5142, this.gameObject, 0, 0, dashDamage3, 3f, false, false, base.transform.GetChild(2).GetChild(3).position, ____dashDir, 5);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.7f, 5142, this.gameObject, 0, 0, boltLife, 3f, false, false, base.transform.GetChild(2).GetChild(3).position, houseDir, -5);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.7f, 5142, this.gameObject, 0, 0, boltLife, 3f, false, false, base.transform.GetChild(2).GetChild(3).position, houseDir, 0);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.7f, 5142, this.gameObject, 0, 0, boltLife, 3f, false, false, base.transform.GetChild(2).GetChild(3).position, houseDir, 5);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1f, 5142, this.gameObject, 0, 0, boltLife, 3f, false, false, base.transform.GetChild(2).GetChild(3).position, houseDir, -5);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1f, 5142, this.gameObject, 0, 0, boltLife, 3f, false, false, base.transform.GetChild(2).GetChild(3).position, houseDir, 0);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1f, 5142, this.gameObject, 0, 0, boltLife, 3f, false, false, base.transform.GetChild(2).GetChild(3).position, houseDir, 5);
                 for (int i = 0; i < 2; i++)
                 {
-                  this.SakuyaDamage(dashDamage3 + (float)i * 0.3f + 0.5f, ToolManager.FloatToInt_ByUp(300f), 1);
+                  this.SakuyaDamage(boltLife + (float)i * 0.3f + 0.5f, ToolManager.FloatToInt_ByUp(300f), 1);
                 }
               }
             }
@@ -366,19 +366,19 @@ public partial class CharaControl : MonoBehaviour
           }
           if (modelID == 527 && ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(405) > 0)
           {
-            int num3 = 2;
+            int threshold = 2;
             if (ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(403) > 0)
             {
-              num3 = 1;
+              threshold = 1;
             }
-            if (this.uniqueSkill >= num3)
+            if (this.uniqueSkill >= threshold)
             {
               this.uniqueSkill = 0;
-              Vector3 ____dashDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
-              float dashDamage4 = 1.5f;
+              Vector3 houseDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
+              float boltSpeed = 1.5f;
               float duration = 2f;
               float interval = 0.7f;
-              int num4 = 0;
+              int boltDamage = 0;
               // The launch points are children 4 to 7 of child 2, staggered 0.2 s apart. Each
               // volley is offset by i * interval (0.7 s), so three volleys start at 0, 0.7 and 1.4
               // seconds.
@@ -388,34 +388,34 @@ public partial class CharaControl : MonoBehaviour
                 ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + (float)i * interval, 5140, this.gameObject, 0, 0, 0.58f, 0f, false, false, base.transform.GetChild(2).GetChild(5).position, Vector3.up, 0);
                 ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + (float)i * interval, 5140, this.gameObject, 0, 0, 0.58f, 0f, false, false, base.transform.GetChild(2).GetChild(6).position, Vector3.up, 0);
                 ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f + (float)i * interval, 5140, this.gameObject, 0, 0, 0.58f, 0f, false, false, base.transform.GetChild(2).GetChild(7).position, Vector3.up, 0);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + (float)i * interval, 5151, this.gameObject, 0, num4, duration + UnityEngine.Random.Range(-0.2f, 0.2f), dashDamage4, false, false, base.transform.GetChild(2).GetChild(4).position, ____dashDir, -9);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)i * interval, 5152, this.gameObject, 0, num4, duration + UnityEngine.Random.Range(-0.2f, 0.2f), dashDamage4, false, false, base.transform.GetChild(2).GetChild(4).position, ____dashDir, -6);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + (float)i * interval, 5153, this.gameObject, 0, num4, duration + UnityEngine.Random.Range(-0.2f, 0.2f), dashDamage4, false, false, base.transform.GetChild(2).GetChild(4).position, ____dashDir, -3);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)i * interval, 5154, this.gameObject, 0, num4, duration + UnityEngine.Random.Range(-0.2f, 0.2f), dashDamage4, false, false, base.transform.GetChild(2).GetChild(4).position, ____dashDir, 0);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + (float)i * interval, 5155, this.gameObject, 0, num4, duration + UnityEngine.Random.Range(-0.2f, 0.2f), dashDamage4, false, false, base.transform.GetChild(2).GetChild(4).position, ____dashDir, 3);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)i * interval, 5156, this.gameObject, 0, num4, duration + UnityEngine.Random.Range(-0.2f, 0.2f), dashDamage4, false, false, base.transform.GetChild(2).GetChild(4).position, ____dashDir, 6);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + (float)i * interval, 5157, this.gameObject, 0, num4, duration + UnityEngine.Random.Range(-0.2f, 0.2f), dashDamage4, false, false, base.transform.GetChild(2).GetChild(4).position, ____dashDir, 9);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + (float)i * interval, 5151, this.gameObject, 0, num4, duration + UnityEngine.Random.Range(-0.2f, 0.2f), dashDamage4, false, false, base.transform.GetChild(2).GetChild(5).position, ____dashDir, -9);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f + (float)i * interval, 5152, this.gameObject, 0, num4, duration + UnityEngine.Random.Range(-0.2f, 0.2f), dashDamage4, false, false, base.transform.GetChild(2).GetChild(5).position, ____dashDir, -6);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + (float)i * interval, 5153, this.gameObject, 0, num4, duration + UnityEngine.Random.Range(-0.2f, 0.2f), dashDamage4, false, false, base.transform.GetChild(2).GetChild(5).position, ____dashDir, -3);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f + (float)i * interval, 5154, this.gameObject, 0, num4, duration + UnityEngine.Random.Range(-0.2f, 0.2f), dashDamage4, false, false, base.transform.GetChild(2).GetChild(5).position, ____dashDir, 0);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + (float)i * interval, 5155, this.gameObject, 0, num4, duration + UnityEngine.Random.Range(-0.2f, 0.2f), dashDamage4, false, false, base.transform.GetChild(2).GetChild(5).position, ____dashDir, 3);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f + (float)i * interval, 5156, this.gameObject, 0, num4, duration + UnityEngine.Random.Range(-0.2f, 0.2f), dashDamage4, false, false, base.transform.GetChild(2).GetChild(5).position, ____dashDir, 6);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + (float)i * interval, 5157, this.gameObject, 0, num4, duration + UnityEngine.Random.Range(-0.2f, 0.2f), dashDamage4, false, false, base.transform.GetChild(2).GetChild(5).position, ____dashDir, 9);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f + (float)i * interval, 5151, this.gameObject, 0, num4, duration + UnityEngine.Random.Range(-0.2f, 0.2f), dashDamage4, false, false, base.transform.GetChild(2).GetChild(6).position, ____dashDir, -9);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.7f + (float)i * interval, 5152, this.gameObject, 0, num4, duration + UnityEngine.Random.Range(-0.2f, 0.2f), dashDamage4, false, false, base.transform.GetChild(2).GetChild(6).position, ____dashDir, -6);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f + (float)i * interval, 5153, this.gameObject, 0, num4, duration + UnityEngine.Random.Range(-0.2f, 0.2f), dashDamage4, false, false, base.transform.GetChild(2).GetChild(6).position, ____dashDir, -3);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.7f + (float)i * interval, 5154, this.gameObject, 0, num4, duration + UnityEngine.Random.Range(-0.2f, 0.2f), dashDamage4, false, false, base.transform.GetChild(2).GetChild(6).position, ____dashDir, 0);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f + (float)i * interval, 5155, this.gameObject, 0, num4, duration + UnityEngine.Random.Range(-0.2f, 0.2f), dashDamage4, false, false, base.transform.GetChild(2).GetChild(6).position, ____dashDir, 3);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.7f + (float)i * interval, 5156, this.gameObject, 0, num4, duration + UnityEngine.Random.Range(-0.2f, 0.2f), dashDamage4, false, false, base.transform.GetChild(2).GetChild(6).position, ____dashDir, 6);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f + (float)i * interval, 5157, this.gameObject, 0, num4, duration + UnityEngine.Random.Range(-0.2f, 0.2f), dashDamage4, false, false, base.transform.GetChild(2).GetChild(6).position, ____dashDir, 9);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f + (float)i * interval, 5151, this.gameObject, 0, num4, duration + UnityEngine.Random.Range(-0.2f, 0.2f), dashDamage4, false, false, base.transform.GetChild(2).GetChild(7).position, ____dashDir, -9);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.9f + (float)i * interval, 5152, this.gameObject, 0, num4, duration + UnityEngine.Random.Range(-0.2f, 0.2f), dashDamage4, false, false, base.transform.GetChild(2).GetChild(7).position, ____dashDir, -6);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f + (float)i * interval, 5153, this.gameObject, 0, num4, duration + UnityEngine.Random.Range(-0.2f, 0.2f), dashDamage4, false, false, base.transform.GetChild(2).GetChild(7).position, ____dashDir, -3);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.9f + (float)i * interval, 5154, this.gameObject, 0, num4, duration + UnityEngine.Random.Range(-0.2f, 0.2f), dashDamage4, false, false, base.transform.GetChild(2).GetChild(7).position, ____dashDir, 0);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f + (float)i * interval, 5155, this.gameObject, 0, num4, duration + UnityEngine.Random.Range(-0.2f, 0.2f), dashDamage4, false, false, base.transform.GetChild(2).GetChild(7).position, ____dashDir, 3);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.9f + (float)i * interval, 5156, this.gameObject, 0, num4, duration + UnityEngine.Random.Range(-0.2f, 0.2f), dashDamage4, false, false, base.transform.GetChild(2).GetChild(7).position, ____dashDir, 6);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f + (float)i * interval, 5157, this.gameObject, 0, num4, duration + UnityEngine.Random.Range(-0.2f, 0.2f), dashDamage4, false, false, base.transform.GetChild(2).GetChild(7).position, ____dashDir, 9);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + (float)i * interval, 5151, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(4).position, houseDir, -9);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)i * interval, 5152, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(4).position, houseDir, -6);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + (float)i * interval, 5153, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(4).position, houseDir, -3);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)i * interval, 5154, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(4).position, houseDir, 0);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + (float)i * interval, 5155, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(4).position, houseDir, 3);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)i * interval, 5156, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(4).position, houseDir, 6);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + (float)i * interval, 5157, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(4).position, houseDir, 9);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + (float)i * interval, 5151, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(5).position, houseDir, -9);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f + (float)i * interval, 5152, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(5).position, houseDir, -6);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + (float)i * interval, 5153, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(5).position, houseDir, -3);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f + (float)i * interval, 5154, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(5).position, houseDir, 0);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + (float)i * interval, 5155, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(5).position, houseDir, 3);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f + (float)i * interval, 5156, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(5).position, houseDir, 6);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + (float)i * interval, 5157, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(5).position, houseDir, 9);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f + (float)i * interval, 5151, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(6).position, houseDir, -9);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.7f + (float)i * interval, 5152, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(6).position, houseDir, -6);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f + (float)i * interval, 5153, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(6).position, houseDir, -3);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.7f + (float)i * interval, 5154, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(6).position, houseDir, 0);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f + (float)i * interval, 5155, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(6).position, houseDir, 3);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.7f + (float)i * interval, 5156, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(6).position, houseDir, 6);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f + (float)i * interval, 5157, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(6).position, houseDir, 9);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f + (float)i * interval, 5151, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(7).position, houseDir, -9);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.9f + (float)i * interval, 5152, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(7).position, houseDir, -6);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f + (float)i * interval, 5153, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(7).position, houseDir, -3);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.9f + (float)i * interval, 5154, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(7).position, houseDir, 0);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f + (float)i * interval, 5155, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(7).position, houseDir, 3);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.9f + (float)i * interval, 5156, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(7).position, houseDir, 6);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f + (float)i * interval, 5157, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(7).position, houseDir, 9);
               }
               // Damage lands at 2.0, 2.7 and 3.4 seconds, one hit per volley. It keeps the same
               // interval as the spawn loop, so changing interval there and not here would
@@ -460,8 +460,8 @@ public partial class CharaControl : MonoBehaviour
               // A reset to -1 makes the 408 cycle six ticks long. It is also what briefly blocks
               // the 407 skill above.
               exSkill = -1;
-              Vector3 vector2 = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5201, this.gameObject, 0, 0, 2.16f, 0f, false, false, base.transform.position + vector2 * 0.3f, Vector3.up);
+              Vector3 houseDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5201, this.gameObject, 0, 0, 2.16f, 0f, false, false, base.transform.position + houseDir * 0.3f, Vector3.up);
               // There are five hits 0.2 s apart, from 1.0 to 1.8 seconds, within the 2.16 s
               // effect.
               this.SakuyaDamage(1f, 160, 199);
@@ -480,11 +480,11 @@ public partial class CharaControl : MonoBehaviour
             if (uniqueSkill >= 4)
             {
               this.uniqueSkill = 0;
-              Vector3 vector3 = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5202, this.gameObject, 0, 0, 0.83f, 0f, false, false, base.transform.position + vector3 * 0.3f, Vector3.up);
+              Vector3 houseDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5202, this.gameObject, 0, 0, 0.83f, 0f, false, false, base.transform.position + houseDir * 0.3f, Vector3.up);
               // This is the only skill in this group that passes 100 in that argument and a
               // non-zero value after the lifetime. It is spawned after the 0.83 s lead-in effect.
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.83f, 5203, this.gameObject, 0, 100, 3f, 0.6f, false, false, base.transform.position + vector3 * 0.3f, vector3);
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.83f, 5203, this.gameObject, 0, 100, 3f, 0.6f, false, false, base.transform.position + houseDir * 0.3f, houseDir);
             }
             else
             {
@@ -498,14 +498,14 @@ public partial class CharaControl : MonoBehaviour
               specialSkill = 0;
               ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5204, this.gameObject, 0, 0, 1.25f, 0f, false, false, ManagerBase<TerrainManager>.Instance.house.transform.position + new Vector3(0f, -1f), Vector3.up);
               this.SakuyaDamage(0.4f, 400, 77);
-              int num5 = 400;
+              int secondHitDamage = 400;
               if (ManagerBase<CurrentDataHub>.Instance.CheckMeeting(228))
               {
-                num5 += 500;
+                secondHitDamage += 500;
               }
               // The second hit's damage goes from 400 to 900 when meeting 228 is held. The first
               // hit is not affected.
-              this.SakuyaDamage(1.75f, num5, 77);
+              this.SakuyaDamage(1.75f, secondHitDamage, 77);
             }
             else
             {
@@ -519,8 +519,8 @@ public partial class CharaControl : MonoBehaviour
               // A reset to -1 makes the cycle 12 ticks. Six hits follow, 0.2 s apart, from 1.0 to
               // 2.0 seconds.
               uniqueSkill = -1;
-              Vector3 vector4 = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5207, this.gameObject, 0, 0, 2.9f, 0f, false, false, base.transform.position + vector4 * 0.3f, vector4);
+              Vector3 houseDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5207, this.gameObject, 0, 0, 2.9f, 0f, false, false, base.transform.position + houseDir * 0.3f, houseDir);
               this.SakuyaDamage(1f, 1500, 77);
               this.SakuyaDamage(1.2f, 1500, 77);
               this.SakuyaDamage(1.4f, 1500, 77);
@@ -538,15 +538,15 @@ public partial class CharaControl : MonoBehaviour
             // The threshold is 10 minus the level of upgrade 417, so level 3 gives 7. If the level
             // reaches 10 or more, the threshold drops to zero or below, and the dash fires on
             // every tick that the -2 reset allows.
-            int num6 = 10;
+            int dashThreshold = 10;
             if (ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(417) > 0)
             {
-              num6 -= ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(417);
+              dashThreshold -= ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(417);
             }
-            if (exSkill >= num6)
+            if (exSkill >= dashThreshold)
             {
-              // After a -2 reset, the next dash needs num6 + 2 increments plus the firing tick.
-              // With num6 = 10, that is 13 ticks.
+              // After a -2 reset, the next dash needs dashThreshold + 2 increments plus the firing tick.
+              // With dashThreshold = 10, that is 13 ticks.
               this.exSkill = -2;
               this.mark_MeiLingDash = true;
               this.slowDash = false;
@@ -632,25 +632,25 @@ public partial class CharaControl : MonoBehaviour
           // 1 and from 4 to 2.
           if (modelID == 531)
           {
-            int projectLevel5 = 2;
+            int threshold = 2;
             if (ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(346) > 0)
             {
-              projectLevel5 = 1;
+              threshold = 1;
             }
-            if (exSkill >= projectLevel5)
+            if (exSkill >= threshold)
             {
               exSkill = 0;
-              Vector3 vector5 = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
+              Vector3 houseDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
               ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5073, this.gameObject, 0, 0, 1.16f, 0f, false, false, base.transform.GetChild(1).GetChild(4).transform.position, Vector3.up);
               for (int l = 0; l < 3; l++)
               {
                 // Each volley spawns three projectiles from one child point, each with a random
                 // angle.
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5074, this.gameObject, 0, 10, 4f, 3f, true, true, base.transform.GetChild(1).GetChild(2).transform.position, vector5, UnityEngine.Random.Range(-45, -135));
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5074, this.gameObject, 0, 10, 4f, 3f, true, true, base.transform.GetChild(1).GetChild(2).transform.position, houseDir, UnityEngine.Random.Range(-45, -135));
               }
               for (int l = 0; l < 3; l++)
               {
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f, 5074, this.gameObject, 0, 10, 4f, 3f, true, true, base.transform.GetChild(1).GetChild(3).transform.position, vector5, UnityEngine.Random.Range(-45, -135));
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f, 5074, this.gameObject, 0, 10, 4f, 3f, true, true, base.transform.GetChild(1).GetChild(3).transform.position, houseDir, UnityEngine.Random.Range(-45, -135));
               }
             }
             else
@@ -660,28 +660,28 @@ public partial class CharaControl : MonoBehaviour
           }
           if (modelID == 532)
           {
-            int projectLevel6 = 4;
+            int threshold = 4;
             if (ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(346) > 0)
             {
-              projectLevel6 = 2;
+              threshold = 2;
             }
-            if (exSkill >= projectLevel6)
+            if (exSkill >= threshold)
             {
               exSkill = 0;
-              Vector3 vector6 = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
+              Vector3 houseDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
               ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5075, this.gameObject, 0, 0, 1.75f, 0f, false, false, base.transform.GetChild(1).GetChild(3).transform.position, Vector3.up);
               ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f, 5075, this.gameObject, 0, 0, 1.75f, 0f, false, false, base.transform.GetChild(1).GetChild(4).transform.position, Vector3.up);
               // There are sixteen projectiles per barrel at 0.1 s spacing, so each stream lasts
               // about 1.5 s. The second barrel starts 0.2 s later.
               for (int i = 0; i < 16; i++)
               {
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)i * 0.1f, 5074, this.gameObject, 0, 10, 4f, 4f, true, true, base.transform.GetChild(1).GetChild(1).transform.position, vector6, UnityEngine.Random.Range(0, 360));
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)i * 0.1f, 5074, this.gameObject, 0, 10, 4f, 4f, true, true, base.transform.GetChild(1).GetChild(1).transform.position, houseDir, UnityEngine.Random.Range(0, 360));
               }
               for (int i = 0; i < 16; i++)
               {
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + (float)i * 0.1f, 5074, this.gameObject, 0, 10, 4f, 4f, true, true, base.transform.GetChild(1).GetChild(2).transform.position, vector6, UnityEngine.Random.Range(0, 360));
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + (float)i * 0.1f, 5074, this.gameObject, 0, 10, 4f, 4f, true, true, base.transform.GetChild(1).GetChild(2).transform.position, houseDir, UnityEngine.Random.Range(0, 360));
               }
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f, 5080, this.gameObject, 0, 120, 1.79f, 0f, false, false, base.transform.GetChild(1).GetChild(0).transform.position, vector6);
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f, 5080, this.gameObject, 0, 120, 1.79f, 0f, false, false, base.transform.GetChild(1).GetChild(0).transform.position, houseDir);
             }
             else
             {
@@ -719,16 +719,16 @@ public partial class CharaControl : MonoBehaviour
               // applied whether or not they are shown.
               if (ManagerBase<GameManager>.Instance.settingDic[10] > 0)
               {
-                Vector3 vector7 = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
+                Vector3 houseDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
                 // Two fans of six knives spread in 15-degree steps on each side of the house
                 // direction, from 0 to 75 and from 0 to -75 degrees.
-                for (int m = 0; m < 6; m++)
+                for (int i = 0; i < 6; i++)
                 {
-                  ManagerBase<ResourcesHub>.Instance.WaitSakuyaKnife(0f, 0, vector7, m * 15);
+                  ManagerBase<ResourcesHub>.Instance.WaitSakuyaKnife(0f, 0, houseDir, i * 15);
                 }
-                for (int begin = 0; begin < 6; begin++)
+                for (int i = 0; i < 6; i++)
                 {
-                  ManagerBase<ResourcesHub>.Instance.WaitSakuyaKnife(0f, 1, vector7, begin * -15);
+                  ManagerBase<ResourcesHub>.Instance.WaitSakuyaKnife(0f, 1, houseDir, i * -15);
                 }
               }
               this.SakuyaDamage(3f, 300, 12);
@@ -745,12 +745,12 @@ public partial class CharaControl : MonoBehaviour
               specialSkill = 0;
               // The direction is measured from a point one unit above the unit, where the effect
               // spawns. This keeps the projectile aimed at the house itself.
-              Vector3 vector8 = (ManagerBase<TerrainManager>.Instance.house.transform.position - (base.transform.position + new Vector3(0f, 1f))).normalized;
+              Vector3 houseDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - (base.transform.position + new Vector3(0f, 1f))).normalized;
               ManagerBase<ResourcesHub>.Instance.CreateFX(5280, this.gameObject, 0, 0, 1f, 0f, false, false, base.transform.position + new Vector3(0f, 1f), Vector3.up);
               ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1f, 5281, this.gameObject, 0, 0, 0.75f, 0f, false, false, base.transform.position + new Vector3(0f, 1f), Vector3.up);
               // The projectile follows a 1 s charge effect and a 0.75 s effect, so it launches at
               // 1.75 s.
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1.75f, 5282, this.gameObject, 0, 300, 3f, 4f, true, true, base.transform.position + new Vector3(0f, 1f), vector8);
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1.75f, 5282, this.gameObject, 0, 300, 3f, 4f, true, true, base.transform.position + new Vector3(0f, 1f), houseDir);
             }
             else
             {
@@ -764,17 +764,17 @@ public partial class CharaControl : MonoBehaviour
             if (uniqueSkill >= 2)
             {
               uniqueSkill = 0;
-              int num7 = 300;
+              int hitDamage = 300;
               if (ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(434) > 0)
               {
                 // Each level of upgrade 434 adds 20 damage. With a base of 300, level 3 gives 360.
-                num7 += ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(434) * 20;
+                hitDamage += ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(434) * 20;
               }
               for (int k = 0; k < 3; k++)
               {
                 ManagerBase<ResourcesHub>.Instance.WaitCreateFX((float)k * 0.2f, 5283, this.gameObject, 0, 0, 0.7f, 0f, false, false, ManagerBase<TerrainManager>.Instance.house.transform.position + new Vector3(UnityEngine.Random.Range(-1.5f, 0f), UnityEngine.Random.Range(-0.7f, 1f)), Vector3.up, UnityEngine.Random.Range(0, 360));
               }
-              this.SakuyaDamage(0.2f, num7, 101);
+              this.SakuyaDamage(0.2f, hitDamage, 101);
             }
             else
             {
@@ -786,18 +786,18 @@ public partial class CharaControl : MonoBehaviour
             if (uniqueSkill >= 4)
             {
               uniqueSkill = 0;
-              Vector3 vector9 = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
+              Vector3 houseDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
               // This effect follows the unit. The two volleys below are 0.5 s apart and sit just
               // above and below a point 1.5 units to the left.
               ManagerBase<ResourcesHub>.Instance.WaitCreateFX_Follow(0f, 5284, this.gameObject, 0, 0, 1.58f, 0f, false, false, this.gameObject, Vector3.up);
-              int num8 = 1500;
+              int shotDamage = 1500;
               if (ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(434) > 0)
               {
                 // Each level of 434 adds 20 here too, on a base of 1500. Level 3 gives 1560.
-                num8 += ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(434) * 20;
+                shotDamage += ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(434) * 20;
               }
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5285, this.gameObject, 0, num8, 3f, 3f, true, true, base.transform.position + new Vector3(-1.5f, -0.2f), vector9);
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f, 5285, this.gameObject, 0, num8, 3f, 3f, true, true, base.transform.position + new Vector3(-1.5f, 0.2f), vector9);
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5285, this.gameObject, 0, shotDamage, 3f, 3f, true, true, base.transform.position + new Vector3(-1.5f, -0.2f), houseDir);
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f, 5285, this.gameObject, 0, shotDamage, 3f, 3f, true, true, base.transform.position + new Vector3(-1.5f, 0.2f), houseDir);
               ManagerBase<CurrentDataHub>.Instance.AddBuff(1, 3f);
             }
             else
@@ -818,27 +818,27 @@ public partial class CharaControl : MonoBehaviour
           }
           if (modelID == 515 && ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(361) > 0)
           {
-            Vector3 vector14 = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
-            float dashDamage5 = 2.2f;
+            Vector3 houseDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
+            float needleLife = 2.2f;
             // This is a fan of three slashes at -6, 0 and 6 degrees with a quick hit at 0.4 s. A
             // second fan at 0.6 s follows, with damage at 2.2 s.
-            ManagerBase<ResourcesHub>.Instance.CreateFX(5110, this.gameObject, 0, 0, 1.15f, 0f, false, false, base.transform.position + new Vector3(0.4f, 0f), vector14, -6);
-            ManagerBase<ResourcesHub>.Instance.CreateFX(5110, this.gameObject, 0, 0, 1.15f, 0f, false, false, base.transform.position + new Vector3(0.4f, 0f), vector14, 0);
-            ManagerBase<ResourcesHub>.Instance.CreateFX(5110, this.gameObject, 0, 0, 1.15f, 0f, false, false, base.transform.position + new Vector3(0.4f, 0f), vector14, 6);
+            ManagerBase<ResourcesHub>.Instance.CreateFX(5110, this.gameObject, 0, 0, 1.15f, 0f, false, false, base.transform.position + new Vector3(0.4f, 0f), houseDir, -6);
+            ManagerBase<ResourcesHub>.Instance.CreateFX(5110, this.gameObject, 0, 0, 1.15f, 0f, false, false, base.transform.position + new Vector3(0.4f, 0f), houseDir, 0);
+            ManagerBase<ResourcesHub>.Instance.CreateFX(5110, this.gameObject, 0, 0, 1.15f, 0f, false, false, base.transform.position + new Vector3(0.4f, 0f), houseDir, 6);
             SakuyaDamage(0.4f, 30, 0);
-            ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f, 5106, this.gameObject, 0, 0, dashDamage5 + UnityEngine.Random.Range(-0.2f, 0.2f), 1.4f, false, false, base.transform.position, vector14, -4);
-            ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f, 5111, this.gameObject, 0, 0, dashDamage5 + UnityEngine.Random.Range(-0.2f, 0.2f), 1.4f, false, false, base.transform.position, vector14, 4);
-            ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f, 5112, this.gameObject, 0, 0, dashDamage5 + UnityEngine.Random.Range(-0.2f, 0.2f), 1.4f, false, false, base.transform.position, vector14, -12);
-            ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f, 5113, this.gameObject, 0, 0, dashDamage5 + UnityEngine.Random.Range(-0.2f, 0.2f), 1.4f, false, false, base.transform.position, vector14, 12);
-            SakuyaDamage(dashDamage5, 40, 0);
+            ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f, 5106, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.4f, false, false, base.transform.position, houseDir, -4);
+            ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f, 5111, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.4f, false, false, base.transform.position, houseDir, 4);
+            ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f, 5112, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.4f, false, false, base.transform.position, houseDir, -12);
+            ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f, 5113, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.4f, false, false, base.transform.position, houseDir, 12);
+            SakuyaDamage(needleLife, 40, 0);
             // With meeting 214, the second fan is repeated at 1.4 s with wider angles.
             if (ManagerBase<CurrentDataHub>.Instance.CheckMeeting(214))
             {
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1.4000001f, 5106, this.gameObject, 0, 0, dashDamage5 + UnityEngine.Random.Range(-0.2f, 0.2f), 1.2f, false, false, base.transform.position, vector14, -7);
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1.4000001f, 5111, this.gameObject, 0, 0, dashDamage5 + UnityEngine.Random.Range(-0.2f, 0.2f), 1.2f, false, false, base.transform.position, vector14, 7);
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1.4000001f, 5112, this.gameObject, 0, 0, dashDamage5 + UnityEngine.Random.Range(-0.2f, 0.2f), 1.2f, false, false, base.transform.position, vector14, -21);
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1.4000001f, 5113, this.gameObject, 0, 0, dashDamage5 + UnityEngine.Random.Range(-0.2f, 0.2f), 1.2f, false, false, base.transform.position, vector14, 21);
-              SakuyaDamage(dashDamage5, 40, 0);
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1.4000001f, 5106, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.2f, false, false, base.transform.position, houseDir, -7);
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1.4000001f, 5111, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.2f, false, false, base.transform.position, houseDir, 7);
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1.4000001f, 5112, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.2f, false, false, base.transform.position, houseDir, -21);
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1.4000001f, 5113, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.2f, false, false, base.transform.position, houseDir, 21);
+              SakuyaDamage(needleLife, 40, 0);
             }
           }
           // This regeneration is not tied to a model, so every unit with upgrade 382 gains 1 HP
@@ -870,30 +870,30 @@ public partial class CharaControl : MonoBehaviour
           fourTime = 200;
           if (modelID == 509 && ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(341) > 0)
           {
-            Vector3 vector15 = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
+            Vector3 houseDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
             // There are 8 strikes, or 16 with meeting 208. Strike k starts at 0.2 * k seconds, so
             // 16 strikes take about 3 s to start.
-            int num10 = 8;
+            int strikeCount = 8;
             if (ManagerBase<CurrentDataHub>.Instance.CheckMeeting(208))
             {
-              num10 = 16;
+              strikeCount = 16;
             }
-            float dashDamage6 = 0.6f;
-            for (int k = 0; k < num10; k++)
+            float boltLife = 0.6f;
+            for (int k = 0; k < strikeCount; k++)
             {
-              Vector3 vector16 = base.transform.position + new Vector3(UnityEngine.Random.Range(-1f, 1f), UnityEngine.Random.Range(-0.3f, 1f));
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f * (float)k, 5063, this.gameObject, 0, 0, 0.33f, 0f, false, false, vector16, Vector3.up);
+              Vector3 strikePos = base.transform.position + new Vector3(UnityEngine.Random.Range(-1f, 1f), UnityEngine.Random.Range(-0.3f, 1f));
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f * (float)k, 5063, this.gameObject, 0, 0, 0.33f, 0f, false, false, strikePos, Vector3.up);
               // Each strike chains its effects from the same random point: a 0.33 s lead-in, then
               // two bolts at +0.2 and +0.4 s, then a closing effect at +0.6 s.
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f * (float)k + 0.33f, 5064, this.gameObject, 0, 0, dashDamage6, 0f, false, false, vector16, Vector3.up);
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f * (float)k + 0.33f + 0.2f, 5065, this.gameObject, 0, 0, 0.33f, 0f, false, false, vector16, Vector3.up);
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f * (float)k + 0.33f + 0.4f, 5065, this.gameObject, 0, 0, 0.33f, 0f, false, false, vector16, Vector3.up);
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f * (float)k + 0.33f + 0.2f, 5059, this.gameObject, 0, 0, dashDamage6, 3f, false, false, vector16, vector15, UnityEngine.Random.Range(-10, 10));
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f * (float)k + 0.33f + 0.4f, 5059, this.gameObject, 0, 0, dashDamage6, 3f, false, false, vector16, vector15, UnityEngine.Random.Range(-10, 10));
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f * (float)k + 0.33f + 0.6f, 5067, this.gameObject, 0, 0, 0.5f, 0f, false, false, vector16, Vector3.up);
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f * (float)k + 0.33f, 5064, this.gameObject, 0, 0, boltLife, 0f, false, false, strikePos, Vector3.up);
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f * (float)k + 0.33f + 0.2f, 5065, this.gameObject, 0, 0, 0.33f, 0f, false, false, strikePos, Vector3.up);
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f * (float)k + 0.33f + 0.4f, 5065, this.gameObject, 0, 0, 0.33f, 0f, false, false, strikePos, Vector3.up);
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f * (float)k + 0.33f + 0.2f, 5059, this.gameObject, 0, 0, boltLife, 3f, false, false, strikePos, houseDir, UnityEngine.Random.Range(-10, 10));
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f * (float)k + 0.33f + 0.4f, 5059, this.gameObject, 0, 0, boltLife, 3f, false, false, strikePos, houseDir, UnityEngine.Random.Range(-10, 10));
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f * (float)k + 0.33f + 0.6f, 5067, this.gameObject, 0, 0, 0.5f, 0f, false, false, strikePos, Vector3.up);
               // The damage for strike k lands at 0.6 + 0.2k + 0.73 seconds, so about 1.33 s for k
               // = 0.
-              this.SakuyaDamage(dashDamage6 + 0.2f * (float)k + 0.33f + 0.4f, 24, -5);
+              this.SakuyaDamage(boltLife + 0.2f * (float)k + 0.33f + 0.4f, 24, -5);
             }
           }
           if (modelID == 518 && ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(372) > 0)
@@ -909,15 +909,15 @@ public partial class CharaControl : MonoBehaviour
           }
           if (modelID == 519 && ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(375) > 0)
           {
-            Vector3 vector17 = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
-            float dashDamage7 = 4f;
+            Vector3 houseDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
+            float boltLife = 4f;
             for (int k = 0; k < 5; k++)
             {
               // Five projectiles are spawned at 0.2 s spacing from random points around the unit,
               // toward the house. Their damage lands once at 4.5 s.
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)k * 0.2f, 5134, this.gameObject, 0, 0, dashDamage7, 0.5f, false, false, base.transform.position + new Vector3(UnityEngine.Random.Range(-0.5f, 2f), UnityEngine.Random.Range(-1.5f, 1.5f)), vector17);
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)k * 0.2f, 5134, this.gameObject, 0, 0, boltLife, 0.5f, false, false, base.transform.position + new Vector3(UnityEngine.Random.Range(-0.5f, 2f), UnityEngine.Random.Range(-1.5f, 1.5f)), houseDir);
             }
-            this.SakuyaDamage(dashDamage7 + 0.5f, 400, 7);
+            this.SakuyaDamage(boltLife + 0.5f, 400, 7);
             if (ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(376) > 0)
             {
               // deathFrogCount lives on the shared data hub, not on this unit, so every 519 unit
@@ -931,7 +931,7 @@ public partial class CharaControl : MonoBehaviour
                 ManagerBase<CurrentDataHub>.Instance.deathFrogCount -= 15;
                 ManagerBase<ResourcesHub>.Instance.CreateFX(5136, this.gameObject, 0, 0, 3f, 0f, false, false, ManagerBase<TerrainManager>.Instance.house.transform.position, Vector3.up);
                 ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1f, 5139, this.gameObject, 0, 0, 1.125f, 0f, false, false, ManagerBase<TerrainManager>.Instance.house.transform.position, Vector3.up);
-                this.SakuyaDamage(1.2f + dashDamage7 + 0.7f, 910, 7);
+                this.SakuyaDamage(1.2f + boltLife + 0.7f, 910, 7);
                 ManagerBase<CurrentDataHub>.Instance.AddBuff(7, 7f);
               }
             }
@@ -939,9 +939,9 @@ public partial class CharaControl : MonoBehaviour
             {
               for (int k = 0; k < 5; k++)
               {
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)k * 0.2f + 1f, 5134, this.gameObject, 0, 0, dashDamage7, 0.5f, false, false, base.transform.position + new Vector3(UnityEngine.Random.Range(-0.5f, 2f), UnityEngine.Random.Range(-1.5f, 1.5f)), vector17);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)k * 0.2f + 1f, 5134, this.gameObject, 0, 0, boltLife, 0.5f, false, false, base.transform.position + new Vector3(UnityEngine.Random.Range(-0.5f, 2f), UnityEngine.Random.Range(-1.5f, 1.5f)), houseDir);
               }
-              this.SakuyaDamage(dashDamage7 + 1.5f, 400, 7);
+              this.SakuyaDamage(boltLife + 1.5f, 400, 7);
               // The meeting 218 follow-up volley feeds the same shared count. With the meeting, a
               // single check can add 10 and so may trigger a burst on either volley.
               if (ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(376) > 0)
@@ -952,7 +952,7 @@ public partial class CharaControl : MonoBehaviour
                   ManagerBase<CurrentDataHub>.Instance.deathFrogCount -= 15;
                   ManagerBase<ResourcesHub>.Instance.CreateFX(5136, this.gameObject, 0, 0, 3f, 0f, false, false, ManagerBase<TerrainManager>.Instance.house.transform.position, Vector3.up);
                   ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1f, 5139, this.gameObject, 0, 0, 1.125f, 0f, false, false, ManagerBase<TerrainManager>.Instance.house.transform.position, Vector3.up);
-                  this.SakuyaDamage(1.2f + dashDamage7 + 1.7f, 910, 7);
+                  this.SakuyaDamage(1.2f + boltLife + 1.7f, 910, 7);
                   ManagerBase<CurrentDataHub>.Instance.AddBuff(7, 7f);
                 }
               }
@@ -966,13 +966,13 @@ public partial class CharaControl : MonoBehaviour
           }
           if (modelID == 523 && ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(388) > 0)
           {
-            Vector3 ____dashDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
+            Vector3 houseDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
             // The unit dashes after 0.7 s, the same moment the damaging effect is spawned. It is
             // given 150 units of muteki time to cover the dash.
             base.StartCoroutine(this.DashWait523(0.7f));
-            ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5167, this.gameObject, 0, 0, 1.08f, 0f, false, false, base.transform.position, ____dashDir);
-            ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.7f, 5168, this.gameObject, 0, 900, 0.6f, 0f, true, false, base.transform.position, ____dashDir);
-            ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1.3f, 5171, this.gameObject, 0, 0, 1f, 0f, false, false, base.transform.position, ____dashDir);
+            ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5167, this.gameObject, 0, 0, 1.08f, 0f, false, false, base.transform.position, houseDir);
+            ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.7f, 5168, this.gameObject, 0, 900, 0.6f, 0f, true, false, base.transform.position, houseDir);
+            ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1.3f, 5171, this.gameObject, 0, 0, 1f, 0f, false, false, base.transform.position, houseDir);
             mutekiTime = 150;
           }
           if (modelID == 524 && ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(391) > 0)
@@ -1004,19 +1004,19 @@ public partial class CharaControl : MonoBehaviour
           // facing inward toward it.
           for (int n = 0; n < 24; n++)
           {
-            Vector3 vector18 = ManagerBase<TerrainManager>.Instance.house.transform.position + ManagerBase<ToolManager>.Instance.RotateVec(Vector3.up, 15 * n) * 5f;
-            Vector3 vector19 = (ManagerBase<TerrainManager>.Instance.house.transform.position - vector18).normalized;
-            ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5172, this.gameObject, 0, 0, 1f, 0f, false, false, vector18, vector19);
-            ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1f, 5175, this.gameObject, 0, 0, 1f, 6f, false, false, vector18, vector19);
+            Vector3 ringPos = ManagerBase<TerrainManager>.Instance.house.transform.position + ManagerBase<ToolManager>.Instance.RotateVec(Vector3.up, 15 * n) * 5f;
+            Vector3 inwardDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - ringPos).normalized;
+            ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5172, this.gameObject, 0, 0, 1f, 0f, false, false, ringPos, inwardDir);
+            ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1f, 5175, this.gameObject, 0, 0, 1f, 6f, false, false, ringPos, inwardDir);
           }
           // The second ring is rotated 7 degrees and uses radius 4, so its effects fall between
           // those of the first ring. It starts 0.3 s later.
           for (int n = 0; n < 24; n++)
           {
-            Vector3 vector20 = ManagerBase<TerrainManager>.Instance.house.transform.position + ManagerBase<ToolManager>.Instance.RotateVec(Vector3.up, 15 * n + 7) * 4f;
-            Vector3 vector21 = (ManagerBase<TerrainManager>.Instance.house.transform.position - vector20).normalized;
-            ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f, 5173, this.gameObject, 0, 0, 1f, 0f, false, false, vector20, vector21);
-            ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1.3f, 5176, this.gameObject, 0, 0, 1f, 6f, false, false, vector20, vector21);
+            Vector3 ringPos = ManagerBase<TerrainManager>.Instance.house.transform.position + ManagerBase<ToolManager>.Instance.RotateVec(Vector3.up, 15 * n + 7) * 4f;
+            Vector3 inwardDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - ringPos).normalized;
+            ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f, 5173, this.gameObject, 0, 0, 1f, 0f, false, false, ringPos, inwardDir);
+            ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1.3f, 5176, this.gameObject, 0, 0, 1f, 6f, false, false, ringPos, inwardDir);
           }
           // Ten damage ticks fall 0.02 s apart from 1.25 s, just after the inward effects launch
           // at 1 and 1.3 seconds.
