@@ -126,40 +126,40 @@ public partial class CharaControl : MonoBehaviour
               // degrees around the house direction, from a point 1.5 units left of the unit.
               for (int i = 0; i < 2; i++)
               {
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)i * 0.5f + 1.04f, 5106, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(0f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), houseDir, -5);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)i * 0.5f + 1.04f, 5111, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(0f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), houseDir, 5);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)i * 0.5f + 1.04f, 5112, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(0f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), houseDir, -15);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)i * 0.5f + 1.04f, 5113, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(0f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), houseDir, 15);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + i * 0.5f + 1.04f, 5106, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(0f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), houseDir, -5);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + i * 0.5f + 1.04f, 5111, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(0f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), houseDir, 5);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + i * 0.5f + 1.04f, 5112, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(0f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), houseDir, -15);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + i * 0.5f + 1.04f, 5113, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(0f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), houseDir, 15);
                 // The damage delay is needleLife plus the same spawn offset. With needleLife =
                 // 2.2, the hits land at 3.24 and 3.74 seconds.
-                this.SakuyaDamage(needleLife + (float)i * 0.5f + 1.04f, 130, 2);
+                this.SakuyaDamage(needleLife + i * 0.5f + 1.04f, 130, 2);
                 // With meeting 214, each wave gets an echo 0.3 s later at wider angles (±8, ±24)
                 // and its own damage tick.
                 if (ManagerBase<CurrentDataHub>.Instance.CheckMeeting(214))
                 {
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)i * 0.5f + 1.04f, 5106, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(0f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), houseDir, -8);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)i * 0.5f + 1.04f, 5111, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(0f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), houseDir, 8);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)i * 0.5f + 1.04f, 5112, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(0f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), houseDir, -24);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)i * 0.5f + 1.04f, 5113, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(0f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), houseDir, 24);
-                  this.SakuyaDamage(0.3f + needleLife + (float)i * 0.5f + 1.04f, 130, 2);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + i * 0.5f + 1.04f, 5106, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(0f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), houseDir, -8);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + i * 0.5f + 1.04f, 5111, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(0f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), houseDir, 8);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + i * 0.5f + 1.04f, 5112, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(0f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), houseDir, -24);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + i * 0.5f + 1.04f, 5113, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(0f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(-1.5f, 0f, 0f), houseDir, 24);
+                  this.SakuyaDamage(0.3f + needleLife + i * 0.5f + 1.04f, 130, 2);
                 }
               }
               // These two more waves start at 2 s from a point just right of the unit, so the four
               // waves alternate sides.
               for (int j = 0; j < 2; j++)
               {
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)j * 0.5f + 2f, 5106, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), houseDir, -5);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)j * 0.5f + 2f, 5111, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), houseDir, 5);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)j * 0.5f + 2f, 5112, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), houseDir, -15);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)j * 0.5f + 2f, 5113, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), houseDir, 15);
-                this.SakuyaDamage(needleLife + (float)j * 0.5f + 2f, 130, 2);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + j * 0.5f + 2f, 5106, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), houseDir, -5);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + j * 0.5f + 2f, 5111, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), houseDir, 5);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + j * 0.5f + 2f, 5112, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), houseDir, -15);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + j * 0.5f + 2f, 5113, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.4f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), houseDir, 15);
+                this.SakuyaDamage(needleLife + j * 0.5f + 2f, 130, 2);
                 if (ManagerBase<CurrentDataHub>.Instance.CheckMeeting(214))
                 {
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)j * 0.5f + 2f, 5106, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), houseDir, -8);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)j * 0.5f + 2f, 5111, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), houseDir, 8);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)j * 0.5f + 2f, 5112, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), houseDir, -24);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)j * 0.5f + 2f, 5113, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), houseDir, 24);
-                  this.SakuyaDamage(0.3f + needleLife + (float)j * 0.5f + 2f, 130, 2);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + j * 0.5f + 2f, 5106, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), houseDir, -8);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + j * 0.5f + 2f, 5111, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), houseDir, 8);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + j * 0.5f + 2f, 5112, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), houseDir, -24);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + j * 0.5f + 2f, 5113, this.gameObject, 0, 0, needleLife + UnityEngine.Random.Range(-0.2f, 0.2f), 1.2f, false, false, base.transform.position + new Vector3(0.2f, 0f, 0f), houseDir, 24);
+                  this.SakuyaDamage(0.3f + needleLife + j * 0.5f + 2f, 130, 2);
                 }
               }
             }
@@ -183,45 +183,45 @@ public partial class CharaControl : MonoBehaviour
               // seconds. At level 0 this branch is never entered.
               for (int j = 0; j < projectLevel2; j++)
               {
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)j * 1f, 5182, this.gameObject, 0, 0, 2f, 0f, false, false, base.transform.position + new Vector3(0f, 1f, 0f), Vector3.up);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + j * 1f, 5182, this.gameObject, 0, 0, 2f, 0f, false, false, base.transform.position + new Vector3(0f, 1f, 0f), Vector3.up);
                 // The loop counter i is not used inside the body. Each pass spawns identical
                 // effects at the same delays and positions, so every charge and bolt here is
                 // created three times over.
                 for (int i = 0; i < 3; i++)
                 {
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)j * 1f, 5185, this.gameObject, 0, 0, 0.6f, 0f, false, false, base.transform.position + new Vector3(0f, 1.4f, 0f), Vector3.up);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f + (float)j * 1f, 5186, this.gameObject, 0, 0, boltLife, 1.5f, false, false, base.transform.position + new Vector3(0f, 1.4f, 0f), dashDirR);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + (float)j * 1f, 5185, this.gameObject, 0, 0, 0.6f, 0f, false, false, base.transform.position + new Vector3(-0.4f, 0.8f, 0f), Vector3.up);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f + (float)j * 1f, 5186, this.gameObject, 0, 0, boltLife, 1.5f, false, false, base.transform.position + new Vector3(-0.4f, 0.8f, 0f), dashDirR);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + (float)j * 1f, 5185, this.gameObject, 0, 0, 0.6f, 0f, false, false, base.transform.position + new Vector3(0.4f, 0.8f, 0f), Vector3.up);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1f + (float)j * 1f, 5186, this.gameObject, 0, 0, boltLife, 1.5f, false, false, base.transform.position + new Vector3(0.4f, 0.8f, 0f), dashDirR);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + j * 1f, 5185, this.gameObject, 0, 0, 0.6f, 0f, false, false, base.transform.position + new Vector3(0f, 1.4f, 0f), Vector3.up);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f + j * 1f, 5186, this.gameObject, 0, 0, boltLife, 1.5f, false, false, base.transform.position + new Vector3(0f, 1.4f, 0f), dashDirR);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + j * 1f, 5185, this.gameObject, 0, 0, 0.6f, 0f, false, false, base.transform.position + new Vector3(-0.4f, 0.8f, 0f), Vector3.up);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f + j * 1f, 5186, this.gameObject, 0, 0, boltLife, 1.5f, false, false, base.transform.position + new Vector3(-0.4f, 0.8f, 0f), dashDirR);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + j * 1f, 5185, this.gameObject, 0, 0, 0.6f, 0f, false, false, base.transform.position + new Vector3(0.4f, 0.8f, 0f), Vector3.up);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1f + j * 1f, 5186, this.gameObject, 0, 0, boltLife, 1.5f, false, false, base.transform.position + new Vector3(0.4f, 0.8f, 0f), dashDirR);
                 }
                 // The damage delay is boltLife plus the wave offset. With boltLife = 1.5,
                 // wave 0 lands at 1.5 s and wave 1 at 2.5 s. The second and third groups add 0.2
                 // and 0.4 to match their later spawn times.
-                this.SakuyaDamage(boltLife + (float)j * 1f, 120, 8);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + (float)j * 1f, 5182, this.gameObject, 0, 0, 2f, 0f, false, false, base.transform.position + new Vector3(-1f, 0f, 0f), Vector3.up);
+                this.SakuyaDamage(boltLife + j * 1f, 120, 8);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + j * 1f, 5182, this.gameObject, 0, 0, 2f, 0f, false, false, base.transform.position + new Vector3(-1f, 0f, 0f), Vector3.up);
                 for (int i = 0; i < 3; i++)
                 {
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + (float)j * 1f, 5185, this.gameObject, 0, 0, 0.6f, 0f, false, false, base.transform.position + new Vector3(-1f, 0.4f, 0f), Vector3.up);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f + (float)j * 1f, 5186, this.gameObject, 0, 0, boltLife, 1.5f, false, false, base.transform.position + new Vector3(-1f, 0.4f, 0f), dashDirR);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + (float)j * 1f, 5185, this.gameObject, 0, 0, 0.6f, 0f, false, false, base.transform.position + new Vector3(-1.4f, -0.2f, 0f), Vector3.up);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1f + (float)j * 1f, 5186, this.gameObject, 0, 0, boltLife, 1.5f, false, false, base.transform.position + new Vector3(-1.4f, -0.2f, 0f), dashDirR);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f + (float)j * 1f, 5185, this.gameObject, 0, 0, 0.6f, 0f, false, false, base.transform.position + new Vector3(-0.6f, -0.2f, 0f), Vector3.up);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1.2f + (float)j * 1f, 5186, this.gameObject, 0, 0, boltLife, 1.5f, false, false, base.transform.position + new Vector3(-0.6f, -0.2f, 0f), dashDirR);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + j * 1f, 5185, this.gameObject, 0, 0, 0.6f, 0f, false, false, base.transform.position + new Vector3(-1f, 0.4f, 0f), Vector3.up);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f + j * 1f, 5186, this.gameObject, 0, 0, boltLife, 1.5f, false, false, base.transform.position + new Vector3(-1f, 0.4f, 0f), dashDirR);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + j * 1f, 5185, this.gameObject, 0, 0, 0.6f, 0f, false, false, base.transform.position + new Vector3(-1.4f, -0.2f, 0f), Vector3.up);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1f + j * 1f, 5186, this.gameObject, 0, 0, boltLife, 1.5f, false, false, base.transform.position + new Vector3(-1.4f, -0.2f, 0f), dashDirR);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f + j * 1f, 5185, this.gameObject, 0, 0, 0.6f, 0f, false, false, base.transform.position + new Vector3(-0.6f, -0.2f, 0f), Vector3.up);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1.2f + j * 1f, 5186, this.gameObject, 0, 0, boltLife, 1.5f, false, false, base.transform.position + new Vector3(-0.6f, -0.2f, 0f), dashDirR);
                 }
-                this.SakuyaDamage(boltLife + 0.2f + (float)j * 1f, 120, 8);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + (float)j * 1f, 5182, this.gameObject, 0, 0, 2f, 0f, false, false, base.transform.position + new Vector3(1f, 0f, 0f), Vector3.up);
+                this.SakuyaDamage(boltLife + 0.2f + j * 1f, 120, 8);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + j * 1f, 5182, this.gameObject, 0, 0, 2f, 0f, false, false, base.transform.position + new Vector3(1f, 0f, 0f), Vector3.up);
                 for (int i = 0; i < 3; i++)
                 {
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + (float)j * 1f, 5185, this.gameObject, 0, 0, 0.6f, 0f, false, false, base.transform.position + new Vector3(1f, 0.4f, 0f), Vector3.up);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1f + (float)j * 1f, 5186, this.gameObject, 0, 0, boltLife, 1.5f, false, false, base.transform.position + new Vector3(1f, 0.4f, 0f), dashDirR);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f + (float)j * 1f, 5185, this.gameObject, 0, 0, 0.6f, 0f, false, false, base.transform.position + new Vector3(0.6f, -0.2f, 0f), Vector3.up);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1.2f + (float)j * 1f, 5186, this.gameObject, 0, 0, boltLife, 1.5f, false, false, base.transform.position + new Vector3(0.6f, -0.2f, 0f), dashDirR);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f + (float)j * 1f, 5185, this.gameObject, 0, 0, 0.6f, 0f, false, false, base.transform.position + new Vector3(1.4f, -0.2f, 0f), Vector3.up);
-                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1.4f + (float)j * 1f, 5186, this.gameObject, 0, 0, boltLife, 1.5f, false, false, base.transform.position + new Vector3(1.4f, -0.2f, 0f), dashDirR);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + j * 1f, 5185, this.gameObject, 0, 0, 0.6f, 0f, false, false, base.transform.position + new Vector3(1f, 0.4f, 0f), Vector3.up);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1f + j * 1f, 5186, this.gameObject, 0, 0, boltLife, 1.5f, false, false, base.transform.position + new Vector3(1f, 0.4f, 0f), dashDirR);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f + j * 1f, 5185, this.gameObject, 0, 0, 0.6f, 0f, false, false, base.transform.position + new Vector3(0.6f, -0.2f, 0f), Vector3.up);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1.2f + j * 1f, 5186, this.gameObject, 0, 0, boltLife, 1.5f, false, false, base.transform.position + new Vector3(0.6f, -0.2f, 0f), dashDirR);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f + j * 1f, 5185, this.gameObject, 0, 0, 0.6f, 0f, false, false, base.transform.position + new Vector3(1.4f, -0.2f, 0f), Vector3.up);
+                  ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1.4f + j * 1f, 5186, this.gameObject, 0, 0, boltLife, 1.5f, false, false, base.transform.position + new Vector3(1.4f, -0.2f, 0f), dashDirR);
                 }
-                this.SakuyaDamage(boltLife + 0.4f + (float)j * 1f, 120, 8);
+                this.SakuyaDamage(boltLife + 0.4f + j * 1f, 120, 8);
               }
             }
             else
@@ -335,7 +335,7 @@ public partial class CharaControl : MonoBehaviour
               // volleys of bolts spawned at 0.2 and 0.5 seconds.
               for (int i = 0; i < 2; i++)
               {
-                this.SakuyaDamage(boltLife + (float)i * 0.3f, ToolManager.FloatToInt_ByUp(300f), 1);
+                this.SakuyaDamage(boltLife + i * 0.3f, ToolManager.FloatToInt_ByUp(300f), 1);
               }
               // With meeting 226 the whole volley repeats 0.5 s later, together with its damage at
               // 1.3 and 1.6 seconds.
@@ -351,7 +351,7 @@ public partial class CharaControl : MonoBehaviour
                 ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1f, 5142, this.gameObject, 0, 0, boltLife, 3f, false, false, base.transform.GetChild(2).GetChild(3).position, houseDir, 5);
                 for (int i = 0; i < 2; i++)
                 {
-                  this.SakuyaDamage(boltLife + (float)i * 0.3f + 0.5f, ToolManager.FloatToInt_ByUp(300f), 1);
+                  this.SakuyaDamage(boltLife + i * 0.3f + 0.5f, ToolManager.FloatToInt_ByUp(300f), 1);
                 }
               }
             }
@@ -384,45 +384,45 @@ public partial class CharaControl : MonoBehaviour
               // seconds.
               for (int i = 0; i < 3; i++)
               {
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)i * interval, 5140, this.gameObject, 0, 0, 0.58f, 0f, false, false, base.transform.GetChild(2).GetChild(4).position, Vector3.up, 0);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + (float)i * interval, 5140, this.gameObject, 0, 0, 0.58f, 0f, false, false, base.transform.GetChild(2).GetChild(5).position, Vector3.up, 0);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + (float)i * interval, 5140, this.gameObject, 0, 0, 0.58f, 0f, false, false, base.transform.GetChild(2).GetChild(6).position, Vector3.up, 0);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f + (float)i * interval, 5140, this.gameObject, 0, 0, 0.58f, 0f, false, false, base.transform.GetChild(2).GetChild(7).position, Vector3.up, 0);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + (float)i * interval, 5151, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(4).position, houseDir, -9);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)i * interval, 5152, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(4).position, houseDir, -6);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + (float)i * interval, 5153, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(4).position, houseDir, -3);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)i * interval, 5154, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(4).position, houseDir, 0);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + (float)i * interval, 5155, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(4).position, houseDir, 3);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + (float)i * interval, 5156, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(4).position, houseDir, 6);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + (float)i * interval, 5157, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(4).position, houseDir, 9);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + (float)i * interval, 5151, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(5).position, houseDir, -9);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f + (float)i * interval, 5152, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(5).position, houseDir, -6);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + (float)i * interval, 5153, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(5).position, houseDir, -3);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f + (float)i * interval, 5154, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(5).position, houseDir, 0);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + (float)i * interval, 5155, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(5).position, houseDir, 3);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f + (float)i * interval, 5156, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(5).position, houseDir, 6);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + (float)i * interval, 5157, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(5).position, houseDir, 9);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f + (float)i * interval, 5151, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(6).position, houseDir, -9);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.7f + (float)i * interval, 5152, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(6).position, houseDir, -6);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f + (float)i * interval, 5153, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(6).position, houseDir, -3);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.7f + (float)i * interval, 5154, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(6).position, houseDir, 0);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f + (float)i * interval, 5155, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(6).position, houseDir, 3);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.7f + (float)i * interval, 5156, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(6).position, houseDir, 6);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f + (float)i * interval, 5157, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(6).position, houseDir, 9);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f + (float)i * interval, 5151, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(7).position, houseDir, -9);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.9f + (float)i * interval, 5152, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(7).position, houseDir, -6);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f + (float)i * interval, 5153, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(7).position, houseDir, -3);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.9f + (float)i * interval, 5154, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(7).position, houseDir, 0);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f + (float)i * interval, 5155, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(7).position, houseDir, 3);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.9f + (float)i * interval, 5156, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(7).position, houseDir, 6);
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f + (float)i * interval, 5157, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(7).position, houseDir, 9);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + i * interval, 5140, this.gameObject, 0, 0, 0.58f, 0f, false, false, base.transform.GetChild(2).GetChild(4).position, Vector3.up, 0);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + i * interval, 5140, this.gameObject, 0, 0, 0.58f, 0f, false, false, base.transform.GetChild(2).GetChild(5).position, Vector3.up, 0);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + i * interval, 5140, this.gameObject, 0, 0, 0.58f, 0f, false, false, base.transform.GetChild(2).GetChild(6).position, Vector3.up, 0);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f + i * interval, 5140, this.gameObject, 0, 0, 0.58f, 0f, false, false, base.transform.GetChild(2).GetChild(7).position, Vector3.up, 0);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + i * interval, 5151, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(4).position, houseDir, -9);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + i * interval, 5152, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(4).position, houseDir, -6);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + i * interval, 5153, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(4).position, houseDir, -3);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + i * interval, 5154, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(4).position, houseDir, 0);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + i * interval, 5155, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(4).position, houseDir, 3);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.3f + i * interval, 5156, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(4).position, houseDir, 6);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + i * interval, 5157, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(4).position, houseDir, 9);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + i * interval, 5151, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(5).position, houseDir, -9);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f + i * interval, 5152, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(5).position, houseDir, -6);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + i * interval, 5153, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(5).position, houseDir, -3);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f + i * interval, 5154, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(5).position, houseDir, 0);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + i * interval, 5155, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(5).position, houseDir, 3);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f + i * interval, 5156, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(5).position, houseDir, 6);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f + i * interval, 5157, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(5).position, houseDir, 9);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f + i * interval, 5151, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(6).position, houseDir, -9);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.7f + i * interval, 5152, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(6).position, houseDir, -6);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f + i * interval, 5153, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(6).position, houseDir, -3);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.7f + i * interval, 5154, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(6).position, houseDir, 0);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f + i * interval, 5155, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(6).position, houseDir, 3);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.7f + i * interval, 5156, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(6).position, houseDir, 6);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f + i * interval, 5157, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(6).position, houseDir, 9);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f + i * interval, 5151, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(7).position, houseDir, -9);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.9f + i * interval, 5152, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(7).position, houseDir, -6);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f + i * interval, 5153, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(7).position, houseDir, -3);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.9f + i * interval, 5154, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(7).position, houseDir, 0);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f + i * interval, 5155, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(7).position, houseDir, 3);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.9f + i * interval, 5156, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(7).position, houseDir, 6);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f + i * interval, 5157, this.gameObject, 0, boltDamage, duration + UnityEngine.Random.Range(-0.2f, 0.2f), boltSpeed, false, false, base.transform.GetChild(2).GetChild(7).position, houseDir, 9);
               }
               // Damage lands at 2.0, 2.7 and 3.4 seconds, one hit per volley. It keeps the same
               // interval as the spawn loop, so changing interval there and not here would
               // desynchronise hits from visuals.
               for (int i = 0; i < 3; i++)
               {
-                this.SakuyaDamage(2f + (float)i * interval, ToolManager.FloatToInt_ByUp(280f), 1);
+                this.SakuyaDamage(2f + i * interval, ToolManager.FloatToInt_ByUp(280f), 1);
               }
             }
             else
@@ -573,7 +573,7 @@ public partial class CharaControl : MonoBehaviour
               // ±2 units of the unit.
               for (int k = 0; k < projectLevel4; k++)
               {
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX((float)k * 0.2f, 5093, this.gameObject, 0, 0, 5f, 0f, false, false, base.transform.position + new Vector3(UnityEngine.Random.Range(-2f, 2f), UnityEngine.Random.Range(-2f, 2f)), Vector3.up);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(k * 0.2f, 5093, this.gameObject, 0, 0, 5f, 0f, false, false, base.transform.position + new Vector3(UnityEngine.Random.Range(-2f, 2f), UnityEngine.Random.Range(-2f, 2f)), Vector3.up);
               }
             }
             else
@@ -675,11 +675,11 @@ public partial class CharaControl : MonoBehaviour
               // about 1.5 s. The second barrel starts 0.2 s later.
               for (int i = 0; i < 16; i++)
               {
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)i * 0.1f, 5074, this.gameObject, 0, 10, 4f, 4f, true, true, base.transform.GetChild(1).GetChild(1).transform.position, houseDir, UnityEngine.Random.Range(0, 360));
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + i * 0.1f, 5074, this.gameObject, 0, 10, 4f, 4f, true, true, base.transform.GetChild(1).GetChild(1).transform.position, houseDir, UnityEngine.Random.Range(0, 360));
               }
               for (int i = 0; i < 16; i++)
               {
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + (float)i * 0.1f, 5074, this.gameObject, 0, 10, 4f, 4f, true, true, base.transform.GetChild(1).GetChild(2).transform.position, houseDir, UnityEngine.Random.Range(0, 360));
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f + i * 0.1f, 5074, this.gameObject, 0, 10, 4f, 4f, true, true, base.transform.GetChild(1).GetChild(2).transform.position, houseDir, UnityEngine.Random.Range(0, 360));
               }
               ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f, 5080, this.gameObject, 0, 120, 1.79f, 0f, false, false, base.transform.GetChild(1).GetChild(0).transform.position, houseDir);
             }
@@ -772,7 +772,7 @@ public partial class CharaControl : MonoBehaviour
               }
               for (int k = 0; k < 3; k++)
               {
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX((float)k * 0.2f, 5283, this.gameObject, 0, 0, 0.7f, 0f, false, false, ManagerBase<TerrainManager>.Instance.house.transform.position + new Vector3(UnityEngine.Random.Range(-1.5f, 0f), UnityEngine.Random.Range(-0.7f, 1f)), Vector3.up, UnityEngine.Random.Range(0, 360));
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(k * 0.2f, 5283, this.gameObject, 0, 0, 0.7f, 0f, false, false, ManagerBase<TerrainManager>.Instance.house.transform.position + new Vector3(UnityEngine.Random.Range(-1.5f, 0f), UnityEngine.Random.Range(-0.7f, 1f)), Vector3.up, UnityEngine.Random.Range(0, 360));
               }
               this.SakuyaDamage(0.2f, hitDamage, 101);
             }
@@ -882,18 +882,18 @@ public partial class CharaControl : MonoBehaviour
             for (int k = 0; k < strikeCount; k++)
             {
               Vector3 strikePos = base.transform.position + new Vector3(UnityEngine.Random.Range(-1f, 1f), UnityEngine.Random.Range(-0.3f, 1f));
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f * (float)k, 5063, this.gameObject, 0, 0, 0.33f, 0f, false, false, strikePos, Vector3.up);
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f * k, 5063, this.gameObject, 0, 0, 0.33f, 0f, false, false, strikePos, Vector3.up);
               // Each strike chains its effects from the same random point: a 0.33 s lead-in, then
               // two bolts at +0.2 and +0.4 s, then a closing effect at +0.6 s.
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f * (float)k + 0.33f, 5064, this.gameObject, 0, 0, boltLife, 0f, false, false, strikePos, Vector3.up);
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f * (float)k + 0.33f + 0.2f, 5065, this.gameObject, 0, 0, 0.33f, 0f, false, false, strikePos, Vector3.up);
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f * (float)k + 0.33f + 0.4f, 5065, this.gameObject, 0, 0, 0.33f, 0f, false, false, strikePos, Vector3.up);
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f * (float)k + 0.33f + 0.2f, 5059, this.gameObject, 0, 0, boltLife, 3f, false, false, strikePos, houseDir, UnityEngine.Random.Range(-10, 10));
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f * (float)k + 0.33f + 0.4f, 5059, this.gameObject, 0, 0, boltLife, 3f, false, false, strikePos, houseDir, UnityEngine.Random.Range(-10, 10));
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f * (float)k + 0.33f + 0.6f, 5067, this.gameObject, 0, 0, 0.5f, 0f, false, false, strikePos, Vector3.up);
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f * k + 0.33f, 5064, this.gameObject, 0, 0, boltLife, 0f, false, false, strikePos, Vector3.up);
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f * k + 0.33f + 0.2f, 5065, this.gameObject, 0, 0, 0.33f, 0f, false, false, strikePos, Vector3.up);
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f * k + 0.33f + 0.4f, 5065, this.gameObject, 0, 0, 0.33f, 0f, false, false, strikePos, Vector3.up);
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f * k + 0.33f + 0.2f, 5059, this.gameObject, 0, 0, boltLife, 3f, false, false, strikePos, houseDir, UnityEngine.Random.Range(-10, 10));
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f * k + 0.33f + 0.4f, 5059, this.gameObject, 0, 0, boltLife, 3f, false, false, strikePos, houseDir, UnityEngine.Random.Range(-10, 10));
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f * k + 0.33f + 0.6f, 5067, this.gameObject, 0, 0, 0.5f, 0f, false, false, strikePos, Vector3.up);
               // The damage for strike k lands at 0.6 + 0.2k + 0.73 seconds, so about 1.33 s for k
               // = 0.
-              this.SakuyaDamage(boltLife + 0.2f * (float)k + 0.33f + 0.4f, 24, -5);
+              this.SakuyaDamage(boltLife + 0.2f * k + 0.33f + 0.4f, 24, -5);
             }
           }
           if (modelID == 518 && ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(372) > 0)
@@ -902,9 +902,9 @@ public partial class CharaControl : MonoBehaviour
             // each charge effect.
             for (int k = 0; k < 4; k++)
             {
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)k * 0.2f, 5129, this.gameObject, 0, 0, 0.66f, 0f, false, false, base.transform.position + new Vector3(UnityEngine.Random.Range(-1f, 1f), UnityEngine.Random.Range(-1f, 1f)), Vector3.up);
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(2f + (float)k * 0.2f, 5131, this.gameObject, 0, 0, 1.15f, 0f, false, false, ManagerBase<TerrainManager>.Instance.house.transform.position + new Vector3(UnityEngine.Random.Range(-2f, 2f), UnityEngine.Random.Range(-2f, 0f)), Vector3.up);
-              this.SakuyaDamage(2f + (float)k * 0.2f, 120, -11);
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + k * 0.2f, 5129, this.gameObject, 0, 0, 0.66f, 0f, false, false, base.transform.position + new Vector3(UnityEngine.Random.Range(-1f, 1f), UnityEngine.Random.Range(-1f, 1f)), Vector3.up);
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(2f + k * 0.2f, 5131, this.gameObject, 0, 0, 1.15f, 0f, false, false, ManagerBase<TerrainManager>.Instance.house.transform.position + new Vector3(UnityEngine.Random.Range(-2f, 2f), UnityEngine.Random.Range(-2f, 0f)), Vector3.up);
+              this.SakuyaDamage(2f + k * 0.2f, 120, -11);
             }
           }
           if (modelID == 519 && ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(375) > 0)
@@ -915,7 +915,7 @@ public partial class CharaControl : MonoBehaviour
             {
               // Five projectiles are spawned at 0.2 s spacing from random points around the unit,
               // toward the house. Their damage lands once at 4.5 s.
-              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)k * 0.2f, 5134, this.gameObject, 0, 0, boltLife, 0.5f, false, false, base.transform.position + new Vector3(UnityEngine.Random.Range(-0.5f, 2f), UnityEngine.Random.Range(-1.5f, 1.5f)), houseDir);
+              ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + k * 0.2f, 5134, this.gameObject, 0, 0, boltLife, 0.5f, false, false, base.transform.position + new Vector3(UnityEngine.Random.Range(-0.5f, 2f), UnityEngine.Random.Range(-1.5f, 1.5f)), houseDir);
             }
             this.SakuyaDamage(boltLife + 0.5f, 400, 7);
             if (ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(376) > 0)
@@ -939,7 +939,7 @@ public partial class CharaControl : MonoBehaviour
             {
               for (int k = 0; k < 5; k++)
               {
-                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + (float)k * 0.2f + 1f, 5134, this.gameObject, 0, 0, boltLife, 0.5f, false, false, base.transform.position + new Vector3(UnityEngine.Random.Range(-0.5f, 2f), UnityEngine.Random.Range(-1.5f, 1.5f)), houseDir);
+                ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f + k * 0.2f + 1f, 5134, this.gameObject, 0, 0, boltLife, 0.5f, false, false, base.transform.position + new Vector3(UnityEngine.Random.Range(-0.5f, 2f), UnityEngine.Random.Range(-1.5f, 1.5f)), houseDir);
               }
               this.SakuyaDamage(boltLife + 1.5f, 400, 7);
               // The meeting 218 follow-up volley feeds the same shared count. With the meeting, a
@@ -990,7 +990,7 @@ public partial class CharaControl : MonoBehaviour
             // Eight damage ticks fall 0.04 s apart, starting at 0.5 s.
             for (int k = 0; k < 8; k++)
             {
-              this.SakuyaDamage(0.5f + (float)k * 0.04f, ToolManager.FloatToInt_ByUp(60f), 0);
+              this.SakuyaDamage(0.5f + k * 0.04f, ToolManager.FloatToInt_ByUp(60f), 0);
             }
           }
           // The inverted condition returns early for every unit except a 524 with upgrade 392.
@@ -1022,7 +1022,7 @@ public partial class CharaControl : MonoBehaviour
           // at 1 and 1.3 seconds.
           for (int i = 0; i < 10; i++)
           {
-            this.SakuyaDamage(1.25f + (float)i * 0.02f, ToolManager.FloatToInt_ByUp(120f), 0);
+            this.SakuyaDamage(1.25f + i * 0.02f, ToolManager.FloatToInt_ByUp(120f), 0);
           }
           return;
         case 10:

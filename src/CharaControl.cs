@@ -281,16 +281,16 @@ public partial class CharaControl : MonoBehaviour
         switch (atkMd)
         {
             case 1:
-                damage = ToolManager.FloatToInt_ByUp((float)damage * 1.2f);
+                damage = ToolManager.FloatToInt_ByUp(damage * 1.2f);
                 break;
             case 2:
-                damage = ToolManager.FloatToInt_ByUp((float)damage * 1.5f);
+                damage = ToolManager.FloatToInt_ByUp(damage * 1.5f);
                 break;
             case 3:
-                damage = ToolManager.FloatToInt_ByUp((float)damage * 3f);
+                damage = ToolManager.FloatToInt_ByUp(damage * 3f);
                 break;
             case 5:
-                damage = ToolManager.FloatToInt_ByUp((float)damage * 5f);
+                damage = ToolManager.FloatToInt_ByUp(damage * 5f);
                 break;
         }
         return damage;
@@ -843,7 +843,7 @@ public partial class CharaControl : MonoBehaviour
 
     private void MoveToTarget_Book()
     {
-        base.transform.position = Vector3.MoveTowards(base.transform.position, this.target.transform.position, Time.deltaTime * ((float)this.GetMoveSpeed() * 0.01f) * 2f);
+        base.transform.position = Vector3.MoveTowards(base.transform.position, this.target.transform.position, Time.deltaTime * (this.GetMoveSpeed() * 0.01f) * 2f);
     }
 
     private void MoveToTarget_House()
@@ -875,7 +875,7 @@ public partial class CharaControl : MonoBehaviour
             }
             else if (Vector2.Distance(base.transform.position, this.target.transform.position) > this.maxAtkRange)
             {
-                base.transform.position = Vector3.MoveTowards(base.transform.position, this.target.transform.position, Time.deltaTime * ((float)this.GetMoveSpeed() * 0.01f) * 2f);
+                base.transform.position = Vector3.MoveTowards(base.transform.position, this.target.transform.position, Time.deltaTime * (this.GetMoveSpeed() * 0.01f) * 2f);
             }
             else if (this.atkWait <= 0)
             {
