@@ -9,31 +9,31 @@ public partial class CharaControl : MonoBehaviour
             case 500:
                 {
                     StartCoroutine(WaitAni(0.05f));
-                    // flag marks a target to the left. It mirrors dir and the effect facing, and
+                    // targetOnLeft marks a target to the left. It mirrors dir and the effect facing, and
                     // the two blocks below swap the signs of the last argument so the slashes stay
                     // mirrored.
-                    bool flag = false;
+                    bool targetOnLeft = false;
                     Vector3 dir = new Vector3(1, 0, 0);
                     if (target.transform.position.x < transform.position.x)
                     {
-                        flag = true;
+                        targetOnLeft = true;
                         dir = new Vector3(-1, 0, 0);
                     }
                     ResourcesHub.Instance.CreateFX(5000, gameObject, 0, 0, 0.5f, 0, false, false, transform.position, Vector3.up, 0);
-                    ResourcesHub.Instance.WaitCreateFX(0.5f, 5001, gameObject, 0, 0, 0.6f, 0.5f, false, false, transform.position + dir * 1.5f + new Vector3(0, -0.1f, 0), flag ? Vector3.left : Vector3.right, 0);
+                    ResourcesHub.Instance.WaitCreateFX(0.5f, 5001, gameObject, 0, 0, 0.6f, 0.5f, false, false, transform.position + dir * 1.5f + new Vector3(0, -0.1f, 0), targetOnLeft ? Vector3.left : Vector3.right, 0);
                     // First damage call goes with the slash at 0.5, and the next goes with the
                     // follow-up pair at 0.65.
                     SakuyaDamage(0.5f, 1);
-                    if (flag)
+                    if (targetOnLeft)
                     {
-                        ResourcesHub.Instance.WaitCreateFX(0.6f, 5001, gameObject, 0, 0, 0.4f, 0.5f, false, false, transform.position + dir * 1.0f + new Vector3(0, -0.3f, 0), flag ? Vector3.left : Vector3.right, 15);
-                        ResourcesHub.Instance.WaitCreateFX(0.65f, 5001, gameObject, 0, 0, 0.4f, 0.5f, false, false, transform.position + dir * 1f + new Vector3(0, 0.1f, 0), flag ? Vector3.left : Vector3.right, -15);
+                        ResourcesHub.Instance.WaitCreateFX(0.6f, 5001, gameObject, 0, 0, 0.4f, 0.5f, false, false, transform.position + dir * 1.0f + new Vector3(0, -0.3f, 0), targetOnLeft ? Vector3.left : Vector3.right, 15);
+                        ResourcesHub.Instance.WaitCreateFX(0.65f, 5001, gameObject, 0, 0, 0.4f, 0.5f, false, false, transform.position + dir * 1f + new Vector3(0, 0.1f, 0), targetOnLeft ? Vector3.left : Vector3.right, -15);
                         SakuyaDamage(0.65f, 2);
                     }
                     else
                     {
-                        ResourcesHub.Instance.WaitCreateFX(0.6f, 5001, gameObject, 0, 0, 0.4f, 0.5f, false, false, transform.position + dir * 1f + new Vector3(0, -0.3f, 0), flag ? Vector3.left : Vector3.right, -15);
-                        ResourcesHub.Instance.WaitCreateFX(0.65f, 5001, gameObject, 0, 0, 0.4f, 0.5f, false, false, transform.position + dir * 1f + new Vector3(0, 0.1f, 0), flag ? Vector3.left : Vector3.right, 15);
+                        ResourcesHub.Instance.WaitCreateFX(0.6f, 5001, gameObject, 0, 0, 0.4f, 0.5f, false, false, transform.position + dir * 1f + new Vector3(0, -0.3f, 0), targetOnLeft ? Vector3.left : Vector3.right, -15);
+                        ResourcesHub.Instance.WaitCreateFX(0.65f, 5001, gameObject, 0, 0, 0.4f, 0.5f, false, false, transform.position + dir * 1f + new Vector3(0, 0.1f, 0), targetOnLeft ? Vector3.left : Vector3.right, 15);
                         SakuyaDamage(0.65f, 2);
                     }
 
@@ -52,20 +52,20 @@ public partial class CharaControl : MonoBehaviour
                     // one extra damage call at 0.85.
                     if (ToolManager.Lottery(fv))
                     {
-                        if (flag)
+                        if (targetOnLeft)
                         {
-                            ResourcesHub.Instance.WaitCreateFX(0.75f, 5001, gameObject, 0, 0, 0.4f, 1f, false, false, transform.position + dir * 1.5f + new Vector3(0, -0.4f, 0), flag ? Vector3.left : Vector3.right, 20);
-                            ResourcesHub.Instance.WaitCreateFX(0.8f, 5001, gameObject, 0, 0, 0.4f, 0.5f, false, false, transform.position + dir * 1f + new Vector3(0, 0.6f, 0), flag ? Vector3.left : Vector3.right, -40);
-                            ResourcesHub.Instance.WaitCreateFX(0.85f, 5001, gameObject, 0, 0, 0.4f, 0.5f, false, false, transform.position + dir * 1f + new Vector3(0, -0.8f, 0), flag ? Vector3.left : Vector3.right, 40);
-                            ResourcesHub.Instance.WaitCreateFX(0.9f, 5001, gameObject, 0, 0, 0.4f, 1f, false, false, transform.position + dir * 1.5f + new Vector3(0, 0.2f, 0), flag ? Vector3.left : Vector3.right, -20);
+                            ResourcesHub.Instance.WaitCreateFX(0.75f, 5001, gameObject, 0, 0, 0.4f, 1f, false, false, transform.position + dir * 1.5f + new Vector3(0, -0.4f, 0), targetOnLeft ? Vector3.left : Vector3.right, 20);
+                            ResourcesHub.Instance.WaitCreateFX(0.8f, 5001, gameObject, 0, 0, 0.4f, 0.5f, false, false, transform.position + dir * 1f + new Vector3(0, 0.6f, 0), targetOnLeft ? Vector3.left : Vector3.right, -40);
+                            ResourcesHub.Instance.WaitCreateFX(0.85f, 5001, gameObject, 0, 0, 0.4f, 0.5f, false, false, transform.position + dir * 1f + new Vector3(0, -0.8f, 0), targetOnLeft ? Vector3.left : Vector3.right, 40);
+                            ResourcesHub.Instance.WaitCreateFX(0.9f, 5001, gameObject, 0, 0, 0.4f, 1f, false, false, transform.position + dir * 1.5f + new Vector3(0, 0.2f, 0), targetOnLeft ? Vector3.left : Vector3.right, -20);
                             SakuyaDamage(0.85f, 4);
                         }
                         else
                         {
-                            ResourcesHub.Instance.WaitCreateFX(0.75f, 5001, gameObject, 0, 0, 0.4f, 1f, false, false, transform.position + dir * 1.5f + new Vector3(0, -0.4f, 0), flag ? Vector3.left : Vector3.right, -20);
-                            ResourcesHub.Instance.WaitCreateFX(0.8f, 5001, gameObject, 0, 0, 0.4f, 0.5f, false, false, transform.position + dir * 1f + new Vector3(0, 0.6f, 0), flag ? Vector3.left : Vector3.right, 40);
-                            ResourcesHub.Instance.WaitCreateFX(0.85f, 5001, gameObject, 0, 0, 0.4f, 0.5f, false, false, transform.position + dir * 1f + new Vector3(0, -0.8f, 0), flag ? Vector3.left : Vector3.right, -40);
-                            ResourcesHub.Instance.WaitCreateFX(0.9f, 5001, gameObject, 0, 0, 0.4f, 1f, false, false, transform.position + dir * 1.5f + new Vector3(0, 0.2f, 0), flag ? Vector3.left : Vector3.right, 20);
+                            ResourcesHub.Instance.WaitCreateFX(0.75f, 5001, gameObject, 0, 0, 0.4f, 1f, false, false, transform.position + dir * 1.5f + new Vector3(0, -0.4f, 0), targetOnLeft ? Vector3.left : Vector3.right, -20);
+                            ResourcesHub.Instance.WaitCreateFX(0.8f, 5001, gameObject, 0, 0, 0.4f, 0.5f, false, false, transform.position + dir * 1f + new Vector3(0, 0.6f, 0), targetOnLeft ? Vector3.left : Vector3.right, 40);
+                            ResourcesHub.Instance.WaitCreateFX(0.85f, 5001, gameObject, 0, 0, 0.4f, 0.5f, false, false, transform.position + dir * 1f + new Vector3(0, -0.8f, 0), targetOnLeft ? Vector3.left : Vector3.right, -40);
+                            ResourcesHub.Instance.WaitCreateFX(0.9f, 5001, gameObject, 0, 0, 0.4f, 1f, false, false, transform.position + dir * 1.5f + new Vector3(0, 0.2f, 0), targetOnLeft ? Vector3.left : Vector3.right, 20);
                             SakuyaDamage(0.85f, 4);
                         }
                     }
@@ -74,27 +74,27 @@ public partial class CharaControl : MonoBehaviour
                     break;
                 }
             case 502:
-                bool flag2 = false;
-                bool flag3 = false;
+                bool usePower = false;
+                bool dashReady = false;
                 // uniqueSkill is only read here and not raised. Reaching 5 turns the next attack
                 // after the power one into the dash away from the house.
                 if (uniqueSkill >= 5)
                 {
-                    flag3 = true;
+                    dashReady = true;
                 }
                 // The power effect runs only while mark_MeiLingPower is false. Because this branch
                 // sets it, later attacks go on to the dash branches.
                 if (CurrentDataHub.Instance.CheckProjectLevel(310) > 0 && !mark_MeiLingPower)
                 {
-                    flag2 = true;
+                    usePower = true;
                 }
-                if (flag2)
+                if (usePower)
                 {
                     ResourcesHub.Instance.CreateFX(5005, gameObject, 0, 0, 1f, 0, false, false, transform.position, Vector3.up, 0);
                     mark_MeiLingPower = true;
                     atkWait = atkRate;
                 }
-                else if (flag3)
+                else if (dashReady)
                 {
                     mark_MeiLingDash = true;
                     uniqueSkill = 0;

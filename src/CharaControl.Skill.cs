@@ -380,10 +380,10 @@ public partial class CharaControl : MonoBehaviour
                                 // Takes at most the free space left; it takes nothing when the
                                 // helper is already full or the stack is empty. LostBook returns
                                 // the number actually removed, which may be less than asked.
-                                int booll = GetBookMaxStack() - BookHold();
-                                if (booll > 0)
+                                int freeSpace = GetBookMaxStack() - BookHold();
+                                if (freeSpace > 0)
                                 {
-                                    int lost = collision.transform.GetComponent<BooKStack>().LostBook(booll);
+                                    int lost = collision.transform.GetComponent<BooKStack>().LostBook(freeSpace);
                                     GetBook(lost);
                                 }
                             }
