@@ -688,9 +688,7 @@ public partial class CharaControl : MonoBehaviour
                 this.revCountDown--;
                 if (this.revCountDown == 0)
                 {
-                    int maxHp = 10;
-                    maxHp = ManagerBase<DataHub>.Instance.GetMaxHP(this.modelID);
-                    this.myData.hp = maxHp;
+                    this.myData.hp = ManagerBase<DataHub>.Instance.GetMaxHP(this.modelID);
                 }
             }
             if (this.mutekiTime > 0)
