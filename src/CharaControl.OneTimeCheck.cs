@@ -1,6 +1,4 @@
-using System;
 using UnityEngine;
-using UnityEngine.UI;
 
 public partial class CharaControl : MonoBehaviour
 {
