@@ -1,5 +1,3 @@
-using UnityEngine;
-using UnityEngine.UI;
 using System.Collections.Generic;
 
 

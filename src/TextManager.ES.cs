@@ -1,8 +1,4 @@
 using System.Collections.Generic;
-using UnityEngine;
-using UnityEngine.UI;
-using LitJson;
-using UnityEngine.SceneManagement;
 
 public partial class TextManager : ManagerBase<TextManager>
 {

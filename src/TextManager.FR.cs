@@ -1,6 +1,4 @@
-using System.Collections;
 using System.Collections.Generic;
-using UnityEngine;
 
 public partial class TextManager : ManagerBase<TextManager>
 {

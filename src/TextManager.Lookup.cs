@@ -1,6 +1,3 @@
-using System.Resources;
-using UnityEngine;
- 
 public partial class TextManager : ManagerBase<TextManager>
 {
     /// <summary>

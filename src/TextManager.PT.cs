@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using LitJson;
 
 public partial class TextManager : ManagerBase<TextManager>
 {

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using LitJson;
-using UnityEngine;
 
 public partial class TextManager : ManagerBase<TextManager>
 {

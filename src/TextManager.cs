@@ -1,10 +1,4 @@
-using System.Buffers;
-using System.Buffers.Text;
 using System.Collections.Generic;
-
-using LitJson;
-
-using UnityEngine;
 
 
 /// <summary>
