@@ -8,7 +8,7 @@ public partial class TextManager : ManagerBase<TextManager>
     {
         // A single space, not an empty string, is returned when the language code is outside 0 to
         // 8 or the ID is missing, so callers always get a non-null string.
-        string v = " ";
+        string text = " ";
         switch (ManagerBase<GameManager>.Instance.Language())
         {
             // The case order must match the codes GameManager.Language() returns; reordering these
@@ -16,59 +16,59 @@ public partial class TextManager : ManagerBase<TextManager>
             case 0:
                 if (systemTextDic_CN.ContainsKey(txtID))
                 {
-                    v = systemTextDic_CN[txtID];
+                    text = systemTextDic_CN[txtID];
                 }
                 break;
             case 1:
                 if (systemTextDic_EN.ContainsKey(txtID))
                 {
-                    v = systemTextDic_EN[txtID];
+                    text = systemTextDic_EN[txtID];
                 }
                 break;
             case 2:
                 if (systemTextDic_JP.ContainsKey(txtID))
                 {
-                    v = systemTextDic_JP[txtID];
+                    text = systemTextDic_JP[txtID];
                 }
                 break;
             case 3:
                 if (systemTextDic_RU.ContainsKey(txtID))
                 {
-                    v = systemTextDic_RU[txtID];
+                    text = systemTextDic_RU[txtID];
                 }
                 break;
             case 4:
                 if (systemTextDic_KR.ContainsKey(txtID))
                 {
-                    v = systemTextDic_KR[txtID];
+                    text = systemTextDic_KR[txtID];
                 }
                 break;
             case 5:
                 if (systemTextDic_FR.ContainsKey(txtID))
                 {
-                    v = systemTextDic_FR[txtID];
+                    text = systemTextDic_FR[txtID];
                 }
                 break;
             case 6:
                 if (systemTextDic_DE.ContainsKey(txtID))
                 {
-                    v = systemTextDic_DE[txtID];
+                    text = systemTextDic_DE[txtID];
                 }
                 break;
             case 7:
                 if (systemTextDic_ES.ContainsKey(txtID))
                 {
-                    v = systemTextDic_ES[txtID];
+                    text = systemTextDic_ES[txtID];
                 }
                 break;
             case 8:
                 if (systemTextDic_PT.ContainsKey(txtID))
                 {
-                    v = systemTextDic_PT[txtID];
+                    text = systemTextDic_PT[txtID];
                 }
                 break;
         }
-        return v;
+        return text;
     }
     /// <summary>
     /// Returns item text for txtID in the current language. Tooltips store an item title under its
@@ -77,65 +77,65 @@ public partial class TextManager : ManagerBase<TextManager>
     public string GetTextByItems(int txtID)
     {
         // A single space stands in when the language is unknown or the ID has no entry.
-        string v = " ";
+        string text = " ";
         switch (ManagerBase<GameManager>.Instance.Language())
         {
             case 0:
                 if (itemsTextDic_CN.ContainsKey(txtID))
                 {
-                    v = itemsTextDic_CN[txtID];
+                    text = itemsTextDic_CN[txtID];
                 }
                 break;
             case 1:
                 if (itemsTextDic_EN.ContainsKey(txtID))
                 {
-                    v = itemsTextDic_EN[txtID];
+                    text = itemsTextDic_EN[txtID];
                 }
                 break;
             case 2:
                 if (itemsTextDic_JP.ContainsKey(txtID))
                 {
-                    v = itemsTextDic_JP[txtID];
+                    text = itemsTextDic_JP[txtID];
                 }
                 break;
             case 3:
                 if (itemsTextDic_RU.ContainsKey(txtID))
                 {
-                    v = itemsTextDic_RU[txtID];
+                    text = itemsTextDic_RU[txtID];
                 }
                 break;
             case 4:
                 if (itemsTextDic_KR.ContainsKey(txtID))
                 {
-                    v = itemsTextDic_KR[txtID];
+                    text = itemsTextDic_KR[txtID];
                 }
                 break;
             case 5:
                 if (itemsTextDic_FR.ContainsKey(txtID))
                 {
-                    v = itemsTextDic_FR[txtID];
+                    text = itemsTextDic_FR[txtID];
                 }
                 break;
             case 6:
                 if (itemsTextDic_DE.ContainsKey(txtID))
                 {
-                    v = itemsTextDic_DE[txtID];
+                    text = itemsTextDic_DE[txtID];
                 }
                 break;
             case 7:
                 if (itemsTextDic_ES.ContainsKey(txtID))
                 {
-                    v = itemsTextDic_ES[txtID];
+                    text = itemsTextDic_ES[txtID];
                 }
                 break;
             case 8:
                 if (itemsTextDic_PT.ContainsKey(txtID))
                 {
-                    v = itemsTextDic_PT[txtID];
+                    text = itemsTextDic_PT[txtID];
                 }
                 break;
         }
-        return v;
+        return text;
      }
     /// <summary>
     /// Returns dialogue text for txtID in the current language; a missing entry gives a single
@@ -145,65 +145,65 @@ public partial class TextManager : ManagerBase<TextManager>
     {
         // The fallback is one space, so callers that take the length of the result see 1 rather
         // than 0.
-        string v = " ";
+        string text = " ";
         switch (ManagerBase<GameManager>.Instance.Language())
         {
             case 0:
                 if (talkTextDic_CN.ContainsKey(txtID))
                 {
-                    v = talkTextDic_CN[txtID];
+                    text = talkTextDic_CN[txtID];
                 }
                 break;
             case 1:
                 if (talkTextDic_EN.ContainsKey(txtID))
                 {
-                    v = talkTextDic_EN[txtID];
+                    text = talkTextDic_EN[txtID];
                 }
                 break;
             case 2:
                 if (talkTextDic_JP.ContainsKey(txtID))
                 {
-                    v = talkTextDic_JP[txtID];
+                    text = talkTextDic_JP[txtID];
                 }
                 break;
             case 3:
                 if (talkTextDic_RU.ContainsKey(txtID))
                 {
-                    v = talkTextDic_RU[txtID];
+                    text = talkTextDic_RU[txtID];
                 }
                 break;
             case 4:
                 if (talkTextDic_KR.ContainsKey(txtID))
                 {
-                    v = talkTextDic_KR[txtID];
+                    text = talkTextDic_KR[txtID];
                 }
                 break;
             case 5:
                 if (talkTextDic_FR.ContainsKey(txtID))
                 {
-                    v = talkTextDic_FR[txtID];
+                    text = talkTextDic_FR[txtID];
                 }
                 break;
             case 6:
                 if (talkTextDic_DE.ContainsKey(txtID))
                 {
-                    v = talkTextDic_DE[txtID];
+                    text = talkTextDic_DE[txtID];
                 }
                 break;
             case 7:
                 if (talkTextDic_ES.ContainsKey(txtID))
                 {
-                    v = talkTextDic_ES[txtID];
+                    text = talkTextDic_ES[txtID];
                 }
                 break;
             case 8:
                 if (talkTextDic_PT.ContainsKey(txtID))
                 {
-                    v = talkTextDic_PT[txtID];
+                    text = talkTextDic_PT[txtID];
                 }
                 break;
         }
-        return v;
+        return text;
     }
     /// <summary>
     /// 将String加色
