@@ -202,7 +202,7 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 			{
 				damageRank_Value[i] += damageDPS[100 + i][j];
 			}
-			damageRank_Value[i] = ToolManager.FloatToInt_ByUp((float)damageRank_Value[i] * 0.05f);
+			damageRank_Value[i] = ToolManager.FloatToInt_ByUp(damageRank_Value[i] * 0.05f);
 			damageRank_Title[i] = 100 + i;
 		}
 		int num = damageRank_Value.Length;
@@ -247,7 +247,7 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 			{
 				recycleRank_Value[i] += recycleDPS[100 + i][j];
 			}
-			recycleRank_Value[i] = ToolManager.FloatToInt_ByUp((float)recycleRank_Value[i] * 0.05f);
+			recycleRank_Value[i] = ToolManager.FloatToInt_ByUp(recycleRank_Value[i] * 0.05f);
 			recycleRank_Title[i] = 100 + i;
 		}
 		int num = recycleRank_Value.Length;
@@ -307,8 +307,7 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 			for (int j = 0; j < 19; j++)
 			{
 				// The loop runs only to 18, so reading j + 1 never goes past slot 19.
-				int value = damageDPS[100 + i][j + 1];
-				damageDPS[100 + i][j] = value;
+				damageDPS[100 + i][j] = damageDPS[100 + i][j + 1];
 			}
 			damageDPS[100 + i][19] = damageRankList[100 + i];
 		}
@@ -316,8 +315,7 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 		{
 			for (int l = 0; l < 19; l++)
 			{
-				int value2 = recycleDPS[100 + k][l + 1];
-				recycleDPS[100 + k][l] = value2;
+				recycleDPS[100 + k][l] = recycleDPS[100 + k][l + 1];
 			}
 			recycleDPS[100 + k][19] = recycleRankList[100 + k];
 		}
@@ -887,12 +885,12 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 	/// </summary>
 	public int CheckFire()
 	{
-		return ToolManager.FloatToInt_ByUp((float)buff_Fire / 50f);
+		return ToolManager.FloatToInt_ByUp(buff_Fire / 50f);
 	}
 
 	public int CheckThunder()
 	{
-		return ToolManager.FloatToInt_ByUp((float)buff_Thunder / 50f);
+		return ToolManager.FloatToInt_ByUp(buff_Thunder / 50f);
 	}
 
 	/// <summary>
@@ -2015,7 +2013,7 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 			for (int j = 0; j < ManagerBase<TerrainManager>.Instance.stackOBJ.Count; j++)
 			{
 				int num = bookStackList[j];
-				ManagerBase<TerrainManager>.Instance.stackOBJ[j].GetComponent<SpriteRenderer>().color = new Color(1f, 1f - (float)num * 0.01f, 1f - (float)num * 0.01f, 1f);
+				ManagerBase<TerrainManager>.Instance.stackOBJ[j].GetComponent<SpriteRenderer>().color = new Color(1f, 1f - num * 0.01f, 1f - num * 0.01f, 1f);
 			}
 		}
 	}
