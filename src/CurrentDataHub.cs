@@ -205,21 +205,21 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 			damageRank_Value[i] = ToolManager.FloatToInt_ByUp(damageRank_Value[i] * 0.05f);
 			damageRank_Title[i] = 100 + i;
 		}
-		int num = damageRank_Value.Length;
-		for (int k = 0; k < num - 1; k++)
+		int count = damageRank_Value.Length;
+		for (int k = 0; k < count - 1; k++)
 		{
-			for (int l = 0; l < num - k - 1; l++)
+			for (int l = 0; l < count - k - 1; l++)
 			{
 				// The comparison is strict, so equal values keep their earlier order. Before
 				// sorting, ties are ordered by character key.
 				if (damageRank_Value[l] < damageRank_Value[l + 1])
 				{
-					int num2 = damageRank_Value[l];
-					int num3 = damageRank_Title[l];
+					int value = damageRank_Value[l];
+					int title = damageRank_Title[l];
 					damageRank_Value[l] = damageRank_Value[l + 1];
-					damageRank_Value[l + 1] = num2;
+					damageRank_Value[l + 1] = value;
 					damageRank_Title[l] = damageRank_Title[l + 1];
-					damageRank_Title[l + 1] = num3;
+					damageRank_Title[l + 1] = title;
 				}
 			}
 		}
@@ -250,19 +250,19 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 			recycleRank_Value[i] = ToolManager.FloatToInt_ByUp(recycleRank_Value[i] * 0.05f);
 			recycleRank_Title[i] = 100 + i;
 		}
-		int num = recycleRank_Value.Length;
-		for (int k = 0; k < num - 1; k++)
+		int count = recycleRank_Value.Length;
+		for (int k = 0; k < count - 1; k++)
 		{
-			for (int l = 0; l < num - k - 1; l++)
+			for (int l = 0; l < count - k - 1; l++)
 			{
 				if (recycleRank_Value[l] < recycleRank_Value[l + 1])
 				{
-					int num2 = recycleRank_Value[l];
-					int num3 = recycleRank_Title[l];
+					int value = recycleRank_Value[l];
+					int title = recycleRank_Title[l];
 					recycleRank_Value[l] = recycleRank_Value[l + 1];
-					recycleRank_Value[l + 1] = num2;
+					recycleRank_Value[l + 1] = value;
 					recycleRank_Title[l] = recycleRank_Title[l + 1];
-					recycleRank_Title[l + 1] = num3;
+					recycleRank_Title[l + 1] = title;
 				}
 			}
 		}
@@ -362,7 +362,7 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 			meetingTreeList.Clear();
 		}
 		meetingTreeList = new List<int>();
-		// Preallocates 100 slots so that meeting ids 200 to 299 can index at idd minus 200 without
+		// Preallocates 100 slots so that meeting ids 200 to 299 can index at meetingID minus 200 without
 		// growing the list.
 		for (int i = 0; i < 100; i++)
 		{
@@ -406,75 +406,75 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 		}
 	}
 
-	public bool CheckMeeting(int idd)
+	public bool CheckMeeting(int meetingID)
 	{
-		if (meetingTreeList[idd - 200] > 0)
+		if (meetingTreeList[meetingID - 200] > 0)
 		{
 			return true;
 		}
 		return false;
 	}
 
-	public void MeetingGet(int idd)
+	public void MeetingGet(int meetingID)
 	{
-		meetingTreeList[idd - 200] = 1;
+		meetingTreeList[meetingID - 200] = 1;
 	}
 
-	public void MeetingRemove(int idd)
+	public void MeetingRemove(int meetingID)
 	{
-		meetingTreeList[idd - 200] = 0;
+		meetingTreeList[meetingID - 200] = 0;
 	}
 
-	public int CheckProjectLevel(int idd)
+	public int CheckProjectLevel(int projectID)
 	{
-		return projectList[idd + 700];
+		return projectList[projectID + 700];
 	}
 
 	/// <summary>
 	/// Ids 495 and above are capped to a level of 1 instead of stacking.
 	/// </summary>
-	public void ProjectLevelUp(int idd)
+	public void ProjectLevelUp(int projectID)
 	{
-		projectList[idd + 700]++;
-		if (idd >= 495)
+		projectList[projectID + 700]++;
+		if (projectID >= 495)
 		{
-			projectList[idd + 700] = 1;
+			projectList[projectID + 700] = 1;
 		}
 	}
 
-	public void ProjectLevelDown(int idd)
+	public void ProjectLevelDown(int projectID)
 	{
-		projectList[idd + 700] = 0;
+		projectList[projectID + 700] = 0;
 	}
 
 	/// <summary>
 	/// Lowers the level by ct but never below 0.
 	/// </summary>
-	public void ProjectLevelDownCount(int idd, int ct)
+	public void ProjectLevelDownCount(int projectID, int ct)
 	{
-		projectList[idd + 700] -= ct;
-		if (projectList[idd + 700] < 0)
+		projectList[projectID + 700] -= ct;
+		if (projectList[projectID + 700] < 0)
 		{
-			projectList[idd + 700] = 0;
+			projectList[projectID + 700] = 0;
 		}
 	}
 
-	public void ProjectLevelLock(int idd, int count)
+	public void ProjectLevelLock(int projectID, int count)
 	{
-		projectList[idd + 700] = count;
+		projectList[projectID + 700] = count;
 	}
 
-	public void AddBook_Stack(int idd, int ct)
+	public void AddBook_Stack(int stack, int ct)
 	{
-		bookStackList[idd] += ct;
+		bookStackList[stack] += ct;
 	}
 
-	public void DelBook_Stack(int idd, int ct)
+	public void DelBook_Stack(int stack, int ct)
 	{
-		bookStackList[idd] -= ct;
-		if (bookStackList[idd] < 0)
+		bookStackList[stack] -= ct;
+		if (bookStackList[stack] < 0)
 		{
-			bookStackList[idd] = 0;
+			bookStackList[stack] = 0;
 		}
 	}
 
@@ -525,43 +525,43 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 		int result = 0;
 		if (bookStackList[3] > 0 || bookStackList[4] > 0 || bookStackList[5] > 0)
 		{
-			int num = Random.Range(3, 6);
+			int stack = Random.Range(3, 6);
 			// Retries the random pick at most 100 times, so a group with only one non-empty stack
 			// may still end on an empty one. The check below then returns 0.
-			for (int i = 100; bookStackList[num] <= 0 && i > 0; num = Random.Range(3, 6), i--)
+			for (int i = 100; bookStackList[stack] <= 0 && i > 0; stack = Random.Range(3, 6), i--)
 			{
 			}
-			if (bookStackList[num] > 0)
+			if (bookStackList[stack] > 0)
 			{
-				if (bookStackList[num] >= ct)
+				if (bookStackList[stack] >= ct)
 				{
 					result = ct;
-					ManagerBase<TerrainManager>.Instance.stackOBJ[num].transform.GetComponent<BooKStack>().LostBook(ct);
+					ManagerBase<TerrainManager>.Instance.stackOBJ[stack].transform.GetComponent<BooKStack>().LostBook(ct);
 				}
 				else
 				{
-					result = bookStackList[num];
-					ManagerBase<TerrainManager>.Instance.stackOBJ[num].transform.GetComponent<BooKStack>().LostBook(bookStackList[num]);
+					result = bookStackList[stack];
+					ManagerBase<TerrainManager>.Instance.stackOBJ[stack].transform.GetComponent<BooKStack>().LostBook(bookStackList[stack]);
 				}
 			}
 		}
 		else if (bookStackList[0] > 0 || bookStackList[1] > 0 || bookStackList[2] > 0)
 		{
-			int num2 = Random.Range(0, 3);
-			for (int j = 100; bookStackList[num2] <= 0 && j > 0; num2 = Random.Range(0, 3), j--)
+			int stack = Random.Range(0, 3);
+			for (int j = 100; bookStackList[stack] <= 0 && j > 0; stack = Random.Range(0, 3), j--)
 			{
 			}
-			if (bookStackList[num2] > 0)
+			if (bookStackList[stack] > 0)
 			{
-				if (bookStackList[num2] >= ct)
+				if (bookStackList[stack] >= ct)
 				{
 					result = ct;
-					ManagerBase<TerrainManager>.Instance.stackOBJ[num2].transform.GetComponent<BooKStack>().LostBook(ct);
+					ManagerBase<TerrainManager>.Instance.stackOBJ[stack].transform.GetComponent<BooKStack>().LostBook(ct);
 				}
 				else
 				{
-					result = bookStackList[num2];
-					ManagerBase<TerrainManager>.Instance.stackOBJ[num2].transform.GetComponent<BooKStack>().LostBook(bookStackList[num2]);
+					result = bookStackList[stack];
+					ManagerBase<TerrainManager>.Instance.stackOBJ[stack].transform.GetComponent<BooKStack>().LostBook(bookStackList[stack]);
 				}
 			}
 		}
@@ -586,9 +586,9 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 		}
 	}
 
-	public void GetFoodMeta(int idd, int ct)
+	public void GetFoodMeta(int foodID, int ct)
 	{
-		switch (idd)
+		switch (foodID)
 		{
 		case 0:
 			// The cap is tested before adding, so a value just below 9999999 can still go past it
@@ -631,9 +631,9 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 		}
 	}
 
-	public void LostFoodMeata(int idd, int ct)
+	public void LostFoodMeata(int foodID, int ct)
 	{
-		switch (idd)
+		switch (foodID)
 		{
 		case 0:
 			yakiTori -= ct;
@@ -899,7 +899,7 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 	/// </summary>
 	public float GetFire(int iWant)
 	{
-		float num = 0f;
+		float bonus = 0f;
 		for (int i = 0; i < iWant; i++)
 		{
 			if (buff_Fire < 50)
@@ -907,14 +907,14 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 				break;
 			}
 			buff_Fire -= 50;
-			num += 0.1f;
+			bonus += 0.1f;
 		}
-		return num;
+		return bonus;
 	}
 
 	public float GetThunder(int iWant)
 	{
-		float num = 0f;
+		float bonus = 0f;
 		for (int i = 0; i < iWant; i++)
 		{
 			if (buff_Thunder < 50)
@@ -922,9 +922,9 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 				break;
 			}
 			buff_Thunder -= 50;
-			num += 0.1f;
+			bonus += 0.1f;
 		}
-		return num;
+		return bonus;
 	}
 
 	public void ClearBuff_Target(int buffID)
@@ -967,9 +967,9 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 		}
 	}
 
-	public bool CheckCharaUnlock(int iddd)
+	public bool CheckCharaUnlock(int buildingIndex)
 	{
-		if ((bool)ManagerBase<TerrainManager>.Instance.bulding.transform.GetChild(iddd).GetComponent<BuildingControl>() && ManagerBase<TerrainManager>.Instance.bulding.transform.GetChild(iddd).GetComponent<BuildingControl>().CheckUnLock())
+		if ((bool)ManagerBase<TerrainManager>.Instance.bulding.transform.GetChild(buildingIndex).GetComponent<BuildingControl>() && ManagerBase<TerrainManager>.Instance.bulding.transform.GetChild(buildingIndex).GetComponent<BuildingControl>().CheckUnLock())
 		{
 			return true;
 		}
@@ -979,11 +979,11 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 	/// <summary>
 	/// Falls back to Vector3.zero when there is no building child at that index.
 	/// </summary>
-	public Vector3 GetCharaPos(int iddd)
+	public Vector3 GetCharaPos(int buildingIndex)
 	{
-		if (ManagerBase<TerrainManager>.Instance.bulding.transform.childCount > iddd)
+		if (ManagerBase<TerrainManager>.Instance.bulding.transform.childCount > buildingIndex)
 		{
-			return ManagerBase<TerrainManager>.Instance.bulding.transform.GetChild(iddd).transform.position;
+			return ManagerBase<TerrainManager>.Instance.bulding.transform.GetChild(buildingIndex).transform.position;
 		}
 		return Vector3.zero;
 	}
@@ -1175,12 +1175,12 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 				}
 			}
 		}
-		for (int num = 0; num < maxCharaCount; num++)
+		for (int i = 0; i < maxCharaCount; i++)
 		{
-			damageRank_Title[num] = 0;
-			damageRank_Value[num] = 0;
-			recycleRank_Title[num] = 0;
-			recycleRank_Value[num] = 0;
+			damageRank_Title[i] = 0;
+			damageRank_Value[i] = 0;
+			recycleRank_Title[i] = 0;
+			recycleRank_Value[i] = 0;
 		}
 	}
 
@@ -1377,37 +1377,37 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 	/// </summary>
 	public List<int> GetTotalTime()
 	{
-		int num = nowTotalTime;
+		int seconds = nowTotalTime;
 		List<int> list = new List<int>();
 		list.Add(0);
 		list.Add(0);
 		list.Add(0);
-		if (num > 0)
+		if (seconds > 0)
 		{
 			// Integer division has already truncated the value before the float conversion.
-			list[0] = ToolManager.FloatToInt_ByDown(num / 3600);
-			num %= 3600;
-			list[1] = ToolManager.FloatToInt_ByDown(num / 60);
-			num %= 60;
-			list[2] = num;
+			list[0] = ToolManager.FloatToInt_ByDown(seconds / 3600);
+			seconds %= 3600;
+			list[1] = ToolManager.FloatToInt_ByDown(seconds / 60);
+			seconds %= 60;
+			list[2] = seconds;
 		}
 		return list;
 	}
 
 	public List<int> TimeSettlement(int tim)
 	{
-		int num = tim;
+		int seconds = tim;
 		List<int> list = new List<int>();
 		list.Add(0);
 		list.Add(0);
 		list.Add(0);
-		if (num > 0)
+		if (seconds > 0)
 		{
-			list[0] = ToolManager.FloatToInt_ByDown(num / 3600);
-			num %= 3600;
-			list[1] = ToolManager.FloatToInt_ByDown(num / 60);
-			num %= 60;
-			list[2] = num;
+			list[0] = ToolManager.FloatToInt_ByDown(seconds / 3600);
+			seconds %= 3600;
+			list[1] = ToolManager.FloatToInt_ByDown(seconds / 60);
+			seconds %= 60;
+			list[2] = seconds;
 		}
 		return list;
 	}
@@ -1418,48 +1418,48 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 	/// </summary>
 	public float GetDamageRate()
 	{
-		float num = 1f;
+		float rate = 1f;
 		if (CheckBuff(2))
 		{
-			num += 1f;
+			rate += 1f;
 		}
 		if (CheckBuff(3))
 		{
-			num += 1f;
+			rate += 1f;
 			if (CheckMeeting(217))
 			{
-				num += 1f;
+				rate += 1f;
 			}
 		}
 		if (CheckBuff(4))
 		{
-			num += 2f;
+			rate += 2f;
 		}
 		if (CheckBuff(5))
 		{
-			num += 0.5f;
+			rate += 0.5f;
 		}
 		if (CheckBuff(6))
 		{
-			num += 0.5f;
+			rate += 0.5f;
 		}
 		if (CheckBuff(7))
 		{
-			num += 1f;
+			rate += 1f;
 		}
 		if (CheckBuff(8))
 		{
-			num += 0.5f;
+			rate += 0.5f;
 		}
 		if (CheckBuff(10))
 		{
-			num += 1f;
+			rate += 1f;
 		}
 		if (xi > 0)
 		{
-			num += 1f;
+			rate += 1f;
 		}
-		return num;
+		return rate;
 	}
 
 	/// <summary>
@@ -1480,18 +1480,18 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 		{
 			damageRankList.Add(100 + i, 0);
 			recycleRankList.Add(100 + i, 0);
-			List<int> list = new List<int>();
+			List<int> damageSamples = new List<int>();
 			for (int j = 0; j < 20; j++)
 			{
-				list.Add(0);
+				damageSamples.Add(0);
 			}
-			damageDPS.Add(100 + i, list);
-			List<int> list2 = new List<int>();
+			damageDPS.Add(100 + i, damageSamples);
+			List<int> recycleSamples = new List<int>();
 			for (int k = 0; k < 20; k++)
 			{
-				list2.Add(0);
+				recycleSamples.Add(0);
 			}
-			recycleDPS.Add(100 + i, list2);
+			recycleDPS.Add(100 + i, recycleSamples);
 		}
 		damageRank_Title = new int[maxCharaCount];
 		damageRank_Value = new int[maxCharaCount];
@@ -1628,17 +1628,17 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 		// and the rest of the restore is skipped.
 		for (int k = 1000; k < 1200; k++)
 		{
-			int num = ManagerBase<DataHub>.Instance.fileDataDic[k];
+			int level = ManagerBase<DataHub>.Instance.fileDataDic[k];
 			// Slot 1100 is stored as a raw level and locked in directly. Every other slot is
 			// replayed through ProjectEffect once per level, so that side effects run again. For
 			// example, a saved level of 3 for key 1050 calls ProjectEffect(350) three times.
 			if (k == 1100)
 			{
-				ProjectLevelLock(400, num);
-				franSplit = num;
+				ProjectLevelLock(400, level);
+				franSplit = level;
 				continue;
 			}
-			for (int l = 0; l < num; l++)
+			for (int l = 0; l < level; l++)
 			{
 				ManagerBase<ProjectControl>.Instance.ProjectEffect(k - 700);
 			}
@@ -1815,16 +1815,16 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 	public CurrentCharaData CreateNewDollData(int mdID)
 	{
 		CurrentCharaData currentCharaData = new CurrentCharaData();
-		int num = 10;
-		num = ManagerBase<DataHub>.Instance.GetMaxHP(mdID);
-		currentCharaData.New(mdID, num, 0, 0, 0, 0, 0, null);
-		int num2 = 10000;
-		while (charaDic.ContainsKey(num2))
+		int maxHP = 10;
+		maxHP = ManagerBase<DataHub>.Instance.GetMaxHP(mdID);
+		currentCharaData.New(mdID, maxHP, 0, 0, 0, 0, 0, null);
+		int newID = 10000;
+		while (charaDic.ContainsKey(newID))
 		{
-			num2++;
+			newID++;
 		}
-		currentCharaData.id = num2;
-		charaDic.Add(num2, currentCharaData);
+		currentCharaData.id = newID;
+		charaDic.Add(newID, currentCharaData);
 		return currentCharaData;
 	}
 
@@ -1865,22 +1865,22 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 	public void RecordDamage(int mdID, int ct)
 	{
 		int key = ManagerBase<DataHub>.Instance.DollIDToCharaID(mdID);
-		int num = damageRankList[key];
+		int previousTotal = damageRankList[key];
 		damageRankList[key] += ct;
 		if (damageRankList[key] < 0)
 		{
-			damageRankList[key] = num;
+			damageRankList[key] = previousTotal;
 		}
 	}
 
 	public void RecordRecycle(int mdID, int ct)
 	{
 		int key = ManagerBase<DataHub>.Instance.DollIDToCharaID(mdID);
-		int num = recycleRankList[key];
+		int previousTotal = recycleRankList[key];
 		recycleRankList[key] += ct;
 		if (recycleRankList[key] < 0)
 		{
-			recycleRankList[key] = num;
+			recycleRankList[key] = previousTotal;
 		}
 	}
 
@@ -1892,17 +1892,17 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 	{
 		if (!isMarisa)
 		{
-			bool flag = true;
+			bool canDrop = true;
 			// Until record 9 is set, drops stop once there are more than 350 books on the stacks.
 			if (CheckRecord(9) <= 0 && totalBook > 350)
 			{
-				flag = false;
+				canDrop = false;
 			}
 			if (nowPhase > 1 && CheckRecord(14) <= 0)
 			{
-				flag = false;
+				canDrop = false;
 			}
-			if (damage > 0 && flag)
+			if (damage > 0 && canDrop)
 			{
 				// Setting 13 turns only the flying-book visual on or off. The books are dropped
 				// either way.
@@ -1916,16 +1916,16 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 			}
 			return;
 		}
-		bool flag2 = true;
+		bool canHitMarisa = true;
 		if (CheckRecord(10) <= 0)
 		{
-			flag2 = false;
+			canHitMarisa = false;
 		}
 		if (CheckRecord(11) <= 0)
 		{
-			flag2 = false;
+			canHitMarisa = false;
 		}
-		if (damage > 0 && ManagerBase<TerrainManager>.Instance.peaceTime <= 0 && flag2)
+		if (damage > 0 && ManagerBase<TerrainManager>.Instance.peaceTime <= 0 && canHitMarisa)
 		{
 			marisaHP -= damage;
 			if (marisaHP < 0)
@@ -1993,17 +1993,17 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 	private IEnumerator DropBookNew(int dmg)
 	{
 		yield return new WaitForSeconds(1.5f);
-		bool flag = true;
+		bool canStack = true;
 		// Each guide record that is still unset caps how many books can be stacked.
 		if (CheckRecord(8) <= 0 && totalBook >= 400)
 		{
-			flag = false;
+			canStack = false;
 		}
 		if (CheckRecord(9) <= 0 && totalBook >= 5000)
 		{
-			flag = false;
+			canStack = false;
 		}
-		if (!ManagerBase<GameManager>.Instance.isOver && flag)
+		if (!ManagerBase<GameManager>.Instance.isOver && canStack)
 		{
 			for (int i = 0; i < dmg; i++)
 			{
@@ -2012,8 +2012,8 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 			// This assumes stackOBJ has no more entries than bookStackList.
 			for (int j = 0; j < ManagerBase<TerrainManager>.Instance.stackOBJ.Count; j++)
 			{
-				int num = bookStackList[j];
-				ManagerBase<TerrainManager>.Instance.stackOBJ[j].GetComponent<SpriteRenderer>().color = new Color(1f, 1f - num * 0.01f, 1f - num * 0.01f, 1f);
+				int books = bookStackList[j];
+				ManagerBase<TerrainManager>.Instance.stackOBJ[j].GetComponent<SpriteRenderer>().color = new Color(1f, 1f - books * 0.01f, 1f - books * 0.01f, 1f);
 			}
 		}
 	}
@@ -2021,24 +2021,24 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 	private IEnumerator DropBook(int dmg)
 	{
 		yield return new WaitForSeconds(1.5f);
-		int num = dmg;
+		int remaining = dmg;
 		for (int i = 0; i < 6; i++)
 		{
 			if (bookStackList[i] >= maxBookStack)
 			{
 				continue;
 			}
-			int num2 = maxBookStack - bookStackList[i];
-			if (num2 >= num)
+			int room = maxBookStack - bookStackList[i];
+			if (room >= remaining)
 			{
-				bookStackList[i] += num;
-				num = 0;
+				bookStackList[i] += remaining;
+				remaining = 0;
 				break;
 			}
-			bookStackList[i] += num2;
-			num -= num2;
+			bookStackList[i] += room;
+			remaining -= room;
 		}
-		if (num > 20)
+		if (remaining > 20)
 		{
 			Debug.Log("full!");
 		}
@@ -2054,20 +2054,20 @@ public class CurrentDataHub : ManagerBase<CurrentDataHub>
 	/// </summary>
 	public void ReturnBook(int damage)
 	{
-		int num = damage;
+		int remaining = damage;
 		for (int i = 0; i < 6; i++)
 		{
 			if (!(bookStackList[i] >= maxBookStack))
 			{
-				int num2 = maxBookStack - bookStackList[i];
-				if (num2 >= num)
+				int room = maxBookStack - bookStackList[i];
+				if (room >= remaining)
 				{
-					bookStackList[i] += num;
-					num = 0;
+					bookStackList[i] += remaining;
+					remaining = 0;
 					break;
 				}
-				bookStackList[i] += num2;
-				num -= num2;
+				bookStackList[i] += room;
+				remaining -= room;
 			}
 		}
 	}
