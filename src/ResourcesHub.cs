@@ -46,35 +46,35 @@ public class ResourcesHub : ManagerBase<ResourcesHub>
     protected override void Awake()
     {
         base.Awake();
-        jumpShow_PFB = Resources.Load(ToolManager.StringSplicing("Prefabs/UI", "/jumpShow")) as GameObject;
-        playerHPBar_PFB = Resources.Load(ToolManager.StringSplicing("Prefabs/UI", "/currentHPBar_Player")) as GameObject;
-        enemyHPBar_PFB = Resources.Load(ToolManager.StringSplicing("Prefabs/UI", "/currentHPBar")) as GameObject;
+        jumpShow_PFB = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_UI, "/jumpShow")) as GameObject;
+        playerHPBar_PFB = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_UI, "/currentHPBar_Player")) as GameObject;
+        enemyHPBar_PFB = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_UI, "/currentHPBar")) as GameObject;
 
 
-        prefabs_SoundFX = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/soundFX")) as GameObject;
-        prefabs_DropItem = Resources.Load(ToolManager.StringSplicing("Prefabs/Item", "/drop")) as GameObject;
-        prefabs_Book = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/book")) as GameObject;
-        prefabs_BookShoot = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/shootBook")) as GameObject;
-        prefabs_BookBack = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/backBook")) as GameObject;
-        prefabs_MoveBookStack = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/moveBook_Stack")) as GameObject;
-        prefabs_BookRec = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/RecBook")) as GameObject;
-        prefabs_MoveBookHome = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/moveBook_House")) as GameObject;
-        prefabs_Talk = Resources.Load(ToolManager.StringSplicing("Prefabs/UI", "/talk")) as GameObject;
+        prefabs_SoundFX = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/soundFX")) as GameObject;
+        prefabs_DropItem = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Item, "/drop")) as GameObject;
+        prefabs_Book = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/book")) as GameObject;
+        prefabs_BookShoot = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/shootBook")) as GameObject;
+        prefabs_BookBack = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/backBook")) as GameObject;
+        prefabs_MoveBookStack = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/moveBook_Stack")) as GameObject;
+        prefabs_BookRec = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/RecBook")) as GameObject;
+        prefabs_MoveBookHome = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/moveBook_House")) as GameObject;
+        prefabs_Talk = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_UI, "/talk")) as GameObject;
 
-        prefabs_Reimu = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/Reimu")) as GameObject;
-        prefabs_Marisa = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/Marisa")) as GameObject;
-        prefabs_ShikiMove = Resources.Load(ToolManager.StringSplicing("Prefabs/UI", "/shikiMove")) as GameObject;
-        prefabs_Letter = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/letter")) as GameObject;
-        prefabs_dashArea = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/dashArea")) as GameObject;
-        prefabs_clickArea = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/clickArea")) as GameObject;
-        prefabs_foodMeta = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/foodMeta")) as GameObject;
-        prefabs_foodFly = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/foodFly")) as GameObject;
-        prefabs_cuisineFly = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/cuisineFly")) as GameObject;
+        prefabs_Reimu = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/Reimu")) as GameObject;
+        prefabs_Marisa = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/Marisa")) as GameObject;
+        prefabs_ShikiMove = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_UI, "/shikiMove")) as GameObject;
+        prefabs_Letter = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/letter")) as GameObject;
+        prefabs_dashArea = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/dashArea")) as GameObject;
+        prefabs_clickArea = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/clickArea")) as GameObject;
+        prefabs_foodMeta = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/foodMeta")) as GameObject;
+        prefabs_foodFly = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/foodFly")) as GameObject;
+        prefabs_cuisineFly = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/cuisineFly")) as GameObject;
 
-        prefabs_skN1 = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/skN1")) as GameObject;
-        prefabs_skN2 = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/skN2")) as GameObject;
-        prefabs_hapa = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/hapa")) as GameObject;
-        prefabs_boomBack = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/boomBack")) as GameObject;
+        prefabs_skN1 = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/skN1")) as GameObject;
+        prefabs_skN2 = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/skN2")) as GameObject;
+        prefabs_hapa = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/hapa")) as GameObject;
+        prefabs_boomBack = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/boomBack")) as GameObject;
 
         whiteMar_MAR = Resources.Load("Material/Custom_BeHitFlash") as Material;
 
@@ -151,7 +151,7 @@ public class ResourcesHub : ManagerBase<ResourcesHub>
         }
 
         // Key 0 is filled here, after the lag loops, which never add 0 because they skip index 0.
-        imageDic.Add(0, GetResourceBySprite(ToolManager.StringSplicing("Image/UI", "/x")));
+        imageDic.Add(0, GetResourceBySprite(ToolManager.StringSplicing(ConstData.dataPath_UI, "/x")));
 
         Object[] reiMAR_Head = Resources.LoadAll("Image/UI/charaIMG");
         for (int i = 0; i < reiMAR_Head.Length; i++)
@@ -161,11 +161,11 @@ public class ResourcesHub : ManagerBase<ResourcesHub>
             if (i != 0) imageDic.Add(100 + i - 1, reiMAR_Head[i] as Sprite);
 
         }
-        imageDic.Add(140, GetResourceBySprite(ToolManager.StringSplicing("Image/UI", "/rank")));
-        imageDic.Add(142, GetResourceBySprite(ToolManager.StringSplicing("Image/UI", "/charaIMG_kkr")));
+        imageDic.Add(140, GetResourceBySprite(ToolManager.StringSplicing(ConstData.dataPath_UI, "/rank")));
+        imageDic.Add(142, GetResourceBySprite(ToolManager.StringSplicing(ConstData.dataPath_UI, "/charaIMG_kkr")));
         // Indexer instead of Add: key 130 may already hold a charaIMG sprite, and this overwrites
         // it rather than throwing.
-        imageDic[130] = GetResourceBySprite(ToolManager.StringSplicing("Image/UI", "/marisaHead"));
+        imageDic[130] = GetResourceBySprite(ToolManager.StringSplicing(ConstData.dataPath_UI, "/marisaHead"));
 
         Object[] reiRI_Head = Resources.LoadAll("Image/UI/meetingA");
         Object[] marRI_Head = Resources.LoadAll("Image/UI/meetingB");
@@ -188,9 +188,9 @@ public class ResourcesHub : ManagerBase<ResourcesHub>
         {
             // Loads deadBody22 to deadBody26 by appending the number to the name, into keys 10528
             // to 10532.
-            imageDic.Add(10528 + i, GetResourceBySprite(ToolManager.StringSplicing("Image/Chara", "/deadBody2", (2 + i).ToString())));//用于死体图
+            imageDic.Add(10528 + i, GetResourceBySprite(ToolManager.StringSplicing(ConstData.dataPath_Chara, "/deadBody2", (2 + i).ToString())));//用于死体图
         }
-        imageDic.Add(10534, GetResourceBySprite(ToolManager.StringSplicing("Image/Chara", "/deadBody7")));
+        imageDic.Add(10534, GetResourceBySprite(ToolManager.StringSplicing(ConstData.dataPath_Chara, "/deadBody7")));
     }
     private void LoadPrefabsData()
     {
@@ -213,34 +213,34 @@ public class ResourcesHub : ManagerBase<ResourcesHub>
         {
             // A missing prefab file still adds its key with a null value, so later lookups find
             // the key but get null.
-            prefabsDic_Chara.Add(charaA + i, GetResourceByGameObject(ToolManager.StringSplicing("Prefabs/Chara", "/",(charaA+i).ToString())));
+            prefabsDic_Chara.Add(charaA + i, GetResourceByGameObject(ToolManager.StringSplicing(ConstData.prefabsPath_Chara, "/",(charaA+i).ToString())));
         }
 
         prefabsDic_Enemy = new Dictionary<int, GameObject>();
         for (int i = 0; i < charaBBC; i++)
         {
-            prefabsDic_Enemy.Add(charaB + i, GetResourceByGameObject(ToolManager.StringSplicing("Prefabs/Enemy", "/", (charaB + i).ToString())));
+            prefabsDic_Enemy.Add(charaB + i, GetResourceByGameObject(ToolManager.StringSplicing(ConstData.prefabsPath_Enemy, "/", (charaB + i).ToString())));
         }
         for (int i = 0; i < charaCBC; i++)
         {
-            prefabsDic_Enemy.Add(charaC + i, GetResourceByGameObject(ToolManager.StringSplicing("Prefabs/Enemy", "/", (charaC + i).ToString())));
+            prefabsDic_Enemy.Add(charaC + i, GetResourceByGameObject(ToolManager.StringSplicing(ConstData.prefabsPath_Enemy, "/", (charaC + i).ToString())));
         }
 
         //特效
         prefabsDic_FX = new Dictionary<int, GameObject>();
         for (int i = 0; i < fxABC; i++)
         {
-            prefabsDic_FX.Add(fxA + i, GetResourceByGameObject(ToolManager.StringSplicing("Prefabs/FX", "/", (fxA + i).ToString())));
+            prefabsDic_FX.Add(fxA + i, GetResourceByGameObject(ToolManager.StringSplicing(ConstData.prefabsPath_FX, "/", (fxA + i).ToString())));
         }
 
         prefabsDic_Terrain = new Dictionary<TerrainThings, GameObject>();
-        prefabsDic_Terrain.Add(TerrainThings.grass, GetResourceByGameObject(ToolManager.StringSplicing("Prefabs/Terrain", "/grass")));
-        prefabsDic_Terrain.Add(TerrainThings.stone, GetResourceByGameObject(ToolManager.StringSplicing("Prefabs/Terrain", "/stone")));
-        prefabsDic_Terrain.Add(TerrainThings.bush, GetResourceByGameObject(ToolManager.StringSplicing("Prefabs/Terrain", "/bush")));
-        prefabsDic_Terrain.Add(TerrainThings.treeA, GetResourceByGameObject(ToolManager.StringSplicing("Prefabs/Terrain", "/treeA")));
-        prefabsDic_Terrain.Add(TerrainThings.thorn, GetResourceByGameObject(ToolManager.StringSplicing("Prefabs/Terrain", "/thorn")));
-        prefabsDic_Terrain.Add(TerrainThings.campFire, GetResourceByGameObject(ToolManager.StringSplicing("Prefabs/Terrain", "/campFire")));
-        prefabsDic_Terrain.Add(TerrainThings.water, GetResourceByGameObject(ToolManager.StringSplicing("Prefabs/Terrain", "/water")));
+        prefabsDic_Terrain.Add(TerrainThings.grass, GetResourceByGameObject(ToolManager.StringSplicing(ConstData.prefabsPath_Terrain, "/grass")));
+        prefabsDic_Terrain.Add(TerrainThings.stone, GetResourceByGameObject(ToolManager.StringSplicing(ConstData.prefabsPath_Terrain, "/stone")));
+        prefabsDic_Terrain.Add(TerrainThings.bush, GetResourceByGameObject(ToolManager.StringSplicing(ConstData.prefabsPath_Terrain, "/bush")));
+        prefabsDic_Terrain.Add(TerrainThings.treeA, GetResourceByGameObject(ToolManager.StringSplicing(ConstData.prefabsPath_Terrain, "/treeA")));
+        prefabsDic_Terrain.Add(TerrainThings.thorn, GetResourceByGameObject(ToolManager.StringSplicing(ConstData.prefabsPath_Terrain, "/thorn")));
+        prefabsDic_Terrain.Add(TerrainThings.campFire, GetResourceByGameObject(ToolManager.StringSplicing(ConstData.prefabsPath_Terrain, "/campFire")));
+        prefabsDic_Terrain.Add(TerrainThings.water, GetResourceByGameObject(ToolManager.StringSplicing(ConstData.prefabsPath_Terrain, "/water")));
     }
 
     private void LoadAudioData()
@@ -257,12 +257,12 @@ public class ResourcesHub : ManagerBase<ResourcesHub>
         audioClipDic = new Dictionary<int, AudioClip>();
         for (int i = 0; i < BGMNum; i++)
         {
-            audioClipDic.Add(i + BGMIDStart, GetResourceByAudioClip(ToolManager.StringSplicing("Audio/BGM/", (i + BGMIDStart).ToString())));
+            audioClipDic.Add(i + BGMIDStart, GetResourceByAudioClip(ToolManager.StringSplicing(ConstData.dataPath_BGM, (i + BGMIDStart).ToString())));
         }
 
         for (int i = 0; i < soundEffectNum; i++)
         {
-            audioClipDic.Add(i + SoundEffectIDStart, GetResourceByAudioClip(ToolManager.StringSplicing("Audio/SoundEffect/", (i + SoundEffectIDStart).ToString())));
+            audioClipDic.Add(i + SoundEffectIDStart, GetResourceByAudioClip(ToolManager.StringSplicing(ConstData.dataPath_AFX, (i + SoundEffectIDStart).ToString())));
         }
     }
     private void LoadTerrainImageData()
