@@ -324,7 +324,7 @@ public class FXControl : MonoBehaviour
 				{
 					// Each food in a pulse is delayed i × 0.2 s, so 10 food trickle out over 1.8 s
 					// around the house.
-					ManagerBase<ObjectPoolManager>.Instance.InstantiateGameObject(ManagerBase<ResourcesHub>.Instance.prefabs_foodFly).transform.GetComponent<foodFly>().ResetAll(5, ManagerBase<TerrainManager>.Instance.house.transform.position + new Vector3(UnityEngine.Random.Range(-2f, 2f), UnityEngine.Random.Range(-1f, 1f), 0f), (float)i * 0.2f);
+					ManagerBase<ObjectPoolManager>.Instance.InstantiateGameObject(ManagerBase<ResourcesHub>.Instance.prefabs_foodFly).transform.GetComponent<foodFly>().ResetAll(5, ManagerBase<TerrainManager>.Instance.house.transform.position + new Vector3(UnityEngine.Random.Range(-2f, 2f), UnityEngine.Random.Range(-1f, 1f), 0f), i * 0.2f);
 				}
 			}
 			break;
@@ -890,7 +890,7 @@ public class FXControl : MonoBehaviour
 					{
 						// Each level of project 425 adds 20%, rounded up. Example: level 2 gives
 						// 100 + ceil(100 × 0.4) = 140.
-						hitDamage += ToolManager.FloatToInt_ByUp((float)hitDamage * ((float)ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(425) * 0.2f));
+						hitDamage += ToolManager.FloatToInt_ByUp(hitDamage * (ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(425) * 0.2f));
 					}
 					ManagerBase<TerrainManager>.Instance.house.GetComponent<House>().BeHit(hitDamage);
 					ManagerBase<ResourcesHub>.Instance.CreateFX(5037, this.source, 0, 0, 0.35f, 0f, false, false, base.transform.position, base.transform.up, 0);
@@ -1413,7 +1413,7 @@ public class FXControl : MonoBehaviour
 			{
 				tilt = -25;
 			}
-			base.transform.GetChild(0).transform.Rotate(0f, 0f, (float)tilt);
+			base.transform.GetChild(0).transform.Rotate(0f, 0f, tilt);
 		}
 		// The direction is taken after the position is set, so it points from the spawn point to
 		// the house.
@@ -1456,7 +1456,7 @@ public class FXControl : MonoBehaviour
 		// direction.
 		if (rotat != 0)
 		{
-			base.transform.Rotate(0f, 0f, (float)rotat);
+			base.transform.Rotate(0f, 0f, rotat);
 		}
 		if (this.id == 5003)
 		{
@@ -1529,7 +1529,7 @@ public class FXControl : MonoBehaviour
 		}
 		else if (ManagerBase<DataHub>.Instance.hideFXList.Contains(this.id))
 		{
-			this.Transparency((float)ManagerBase<GameManager>.Instance.settingDic[10] * 0.1f);
+			this.Transparency(ManagerBase<GameManager>.Instance.settingDic[10] * 0.1f);
 		}
 		else
 		{
@@ -1549,7 +1549,7 @@ public class FXControl : MonoBehaviour
 			this.toHouseVec = Vector3.down;
 			// Spread ±70° from straight down. Wider angles get faster random speeds so the spread
 			// covers more ground.
-			float angle = (float)UnityEngine.Random.Range(-70, 70);
+			float angle = UnityEngine.Random.Range(-70, 70);
 			this.toHouseVec = ManagerBase<ToolManager>.Instance.NewRotate(this.toHouseVec, angle);
 			if (Mathf.Abs(angle) < 17f)
 			{
@@ -1912,8 +1912,8 @@ public class FXControl : MonoBehaviour
 			{
 				for (int i = 0; i < ManagerBase<CurrentDataHub>.Instance.danmakuCount; i++)
 				{
-					ManagerBase<ResourcesHub>.Instance.WaitCreateFX((float)i * 0.1f, 5289, this.source, 0, 0, 2f, UnityEngine.Random.Range(2f, 4f), false, false, base.transform.position, (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized, UnityEngine.Random.Range(-15, 15));
-					ManagerBase<TerrainManager>.Instance.house.GetComponent<House>().BeHitWait((float)i * 0.1f, 20);
+					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(i * 0.1f, 5289, this.source, 0, 0, 2f, UnityEngine.Random.Range(2f, 4f), false, false, base.transform.position, (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized, UnityEngine.Random.Range(-15, 15));
+					ManagerBase<TerrainManager>.Instance.house.GetComponent<House>().BeHitWait(i * 0.1f, 20);
 				}
 				ManagerBase<CurrentDataHub>.Instance.danmakuCount = 0;
 			}
