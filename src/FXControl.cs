@@ -1753,8 +1753,7 @@ public class FXControl : MonoBehaviour
 	private IEnumerator WaitHit(float tm)
 	{
 		yield return new WaitForSeconds(tm);
-		int id = this.id;
-		if (id == 5175 || id == 5176)
+		if (this.id == 5175 || this.id == 5176)
 		{
 			ManagerBase<ResourcesHub>.Instance.CreateFX(5057, this.source, 0, 0, 0.66f, 0f, false, false, base.transform.position, Vector3.up, UnityEngine.Random.Range(0, 360));
 		}
@@ -1869,9 +1868,7 @@ public class FXControl : MonoBehaviour
 				charaID = 112;
 			}
 			int oldDamage = ManagerBase<CurrentDataHub>.Instance.damageRankList[charaID];
-			Dictionary<int, int> damageRankList = ManagerBase<CurrentDataHub>.Instance.damageRankList;
-			int key = charaID;
-			damageRankList[key] += this.damage;
+			ManagerBase<CurrentDataHub>.Instance.damageRankList[charaID] += this.damage;
 			// If adding the damage overflows past int max into negative, the old total is kept.
 			if (ManagerBase<CurrentDataHub>.Instance.damageRankList[charaID] < 0)
 			{
