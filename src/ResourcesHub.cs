@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Tilemaps;
-using UnityEngine.U2D;
 public class ResourcesHub : ManagerBase<ResourcesHub>
 {
     public Dictionary<int, Sprite> imageDic;
