@@ -196,40 +196,40 @@ public class ResourcesHub : ManagerBase<ResourcesHub>
         prefabsDic_Chara = new Dictionary<int, GameObject>();
         // Counts and start IDs pair up: characters use keys 500 to 536, effects 5000 to 5309, each
         // loaded from a prefab file named by its key.
-        int charaABC = 37;
+        int charaCount = 37;
         // With both enemy counts at zero, prefabsDic_Enemy stays empty; raising them with both
         // starts at zero would add the same keys twice.
-        int charaBBC = 0;
-        int charaCBC = 0;
-        int fxABC = 310;
+        int enemyBCount = 0;
+        int enemyCCount = 0;
+        int fxCount = 310;
 
-        int charaA = 500;
-        int charaB = 0;
-        int charaC = 0;
-        int fxA = 5000;
+        int charaStart = 500;
+        int enemyBStart = 0;
+        int enemyCStart = 0;
+        int fxStart = 5000;
 
-        for (int i = 0; i < charaABC; i++)
+        for (int i = 0; i < charaCount; i++)
         {
             // A missing prefab file still adds its key with a null value, so later lookups find
             // the key but get null.
-            prefabsDic_Chara.Add(charaA + i, GetResourceByGameObject(ToolManager.StringSplicing(ConstData.prefabsPath_Chara, "/",(charaA+i).ToString())));
+            prefabsDic_Chara.Add(charaStart + i, GetResourceByGameObject(ToolManager.StringSplicing(ConstData.prefabsPath_Chara, "/",(charaStart+i).ToString())));
         }
 
         prefabsDic_Enemy = new Dictionary<int, GameObject>();
-        for (int i = 0; i < charaBBC; i++)
+        for (int i = 0; i < enemyBCount; i++)
         {
-            prefabsDic_Enemy.Add(charaB + i, GetResourceByGameObject(ToolManager.StringSplicing(ConstData.prefabsPath_Enemy, "/", (charaB + i).ToString())));
+            prefabsDic_Enemy.Add(enemyBStart + i, GetResourceByGameObject(ToolManager.StringSplicing(ConstData.prefabsPath_Enemy, "/", (enemyBStart + i).ToString())));
         }
-        for (int i = 0; i < charaCBC; i++)
+        for (int i = 0; i < enemyCCount; i++)
         {
-            prefabsDic_Enemy.Add(charaC + i, GetResourceByGameObject(ToolManager.StringSplicing(ConstData.prefabsPath_Enemy, "/", (charaC + i).ToString())));
+            prefabsDic_Enemy.Add(enemyCStart + i, GetResourceByGameObject(ToolManager.StringSplicing(ConstData.prefabsPath_Enemy, "/", (enemyCStart + i).ToString())));
         }
 
         //特效
         prefabsDic_FX = new Dictionary<int, GameObject>();
-        for (int i = 0; i < fxABC; i++)
+        for (int i = 0; i < fxCount; i++)
         {
-            prefabsDic_FX.Add(fxA + i, GetResourceByGameObject(ToolManager.StringSplicing(ConstData.prefabsPath_FX, "/", (fxA + i).ToString())));
+            prefabsDic_FX.Add(fxStart + i, GetResourceByGameObject(ToolManager.StringSplicing(ConstData.prefabsPath_FX, "/", (fxStart + i).ToString())));
         }
 
         prefabsDic_Terrain = new Dictionary<TerrainThings, GameObject>();
