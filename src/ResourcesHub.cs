@@ -322,28 +322,28 @@ public class ResourcesHub : ManagerBase<ResourcesHub>
 
 
     /// <summary>
-    /// Builds a pooled effect from prefabsDic_FX; idd must be a loaded key or the lookup throws.
+    /// Builds a pooled effect from prefabsDic_FX; fxID must be a loaded key or the lookup throws.
     /// </summary>
-    public GameObject CreateFX(int idd, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool normalOffset, bool isFloatingData, Vector3 starPos, Vector3 dir = default(Vector3), int rotat = 0)
+    public GameObject CreateFX(int fxID, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool normalOffset, bool isFloatingData, Vector3 startPos, Vector3 dir = default(Vector3), int rotat = 0)
     {
         // When setting 10 is zero or below, listed effects are skipped and null is returned,
         // unless exempted or their prefab has a Rigidbody2D; callers must accept null.
-        if (GameManager.Instance.settingDic[10] <= 0 && DataHub.Instance.hideFXList.Contains(idd) &&!DataHub.Instance.noHideList.Contains(idd)&& !prefabsDic_FX[idd].GetComponent<Rigidbody2D>())
+        if (GameManager.Instance.settingDic[10] <= 0 && DataHub.Instance.hideFXList.Contains(fxID) &&!DataHub.Instance.noHideList.Contains(fxID)&& !prefabsDic_FX[fxID].GetComponent<Rigidbody2D>())
             return null;
-        var a = ObjectPoolManager.Instance.InstantiateGameObject(prefabsDic_FX[idd]);
+        var fx = ObjectPoolManager.Instance.InstantiateGameObject(prefabsDic_FX[fxID]);
         // The pooled object must carry FXControl; ResetData reinitialises it because the pool may
         // hand back a used instance.
-        a.transform.GetComponent<FXControl>().ResetData(src, pt, dmg, kpTim, flySpd, normalOffset, isFloatingData, starPos, dir, rotat);
-        return a;
+        fx.transform.GetComponent<FXControl>().ResetData(src, pt, dmg, kpTim, flySpd, normalOffset, isFloatingData, startPos, dir, rotat);
+        return fx;
     }
 
-    public void WaitCreateFX(float wtTim, int idd, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool normalOffset, bool isFloatingData, Vector3 starPos, Vector3 dir = default(Vector3), int rotat = 0)
+    public void WaitCreateFX(float wtTim, int fxID, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool normalOffset, bool isFloatingData, Vector3 startPos, Vector3 dir = default(Vector3), int rotat = 0)
     {
-        StartCoroutine(WaitCreateFX_Wait(wtTim, idd, src, pt, dmg, kpTim, flySpd, normalOffset, isFloatingData, starPos, dir, rotat));
+        StartCoroutine(WaitCreateFX_Wait(wtTim, fxID, src, pt, dmg, kpTim, flySpd, normalOffset, isFloatingData, startPos, dir, rotat));
     }
-    public void WaitCreateFX_Follow(float wtTim, int idd, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool normalOffset, bool isFloatingData, GameObject starPos, Vector3 dir, int rotat = 0)
+    public void WaitCreateFX_Follow(float wtTim, int fxID, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool normalOffset, bool isFloatingData, GameObject startObject, Vector3 dir, int rotat = 0)
     {
-        StartCoroutine(WaitCreateFX_Wait_Follow(wtTim, idd, src, pt, dmg, kpTim, flySpd, normalOffset, isFloatingData, starPos, dir, rotat));
+        StartCoroutine(WaitCreateFX_Wait_Follow(wtTim, fxID, src, pt, dmg, kpTim, flySpd, normalOffset, isFloatingData, startObject, dir, rotat));
     }
 
 
@@ -363,17 +363,17 @@ public class ResourcesHub : ManagerBase<ResourcesHub>
         else
             ObjectPoolManager.Instance.InstantiateGameObject(prefabs_skN2).transform.GetComponent<SakuyaKnife>().ResetAll(dir, rt);
     }
-    IEnumerator WaitCreateFX_Wait(float wtTim, int idd, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool oneTim, bool isBrk, Vector3 starPos, Vector3 dir, int rotat)
+    IEnumerator WaitCreateFX_Wait(float wtTim, int fxID, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool oneTim, bool isBrk, Vector3 startPos, Vector3 dir, int rotat)
     {
         yield return new WaitForSeconds(wtTim);
-        CreateFX(idd, src, pt, dmg, kpTim, flySpd, oneTim, isBrk, starPos, dir, rotat);
+        CreateFX(fxID, src, pt, dmg, kpTim, flySpd, oneTim, isBrk, startPos, dir, rotat);
     }
-    IEnumerator WaitCreateFX_Wait_Follow(float wtTim, int idd, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool oneTim, bool isBrk, GameObject starPos, Vector3 dir, int rotat)
+    IEnumerator WaitCreateFX_Wait_Follow(float wtTim, int fxID, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool oneTim, bool isBrk, GameObject startObject, Vector3 dir, int rotat)
     {
         yield return new WaitForSeconds(wtTim);
-        // Position and direction are read when the delay ends, so the effect starts where starPos
-        // is then and points toward the house; starPos must still exist at that time.
-        CreateFX(idd, src, pt, dmg, kpTim, flySpd, oneTim, isBrk, starPos.transform.position, (TerrainManager.Instance.house.transform.position - starPos.transform.position).normalized, rotat);
+        // Position and direction are read when the delay ends, so the effect starts where startObject
+        // is then and points toward the house; startObject must still exist at that time.
+        CreateFX(fxID, src, pt, dmg, kpTim, flySpd, oneTim, isBrk, startObject.transform.position, (TerrainManager.Instance.house.transform.position - startObject.transform.position).normalized, rotat);
     }
     public void CreateLetter(int iddd, int spID,Vector3 ps)
     {
