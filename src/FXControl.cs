@@ -1378,7 +1378,7 @@ public class FXControl : MonoBehaviour
 	/// is reused. kpTim is in seconds and becomes ticks at 50 per second, rounded up: 0.35 s
 	/// becomes 18.
 	/// </summary>
-	public void ResetData(GameObject src, int pt, int dmg, float kpTim, float flySpd, bool oneTim, bool isBrk, Vector3 starPos, Vector3 dir, int rotat)
+	public void ResetData(GameObject src, int pt, int dmg, float kpTim, float flySpd, bool oneTim, bool isBrk, Vector3 startPos, Vector3 dir, int rotat)
 	{
 		this.source = src;
 		this.damage = dmg;
@@ -1387,7 +1387,7 @@ public class FXControl : MonoBehaviour
 		this.flySpeed = flySpd;
 		this.isOneTime = oneTim;
 		this.isBreak = isBrk;
-		base.transform.position = starPos;
+		base.transform.position = startPos;
 		this.isChange = false;
 		if (this.id == 5290 || this.id == 5293)
 		{
@@ -1642,11 +1642,11 @@ public class FXControl : MonoBehaviour
 	/// Sets alpha on the root renderer and on direct children only, keeping their RGB. Deeper
 	/// descendants are unchanged.
 	/// </summary>
-	private void Transparency(float per)
+	private void Transparency(float alpha)
 	{
 		if (base.transform.GetComponent<SpriteRenderer>())
 		{
-			base.transform.GetComponent<SpriteRenderer>().color = new Color(base.transform.GetComponent<SpriteRenderer>().color.r, base.transform.GetComponent<SpriteRenderer>().color.g, base.transform.GetComponent<SpriteRenderer>().color.b, per);
+			base.transform.GetComponent<SpriteRenderer>().color = new Color(base.transform.GetComponent<SpriteRenderer>().color.r, base.transform.GetComponent<SpriteRenderer>().color.g, base.transform.GetComponent<SpriteRenderer>().color.b, alpha);
 		}
 		if (base.transform.childCount > 0)
 		{
@@ -1654,7 +1654,7 @@ public class FXControl : MonoBehaviour
 			{
 				if (base.transform.GetChild(i).GetComponent<SpriteRenderer>())
 				{
-					base.transform.GetChild(i).GetComponent<SpriteRenderer>().color = new Color(base.transform.GetChild(i).GetComponent<SpriteRenderer>().color.r, base.transform.GetChild(i).GetComponent<SpriteRenderer>().color.g, base.transform.GetChild(i).GetComponent<SpriteRenderer>().color.b, per);
+					base.transform.GetChild(i).GetComponent<SpriteRenderer>().color = new Color(base.transform.GetChild(i).GetComponent<SpriteRenderer>().color.r, base.transform.GetChild(i).GetComponent<SpriteRenderer>().color.g, base.transform.GetChild(i).GetComponent<SpriteRenderer>().color.b, alpha);
 				}
 			}
 		}
@@ -1719,17 +1719,17 @@ public class FXControl : MonoBehaviour
 		base.StartCoroutine(this.LineDamage(3.96f));
 	}
 
-	private IEnumerator LineOpen(int iddd, float tm)
+	private IEnumerator LineOpen(int childIndex, float tm)
 	{
 		yield return new WaitForSeconds(tm);
-		base.transform.GetChild(iddd).gameObject.SetActive(true);
+		base.transform.GetChild(childIndex).gameObject.SetActive(true);
 		yield break;
 	}
 
-	private IEnumerator LineClose(int iddd, float tm)
+	private IEnumerator LineClose(int childIndex, float tm)
 	{
 		yield return new WaitForSeconds(tm);
-		base.transform.GetChild(iddd).gameObject.SetActive(false);
+		base.transform.GetChild(childIndex).gameObject.SetActive(false);
 		yield break;
 	}
 
