@@ -91,24 +91,24 @@ public class FXControl : MonoBehaviour
 				if (this.clickTime <= 0)
 				{
 					this.clickTime = 55;
-					int fxID = 5265;
-					int fxID2 = 5267;
-					int killP = 5;
-					// Project 346 upgrades both effect ids and raises killP from 5 to 10.
+					int cosmeticFxID = 5265;
+					int shotFxID = 5267;
+					int shotDamage = 5;
+					// Project 346 upgrades both effect ids and raises shotDamage from 5 to 10.
 					if (ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(346) > 0)
 					{
-						fxID = 5266;
-						fxID2 = 5268;
-						killP = 10;
+						cosmeticFxID = 5266;
+						shotFxID = 5268;
+						shotDamage = 10;
 					}
 					// Three cosmetic effects and three damaging ones are staggered at 0.2, 0.35
 					// and 0.5 s. All spawn 0.5 units ahead of the nose along transform.up.
-					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f, fxID, this.source, 0, 0, 0.15f, 0f, false, false, base.transform.position + base.transform.up * 0.5f, Vector3.up, UnityEngine.Random.Range(0, 360));
-					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.35f, fxID, this.source, 0, 0, 0.15f, 0f, false, false, base.transform.position + base.transform.up * 0.5f, Vector3.up, UnityEngine.Random.Range(0, 360));
-					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f, fxID, this.source, 0, 0, 0.15f, 0f, false, false, base.transform.position + base.transform.up * 0.5f, Vector3.up, UnityEngine.Random.Range(0, 360));
-					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f, fxID2, this.source, 0, killP, 2f, 6f, true, true, base.transform.position + base.transform.up * 0.5f, base.transform.up, 0);
-					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.35f, fxID2, this.source, 0, killP, 2f, 6f, true, true, base.transform.position + base.transform.up * 0.5f, base.transform.up, 0);
-					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f, fxID2, this.source, 0, killP, 2f, 6f, true, true, base.transform.position + base.transform.up * 0.5f, base.transform.up, 0);
+					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f, cosmeticFxID, this.source, 0, 0, 0.15f, 0f, false, false, base.transform.position + base.transform.up * 0.5f, Vector3.up, UnityEngine.Random.Range(0, 360));
+					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.35f, cosmeticFxID, this.source, 0, 0, 0.15f, 0f, false, false, base.transform.position + base.transform.up * 0.5f, Vector3.up, UnityEngine.Random.Range(0, 360));
+					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f, cosmeticFxID, this.source, 0, 0, 0.15f, 0f, false, false, base.transform.position + base.transform.up * 0.5f, Vector3.up, UnityEngine.Random.Range(0, 360));
+					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f, shotFxID, this.source, 0, shotDamage, 2f, 6f, true, true, base.transform.position + base.transform.up * 0.5f, base.transform.up, 0);
+					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.35f, shotFxID, this.source, 0, shotDamage, 2f, 6f, true, true, base.transform.position + base.transform.up * 0.5f, base.transform.up, 0);
+					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f, shotFxID, this.source, 0, shotDamage, 2f, 6f, true, true, base.transform.position + base.transform.up * 0.5f, base.transform.up, 0);
 				}
 			}
 			else
@@ -420,8 +420,8 @@ public class FXControl : MonoBehaviour
 			{
 				if (this.totalTime == 21 || this.totalTime == 46 || this.totalTime == 71)
 				{
-					Vector3 shotDir2 = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
-					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5100, this.source, 0, 0, this.douShotRange, 2f, false, false, base.transform.position + new Vector3(0f, 0.5f, 0f), shotDir2, 0);
+					Vector3 shotDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
+					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5100, this.source, 0, 0, this.douShotRange, 2f, false, false, base.transform.position + new Vector3(0f, 0.5f, 0f), shotDir, 0);
 					ManagerBase<TerrainManager>.Instance.house.transform.GetComponent<House>().BeHit(20);
 					ManagerBase<CurrentDataHub>.Instance.RecordDamage(513, 20);
 				}
@@ -582,20 +582,20 @@ public class FXControl : MonoBehaviour
 			if (this.totalTime % 100 == 0)
 			{
 				float shotKeep = 0.8f;
-				Vector3 shotDir3 = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.GetChild(0).position).normalized;
-				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5152, this.source, 0, 3, shotKeep, 3f, false, false, base.transform.GetChild(0).position, shotDir3, 0);
-				shotDir3 = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.GetChild(1).position).normalized;
-				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f, 5151, this.source, 0, 3, shotKeep, 3f, false, false, base.transform.GetChild(1).position, shotDir3, 0);
-				shotDir3 = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.GetChild(2).position).normalized;
-				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f, 5153, this.source, 0, 3, shotKeep, 3f, false, false, base.transform.GetChild(2).position, shotDir3, 0);
-				shotDir3 = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.GetChild(3).position).normalized;
-				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f, 5155, this.source, 0, 3, shotKeep, 3f, false, false, base.transform.GetChild(3).position, shotDir3, 0);
-				shotDir3 = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.GetChild(4).position).normalized;
-				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f, 5156, this.source, 0, 3, shotKeep, 3f, false, false, base.transform.GetChild(4).position, shotDir3, 0);
-				shotDir3 = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.GetChild(5).position).normalized;
-				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1f, 5154, this.source, 0, 3, shotKeep, 3f, false, false, base.transform.GetChild(5).position, shotDir3, 0);
-				shotDir3 = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.GetChild(6).position).normalized;
-				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1.2f, 5157, this.source, 0, 3, shotKeep, 3f, false, false, base.transform.GetChild(6).position, shotDir3, 0);
+				Vector3 shotDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.GetChild(0).position).normalized;
+				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5152, this.source, 0, 3, shotKeep, 3f, false, false, base.transform.GetChild(0).position, shotDir, 0);
+				shotDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.GetChild(1).position).normalized;
+				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f, 5151, this.source, 0, 3, shotKeep, 3f, false, false, base.transform.GetChild(1).position, shotDir, 0);
+				shotDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.GetChild(2).position).normalized;
+				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f, 5153, this.source, 0, 3, shotKeep, 3f, false, false, base.transform.GetChild(2).position, shotDir, 0);
+				shotDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.GetChild(3).position).normalized;
+				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f, 5155, this.source, 0, 3, shotKeep, 3f, false, false, base.transform.GetChild(3).position, shotDir, 0);
+				shotDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.GetChild(4).position).normalized;
+				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f, 5156, this.source, 0, 3, shotKeep, 3f, false, false, base.transform.GetChild(4).position, shotDir, 0);
+				shotDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.GetChild(5).position).normalized;
+				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1f, 5154, this.source, 0, 3, shotKeep, 3f, false, false, base.transform.GetChild(5).position, shotDir, 0);
+				shotDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.GetChild(6).position).normalized;
+				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1.2f, 5157, this.source, 0, 3, shotKeep, 3f, false, false, base.transform.GetChild(6).position, shotDir, 0);
 			}
 			break;
 		case 5123:
@@ -1848,10 +1848,10 @@ public class FXControl : MonoBehaviour
 			ManagerBase<CurrentDataHub>.Instance.AddBuff(5, 10f);
 			if (ManagerBase<CurrentDataHub>.Instance.CheckMeeting(229) && this.source != null)
 			{
-				Vector3 normalized = (ManagerBase<TerrainManager>.Instance.house.transform.position - this.source.transform.position).normalized;
+				Vector3 sourceToHouse = (ManagerBase<TerrainManager>.Instance.house.transform.position - this.source.transform.position).normalized;
 				// Meeting 229 fires a follow-up strike from the source toward the house with
 				// damage 4666.
-				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5208, this.source, 0, 4666, 0.5f, 0f, true, false, this.source.transform.position + normalized * 0.5f, normalized, 0);
+				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5208, this.source, 0, 4666, 0.5f, 0f, true, false, this.source.transform.position + sourceToHouse * 0.5f, sourceToHouse, 0);
 			}
 			break;
 		case 5105:
