@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
@@ -92,24 +91,24 @@ public class FXControl : MonoBehaviour
 				if (this.clickTime <= 0)
 				{
 					this.clickTime = 55;
-					int fxID = 5265;
-					int fxID2 = 5267;
-					int killP = 5;
-					// Project 346 upgrades both effect ids and raises killP from 5 to 10.
+					int cosmeticFxID = 5265;
+					int shotFxID = 5267;
+					int shotDamage = 5;
+					// Project 346 upgrades both effect ids and raises shotDamage from 5 to 10.
 					if (ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(346) > 0)
 					{
-						fxID = 5266;
-						fxID2 = 5268;
-						killP = 10;
+						cosmeticFxID = 5266;
+						shotFxID = 5268;
+						shotDamage = 10;
 					}
 					// Three cosmetic effects and three damaging ones are staggered at 0.2, 0.35
 					// and 0.5 s. All spawn 0.5 units ahead of the nose along transform.up.
-					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f, fxID, this.source, 0, 0, 0.15f, 0f, false, false, base.transform.position + base.transform.up * 0.5f, Vector3.up, UnityEngine.Random.Range(0, 360));
-					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.35f, fxID, this.source, 0, 0, 0.15f, 0f, false, false, base.transform.position + base.transform.up * 0.5f, Vector3.up, UnityEngine.Random.Range(0, 360));
-					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f, fxID, this.source, 0, 0, 0.15f, 0f, false, false, base.transform.position + base.transform.up * 0.5f, Vector3.up, UnityEngine.Random.Range(0, 360));
-					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f, fxID2, this.source, 0, killP, 2f, 6f, true, true, base.transform.position + base.transform.up * 0.5f, base.transform.up, 0);
-					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.35f, fxID2, this.source, 0, killP, 2f, 6f, true, true, base.transform.position + base.transform.up * 0.5f, base.transform.up, 0);
-					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f, fxID2, this.source, 0, killP, 2f, 6f, true, true, base.transform.position + base.transform.up * 0.5f, base.transform.up, 0);
+					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f, cosmeticFxID, this.source, 0, 0, 0.15f, 0f, false, false, base.transform.position + base.transform.up * 0.5f, Vector3.up, UnityEngine.Random.Range(0, 360));
+					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.35f, cosmeticFxID, this.source, 0, 0, 0.15f, 0f, false, false, base.transform.position + base.transform.up * 0.5f, Vector3.up, UnityEngine.Random.Range(0, 360));
+					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f, cosmeticFxID, this.source, 0, 0, 0.15f, 0f, false, false, base.transform.position + base.transform.up * 0.5f, Vector3.up, UnityEngine.Random.Range(0, 360));
+					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f, shotFxID, this.source, 0, shotDamage, 2f, 6f, true, true, base.transform.position + base.transform.up * 0.5f, base.transform.up, 0);
+					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.35f, shotFxID, this.source, 0, shotDamage, 2f, 6f, true, true, base.transform.position + base.transform.up * 0.5f, base.transform.up, 0);
+					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.5f, shotFxID, this.source, 0, shotDamage, 2f, 6f, true, true, base.transform.position + base.transform.up * 0.5f, base.transform.up, 0);
 				}
 			}
 			else
@@ -324,7 +323,7 @@ public class FXControl : MonoBehaviour
 				{
 					// Each food in a pulse is delayed i × 0.2 s, so 10 food trickle out over 1.8 s
 					// around the house.
-					ManagerBase<ObjectPoolManager>.Instance.InstantiateGameObject(ManagerBase<ResourcesHub>.Instance.prefabs_foodFly).transform.GetComponent<foodFly>().ResetAll(5, ManagerBase<TerrainManager>.Instance.house.transform.position + new Vector3(UnityEngine.Random.Range(-2f, 2f), UnityEngine.Random.Range(-1f, 1f), 0f), (float)i * 0.2f);
+					ManagerBase<ObjectPoolManager>.Instance.InstantiateGameObject(ManagerBase<ResourcesHub>.Instance.prefabs_foodFly).transform.GetComponent<foodFly>().ResetAll(5, ManagerBase<TerrainManager>.Instance.house.transform.position + new Vector3(UnityEngine.Random.Range(-2f, 2f), UnityEngine.Random.Range(-1f, 1f), 0f), i * 0.2f);
 				}
 			}
 			break;
@@ -421,8 +420,8 @@ public class FXControl : MonoBehaviour
 			{
 				if (this.totalTime == 21 || this.totalTime == 46 || this.totalTime == 71)
 				{
-					Vector3 shotDir2 = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
-					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5100, this.source, 0, 0, this.douShotRange, 2f, false, false, base.transform.position + new Vector3(0f, 0.5f, 0f), shotDir2, 0);
+					Vector3 shotDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized;
+					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5100, this.source, 0, 0, this.douShotRange, 2f, false, false, base.transform.position + new Vector3(0f, 0.5f, 0f), shotDir, 0);
 					ManagerBase<TerrainManager>.Instance.house.transform.GetComponent<House>().BeHit(20);
 					ManagerBase<CurrentDataHub>.Instance.RecordDamage(513, 20);
 				}
@@ -583,20 +582,20 @@ public class FXControl : MonoBehaviour
 			if (this.totalTime % 100 == 0)
 			{
 				float shotKeep = 0.8f;
-				Vector3 shotDir3 = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.GetChild(0).position).normalized;
-				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5152, this.source, 0, 3, shotKeep, 3f, false, false, base.transform.GetChild(0).position, shotDir3, 0);
-				shotDir3 = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.GetChild(1).position).normalized;
-				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f, 5151, this.source, 0, 3, shotKeep, 3f, false, false, base.transform.GetChild(1).position, shotDir3, 0);
-				shotDir3 = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.GetChild(2).position).normalized;
-				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f, 5153, this.source, 0, 3, shotKeep, 3f, false, false, base.transform.GetChild(2).position, shotDir3, 0);
-				shotDir3 = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.GetChild(3).position).normalized;
-				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f, 5155, this.source, 0, 3, shotKeep, 3f, false, false, base.transform.GetChild(3).position, shotDir3, 0);
-				shotDir3 = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.GetChild(4).position).normalized;
-				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f, 5156, this.source, 0, 3, shotKeep, 3f, false, false, base.transform.GetChild(4).position, shotDir3, 0);
-				shotDir3 = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.GetChild(5).position).normalized;
-				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1f, 5154, this.source, 0, 3, shotKeep, 3f, false, false, base.transform.GetChild(5).position, shotDir3, 0);
-				shotDir3 = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.GetChild(6).position).normalized;
-				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1.2f, 5157, this.source, 0, 3, shotKeep, 3f, false, false, base.transform.GetChild(6).position, shotDir3, 0);
+				Vector3 shotDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.GetChild(0).position).normalized;
+				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5152, this.source, 0, 3, shotKeep, 3f, false, false, base.transform.GetChild(0).position, shotDir, 0);
+				shotDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.GetChild(1).position).normalized;
+				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.2f, 5151, this.source, 0, 3, shotKeep, 3f, false, false, base.transform.GetChild(1).position, shotDir, 0);
+				shotDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.GetChild(2).position).normalized;
+				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.4f, 5153, this.source, 0, 3, shotKeep, 3f, false, false, base.transform.GetChild(2).position, shotDir, 0);
+				shotDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.GetChild(3).position).normalized;
+				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.6f, 5155, this.source, 0, 3, shotKeep, 3f, false, false, base.transform.GetChild(3).position, shotDir, 0);
+				shotDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.GetChild(4).position).normalized;
+				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0.8f, 5156, this.source, 0, 3, shotKeep, 3f, false, false, base.transform.GetChild(4).position, shotDir, 0);
+				shotDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.GetChild(5).position).normalized;
+				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1f, 5154, this.source, 0, 3, shotKeep, 3f, false, false, base.transform.GetChild(5).position, shotDir, 0);
+				shotDir = (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.GetChild(6).position).normalized;
+				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(1.2f, 5157, this.source, 0, 3, shotKeep, 3f, false, false, base.transform.GetChild(6).position, shotDir, 0);
 			}
 			break;
 		case 5123:
@@ -890,7 +889,7 @@ public class FXControl : MonoBehaviour
 					{
 						// Each level of project 425 adds 20%, rounded up. Example: level 2 gives
 						// 100 + ceil(100 × 0.4) = 140.
-						hitDamage += ToolManager.FloatToInt_ByUp((float)hitDamage * ((float)ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(425) * 0.2f));
+						hitDamage += ToolManager.FloatToInt_ByUp(hitDamage * (ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(425) * 0.2f));
 					}
 					ManagerBase<TerrainManager>.Instance.house.GetComponent<House>().BeHit(hitDamage);
 					ManagerBase<ResourcesHub>.Instance.CreateFX(5037, this.source, 0, 0, 0.35f, 0f, false, false, base.transform.position, base.transform.up, 0);
@@ -1379,7 +1378,7 @@ public class FXControl : MonoBehaviour
 	/// is reused. kpTim is in seconds and becomes ticks at 50 per second, rounded up: 0.35 s
 	/// becomes 18.
 	/// </summary>
-	public void ResetData(GameObject src, int pt, int dmg, float kpTim, float flySpd, bool oneTim, bool isBrk, Vector3 starPos, Vector3 dir, int rotat)
+	public void ResetData(GameObject src, int pt, int dmg, float kpTim, float flySpd, bool oneTim, bool isBrk, Vector3 startPos, Vector3 dir, int rotat)
 	{
 		this.source = src;
 		this.damage = dmg;
@@ -1388,7 +1387,7 @@ public class FXControl : MonoBehaviour
 		this.flySpeed = flySpd;
 		this.isOneTime = oneTim;
 		this.isBreak = isBrk;
-		base.transform.position = starPos;
+		base.transform.position = startPos;
 		this.isChange = false;
 		if (this.id == 5290 || this.id == 5293)
 		{
@@ -1413,7 +1412,7 @@ public class FXControl : MonoBehaviour
 			{
 				tilt = -25;
 			}
-			base.transform.GetChild(0).transform.Rotate(0f, 0f, (float)tilt);
+			base.transform.GetChild(0).transform.Rotate(0f, 0f, tilt);
 		}
 		// The direction is taken after the position is set, so it points from the spawn point to
 		// the house.
@@ -1456,7 +1455,7 @@ public class FXControl : MonoBehaviour
 		// direction.
 		if (rotat != 0)
 		{
-			base.transform.Rotate(0f, 0f, (float)rotat);
+			base.transform.Rotate(0f, 0f, rotat);
 		}
 		if (this.id == 5003)
 		{
@@ -1529,7 +1528,7 @@ public class FXControl : MonoBehaviour
 		}
 		else if (ManagerBase<DataHub>.Instance.hideFXList.Contains(this.id))
 		{
-			this.Transparency((float)ManagerBase<GameManager>.Instance.settingDic[10] * 0.1f);
+			this.Transparency(ManagerBase<GameManager>.Instance.settingDic[10] * 0.1f);
 		}
 		else
 		{
@@ -1549,7 +1548,7 @@ public class FXControl : MonoBehaviour
 			this.toHouseVec = Vector3.down;
 			// Spread ±70° from straight down. Wider angles get faster random speeds so the spread
 			// covers more ground.
-			float angle = (float)UnityEngine.Random.Range(-70, 70);
+			float angle = UnityEngine.Random.Range(-70, 70);
 			this.toHouseVec = ManagerBase<ToolManager>.Instance.NewRotate(this.toHouseVec, angle);
 			if (Mathf.Abs(angle) < 17f)
 			{
@@ -1643,11 +1642,11 @@ public class FXControl : MonoBehaviour
 	/// Sets alpha on the root renderer and on direct children only, keeping their RGB. Deeper
 	/// descendants are unchanged.
 	/// </summary>
-	private void Transparency(float per)
+	private void Transparency(float alpha)
 	{
 		if (base.transform.GetComponent<SpriteRenderer>())
 		{
-			base.transform.GetComponent<SpriteRenderer>().color = new Color(base.transform.GetComponent<SpriteRenderer>().color.r, base.transform.GetComponent<SpriteRenderer>().color.g, base.transform.GetComponent<SpriteRenderer>().color.b, per);
+			base.transform.GetComponent<SpriteRenderer>().color = new Color(base.transform.GetComponent<SpriteRenderer>().color.r, base.transform.GetComponent<SpriteRenderer>().color.g, base.transform.GetComponent<SpriteRenderer>().color.b, alpha);
 		}
 		if (base.transform.childCount > 0)
 		{
@@ -1655,7 +1654,7 @@ public class FXControl : MonoBehaviour
 			{
 				if (base.transform.GetChild(i).GetComponent<SpriteRenderer>())
 				{
-					base.transform.GetChild(i).GetComponent<SpriteRenderer>().color = new Color(base.transform.GetChild(i).GetComponent<SpriteRenderer>().color.r, base.transform.GetChild(i).GetComponent<SpriteRenderer>().color.g, base.transform.GetChild(i).GetComponent<SpriteRenderer>().color.b, per);
+					base.transform.GetChild(i).GetComponent<SpriteRenderer>().color = new Color(base.transform.GetChild(i).GetComponent<SpriteRenderer>().color.r, base.transform.GetChild(i).GetComponent<SpriteRenderer>().color.g, base.transform.GetChild(i).GetComponent<SpriteRenderer>().color.b, alpha);
 				}
 			}
 		}
@@ -1720,17 +1719,17 @@ public class FXControl : MonoBehaviour
 		base.StartCoroutine(this.LineDamage(3.96f));
 	}
 
-	private IEnumerator LineOpen(int iddd, float tm)
+	private IEnumerator LineOpen(int childIndex, float tm)
 	{
 		yield return new WaitForSeconds(tm);
-		base.transform.GetChild(iddd).gameObject.SetActive(true);
+		base.transform.GetChild(childIndex).gameObject.SetActive(true);
 		yield break;
 	}
 
-	private IEnumerator LineClose(int iddd, float tm)
+	private IEnumerator LineClose(int childIndex, float tm)
 	{
 		yield return new WaitForSeconds(tm);
-		base.transform.GetChild(iddd).gameObject.SetActive(false);
+		base.transform.GetChild(childIndex).gameObject.SetActive(false);
 		yield break;
 	}
 
@@ -1753,8 +1752,7 @@ public class FXControl : MonoBehaviour
 	private IEnumerator WaitHit(float tm)
 	{
 		yield return new WaitForSeconds(tm);
-		int id = this.id;
-		if (id == 5175 || id == 5176)
+		if (this.id == 5175 || this.id == 5176)
 		{
 			ManagerBase<ResourcesHub>.Instance.CreateFX(5057, this.source, 0, 0, 0.66f, 0f, false, false, base.transform.position, Vector3.up, UnityEngine.Random.Range(0, 360));
 		}
@@ -1850,10 +1848,10 @@ public class FXControl : MonoBehaviour
 			ManagerBase<CurrentDataHub>.Instance.AddBuff(5, 10f);
 			if (ManagerBase<CurrentDataHub>.Instance.CheckMeeting(229) && this.source != null)
 			{
-				Vector3 normalized = (ManagerBase<TerrainManager>.Instance.house.transform.position - this.source.transform.position).normalized;
+				Vector3 sourceToHouse = (ManagerBase<TerrainManager>.Instance.house.transform.position - this.source.transform.position).normalized;
 				// Meeting 229 fires a follow-up strike from the source toward the house with
 				// damage 4666.
-				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5208, this.source, 0, 4666, 0.5f, 0f, true, false, this.source.transform.position + normalized * 0.5f, normalized, 0);
+				ManagerBase<ResourcesHub>.Instance.WaitCreateFX(0f, 5208, this.source, 0, 4666, 0.5f, 0f, true, false, this.source.transform.position + sourceToHouse * 0.5f, sourceToHouse, 0);
 			}
 			break;
 		case 5105:
@@ -1869,9 +1867,7 @@ public class FXControl : MonoBehaviour
 				charaID = 112;
 			}
 			int oldDamage = ManagerBase<CurrentDataHub>.Instance.damageRankList[charaID];
-			Dictionary<int, int> damageRankList = ManagerBase<CurrentDataHub>.Instance.damageRankList;
-			int key = charaID;
-			damageRankList[key] += this.damage;
+			ManagerBase<CurrentDataHub>.Instance.damageRankList[charaID] += this.damage;
 			// If adding the damage overflows past int max into negative, the old total is kept.
 			if (ManagerBase<CurrentDataHub>.Instance.damageRankList[charaID] < 0)
 			{
@@ -1912,8 +1908,8 @@ public class FXControl : MonoBehaviour
 			{
 				for (int i = 0; i < ManagerBase<CurrentDataHub>.Instance.danmakuCount; i++)
 				{
-					ManagerBase<ResourcesHub>.Instance.WaitCreateFX((float)i * 0.1f, 5289, this.source, 0, 0, 2f, UnityEngine.Random.Range(2f, 4f), false, false, base.transform.position, (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized, UnityEngine.Random.Range(-15, 15));
-					ManagerBase<TerrainManager>.Instance.house.GetComponent<House>().BeHitWait((float)i * 0.1f, 20);
+					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(i * 0.1f, 5289, this.source, 0, 0, 2f, UnityEngine.Random.Range(2f, 4f), false, false, base.transform.position, (ManagerBase<TerrainManager>.Instance.house.transform.position - base.transform.position).normalized, UnityEngine.Random.Range(-15, 15));
+					ManagerBase<TerrainManager>.Instance.house.GetComponent<House>().BeHitWait(i * 0.1f, 20);
 				}
 				ManagerBase<CurrentDataHub>.Instance.danmakuCount = 0;
 			}

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Tilemaps;
-using UnityEngine.U2D;
 public class ResourcesHub : ManagerBase<ResourcesHub>
 {
     public Dictionary<int, Sprite> imageDic;
@@ -46,35 +45,35 @@ public class ResourcesHub : ManagerBase<ResourcesHub>
     protected override void Awake()
     {
         base.Awake();
-        jumpShow_PFB = Resources.Load(ToolManager.StringSplicing("Prefabs/UI", "/jumpShow")) as GameObject;
-        playerHPBar_PFB = Resources.Load(ToolManager.StringSplicing("Prefabs/UI", "/currentHPBar_Player")) as GameObject;
-        enemyHPBar_PFB = Resources.Load(ToolManager.StringSplicing("Prefabs/UI", "/currentHPBar")) as GameObject;
+        jumpShow_PFB = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_UI, "/jumpShow")) as GameObject;
+        playerHPBar_PFB = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_UI, "/currentHPBar_Player")) as GameObject;
+        enemyHPBar_PFB = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_UI, "/currentHPBar")) as GameObject;
 
 
-        prefabs_SoundFX = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/soundFX")) as GameObject;
-        prefabs_DropItem = Resources.Load(ToolManager.StringSplicing("Prefabs/Item", "/drop")) as GameObject;
-        prefabs_Book = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/book")) as GameObject;
-        prefabs_BookShoot = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/shootBook")) as GameObject;
-        prefabs_BookBack = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/backBook")) as GameObject;
-        prefabs_MoveBookStack = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/moveBook_Stack")) as GameObject;
-        prefabs_BookRec = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/RecBook")) as GameObject;
-        prefabs_MoveBookHome = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/moveBook_House")) as GameObject;
-        prefabs_Talk = Resources.Load(ToolManager.StringSplicing("Prefabs/UI", "/talk")) as GameObject;
+        prefabs_SoundFX = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/soundFX")) as GameObject;
+        prefabs_DropItem = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Item, "/drop")) as GameObject;
+        prefabs_Book = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/book")) as GameObject;
+        prefabs_BookShoot = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/shootBook")) as GameObject;
+        prefabs_BookBack = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/backBook")) as GameObject;
+        prefabs_MoveBookStack = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/moveBook_Stack")) as GameObject;
+        prefabs_BookRec = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/RecBook")) as GameObject;
+        prefabs_MoveBookHome = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/moveBook_House")) as GameObject;
+        prefabs_Talk = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_UI, "/talk")) as GameObject;
 
-        prefabs_Reimu = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/Reimu")) as GameObject;
-        prefabs_Marisa = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/Marisa")) as GameObject;
-        prefabs_ShikiMove = Resources.Load(ToolManager.StringSplicing("Prefabs/UI", "/shikiMove")) as GameObject;
-        prefabs_Letter = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/letter")) as GameObject;
-        prefabs_dashArea = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/dashArea")) as GameObject;
-        prefabs_clickArea = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/clickArea")) as GameObject;
-        prefabs_foodMeta = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/foodMeta")) as GameObject;
-        prefabs_foodFly = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/foodFly")) as GameObject;
-        prefabs_cuisineFly = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/cuisineFly")) as GameObject;
+        prefabs_Reimu = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/Reimu")) as GameObject;
+        prefabs_Marisa = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/Marisa")) as GameObject;
+        prefabs_ShikiMove = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_UI, "/shikiMove")) as GameObject;
+        prefabs_Letter = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/letter")) as GameObject;
+        prefabs_dashArea = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/dashArea")) as GameObject;
+        prefabs_clickArea = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/clickArea")) as GameObject;
+        prefabs_foodMeta = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/foodMeta")) as GameObject;
+        prefabs_foodFly = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/foodFly")) as GameObject;
+        prefabs_cuisineFly = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/cuisineFly")) as GameObject;
 
-        prefabs_skN1 = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/skN1")) as GameObject;
-        prefabs_skN2 = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/skN2")) as GameObject;
-        prefabs_hapa = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/hapa")) as GameObject;
-        prefabs_boomBack = Resources.Load(ToolManager.StringSplicing("Prefabs/Game", "/boomBack")) as GameObject;
+        prefabs_skN1 = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/skN1")) as GameObject;
+        prefabs_skN2 = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/skN2")) as GameObject;
+        prefabs_hapa = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/hapa")) as GameObject;
+        prefabs_boomBack = Resources.Load(ToolManager.StringSplicing(ConstData.prefabsPath_Game, "/boomBack")) as GameObject;
 
         whiteMar_MAR = Resources.Load("Material/Custom_BeHitFlash") as Material;
 
@@ -151,7 +150,7 @@ public class ResourcesHub : ManagerBase<ResourcesHub>
         }
 
         // Key 0 is filled here, after the lag loops, which never add 0 because they skip index 0.
-        imageDic.Add(0, GetResourceBySprite(ToolManager.StringSplicing("Image/UI", "/x")));
+        imageDic.Add(0, GetResourceBySprite(ToolManager.StringSplicing(ConstData.dataPath_UI, "/x")));
 
         Object[] reiMAR_Head = Resources.LoadAll("Image/UI/charaIMG");
         for (int i = 0; i < reiMAR_Head.Length; i++)
@@ -161,11 +160,11 @@ public class ResourcesHub : ManagerBase<ResourcesHub>
             if (i != 0) imageDic.Add(100 + i - 1, reiMAR_Head[i] as Sprite);
 
         }
-        imageDic.Add(140, GetResourceBySprite(ToolManager.StringSplicing("Image/UI", "/rank")));
-        imageDic.Add(142, GetResourceBySprite(ToolManager.StringSplicing("Image/UI", "/charaIMG_kkr")));
+        imageDic.Add(140, GetResourceBySprite(ToolManager.StringSplicing(ConstData.dataPath_UI, "/rank")));
+        imageDic.Add(142, GetResourceBySprite(ToolManager.StringSplicing(ConstData.dataPath_UI, "/charaIMG_kkr")));
         // Indexer instead of Add: key 130 may already hold a charaIMG sprite, and this overwrites
         // it rather than throwing.
-        imageDic[130] = GetResourceBySprite(ToolManager.StringSplicing("Image/UI", "/marisaHead"));
+        imageDic[130] = GetResourceBySprite(ToolManager.StringSplicing(ConstData.dataPath_UI, "/marisaHead"));
 
         Object[] reiRI_Head = Resources.LoadAll("Image/UI/meetingA");
         Object[] marRI_Head = Resources.LoadAll("Image/UI/meetingB");
@@ -188,59 +187,59 @@ public class ResourcesHub : ManagerBase<ResourcesHub>
         {
             // Loads deadBody22 to deadBody26 by appending the number to the name, into keys 10528
             // to 10532.
-            imageDic.Add(10528 + i, GetResourceBySprite(ToolManager.StringSplicing("Image/Chara", "/deadBody2", (2 + i).ToString())));//用于死体图
+            imageDic.Add(10528 + i, GetResourceBySprite(ToolManager.StringSplicing(ConstData.dataPath_Chara, "/deadBody2", (2 + i).ToString())));//用于死体图
         }
-        imageDic.Add(10534, GetResourceBySprite(ToolManager.StringSplicing("Image/Chara", "/deadBody7")));
+        imageDic.Add(10534, GetResourceBySprite(ToolManager.StringSplicing(ConstData.dataPath_Chara, "/deadBody7")));
     }
     private void LoadPrefabsData()
     {
         prefabsDic_Chara = new Dictionary<int, GameObject>();
         // Counts and start IDs pair up: characters use keys 500 to 536, effects 5000 to 5309, each
         // loaded from a prefab file named by its key.
-        int charaABC = 37;
+        int charaCount = 37;
         // With both enemy counts at zero, prefabsDic_Enemy stays empty; raising them with both
         // starts at zero would add the same keys twice.
-        int charaBBC = 0;
-        int charaCBC = 0;
-        int fxABC = 310;
+        int enemyBCount = 0;
+        int enemyCCount = 0;
+        int fxCount = 310;
 
-        int charaA = 500;
-        int charaB = 0;
-        int charaC = 0;
-        int fxA = 5000;
+        int charaStart = 500;
+        int enemyBStart = 0;
+        int enemyCStart = 0;
+        int fxStart = 5000;
 
-        for (int i = 0; i < charaABC; i++)
+        for (int i = 0; i < charaCount; i++)
         {
             // A missing prefab file still adds its key with a null value, so later lookups find
             // the key but get null.
-            prefabsDic_Chara.Add(charaA + i, GetResourceByGameObject(ToolManager.StringSplicing("Prefabs/Chara", "/",(charaA+i).ToString())));
+            prefabsDic_Chara.Add(charaStart + i, GetResourceByGameObject(ToolManager.StringSplicing(ConstData.prefabsPath_Chara, "/",(charaStart+i).ToString())));
         }
 
         prefabsDic_Enemy = new Dictionary<int, GameObject>();
-        for (int i = 0; i < charaBBC; i++)
+        for (int i = 0; i < enemyBCount; i++)
         {
-            prefabsDic_Enemy.Add(charaB + i, GetResourceByGameObject(ToolManager.StringSplicing("Prefabs/Enemy", "/", (charaB + i).ToString())));
+            prefabsDic_Enemy.Add(enemyBStart + i, GetResourceByGameObject(ToolManager.StringSplicing(ConstData.prefabsPath_Enemy, "/", (enemyBStart + i).ToString())));
         }
-        for (int i = 0; i < charaCBC; i++)
+        for (int i = 0; i < enemyCCount; i++)
         {
-            prefabsDic_Enemy.Add(charaC + i, GetResourceByGameObject(ToolManager.StringSplicing("Prefabs/Enemy", "/", (charaC + i).ToString())));
+            prefabsDic_Enemy.Add(enemyCStart + i, GetResourceByGameObject(ToolManager.StringSplicing(ConstData.prefabsPath_Enemy, "/", (enemyCStart + i).ToString())));
         }
 
         //特效
         prefabsDic_FX = new Dictionary<int, GameObject>();
-        for (int i = 0; i < fxABC; i++)
+        for (int i = 0; i < fxCount; i++)
         {
-            prefabsDic_FX.Add(fxA + i, GetResourceByGameObject(ToolManager.StringSplicing("Prefabs/FX", "/", (fxA + i).ToString())));
+            prefabsDic_FX.Add(fxStart + i, GetResourceByGameObject(ToolManager.StringSplicing(ConstData.prefabsPath_FX, "/", (fxStart + i).ToString())));
         }
 
         prefabsDic_Terrain = new Dictionary<TerrainThings, GameObject>();
-        prefabsDic_Terrain.Add(TerrainThings.grass, GetResourceByGameObject(ToolManager.StringSplicing("Prefabs/Terrain", "/grass")));
-        prefabsDic_Terrain.Add(TerrainThings.stone, GetResourceByGameObject(ToolManager.StringSplicing("Prefabs/Terrain", "/stone")));
-        prefabsDic_Terrain.Add(TerrainThings.bush, GetResourceByGameObject(ToolManager.StringSplicing("Prefabs/Terrain", "/bush")));
-        prefabsDic_Terrain.Add(TerrainThings.treeA, GetResourceByGameObject(ToolManager.StringSplicing("Prefabs/Terrain", "/treeA")));
-        prefabsDic_Terrain.Add(TerrainThings.thorn, GetResourceByGameObject(ToolManager.StringSplicing("Prefabs/Terrain", "/thorn")));
-        prefabsDic_Terrain.Add(TerrainThings.campFire, GetResourceByGameObject(ToolManager.StringSplicing("Prefabs/Terrain", "/campFire")));
-        prefabsDic_Terrain.Add(TerrainThings.water, GetResourceByGameObject(ToolManager.StringSplicing("Prefabs/Terrain", "/water")));
+        prefabsDic_Terrain.Add(TerrainThings.grass, GetResourceByGameObject(ToolManager.StringSplicing(ConstData.prefabsPath_Terrain, "/grass")));
+        prefabsDic_Terrain.Add(TerrainThings.stone, GetResourceByGameObject(ToolManager.StringSplicing(ConstData.prefabsPath_Terrain, "/stone")));
+        prefabsDic_Terrain.Add(TerrainThings.bush, GetResourceByGameObject(ToolManager.StringSplicing(ConstData.prefabsPath_Terrain, "/bush")));
+        prefabsDic_Terrain.Add(TerrainThings.treeA, GetResourceByGameObject(ToolManager.StringSplicing(ConstData.prefabsPath_Terrain, "/treeA")));
+        prefabsDic_Terrain.Add(TerrainThings.thorn, GetResourceByGameObject(ToolManager.StringSplicing(ConstData.prefabsPath_Terrain, "/thorn")));
+        prefabsDic_Terrain.Add(TerrainThings.campFire, GetResourceByGameObject(ToolManager.StringSplicing(ConstData.prefabsPath_Terrain, "/campFire")));
+        prefabsDic_Terrain.Add(TerrainThings.water, GetResourceByGameObject(ToolManager.StringSplicing(ConstData.prefabsPath_Terrain, "/water")));
     }
 
     private void LoadAudioData()
@@ -257,12 +256,12 @@ public class ResourcesHub : ManagerBase<ResourcesHub>
         audioClipDic = new Dictionary<int, AudioClip>();
         for (int i = 0; i < BGMNum; i++)
         {
-            audioClipDic.Add(i + BGMIDStart, GetResourceByAudioClip(ToolManager.StringSplicing("Audio/BGM/", (i + BGMIDStart).ToString())));
+            audioClipDic.Add(i + BGMIDStart, GetResourceByAudioClip(ToolManager.StringSplicing(ConstData.dataPath_BGM, (i + BGMIDStart).ToString())));
         }
 
         for (int i = 0; i < soundEffectNum; i++)
         {
-            audioClipDic.Add(i + SoundEffectIDStart, GetResourceByAudioClip(ToolManager.StringSplicing("Audio/SoundEffect/", (i + SoundEffectIDStart).ToString())));
+            audioClipDic.Add(i + SoundEffectIDStart, GetResourceByAudioClip(ToolManager.StringSplicing(ConstData.dataPath_AFX, (i + SoundEffectIDStart).ToString())));
         }
     }
     private void LoadTerrainImageData()
@@ -323,28 +322,28 @@ public class ResourcesHub : ManagerBase<ResourcesHub>
 
 
     /// <summary>
-    /// Builds a pooled effect from prefabsDic_FX; idd must be a loaded key or the lookup throws.
+    /// Builds a pooled effect from prefabsDic_FX; fxID must be a loaded key or the lookup throws.
     /// </summary>
-    public GameObject CreateFX(int idd, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool normalOffset, bool isFloatingData, Vector3 starPos, Vector3 dir = default(Vector3), int rotat = 0)
+    public GameObject CreateFX(int fxID, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool normalOffset, bool isFloatingData, Vector3 startPos, Vector3 dir = default(Vector3), int rotat = 0)
     {
         // When setting 10 is zero or below, listed effects are skipped and null is returned,
         // unless exempted or their prefab has a Rigidbody2D; callers must accept null.
-        if (GameManager.Instance.settingDic[10] <= 0 && DataHub.Instance.hideFXList.Contains(idd) &&!DataHub.Instance.noHideList.Contains(idd)&& !prefabsDic_FX[idd].GetComponent<Rigidbody2D>())
+        if (GameManager.Instance.settingDic[10] <= 0 && DataHub.Instance.hideFXList.Contains(fxID) &&!DataHub.Instance.noHideList.Contains(fxID)&& !prefabsDic_FX[fxID].GetComponent<Rigidbody2D>())
             return null;
-        var a = ObjectPoolManager.Instance.InstantiateGameObject(prefabsDic_FX[idd]);
+        var fx = ObjectPoolManager.Instance.InstantiateGameObject(prefabsDic_FX[fxID]);
         // The pooled object must carry FXControl; ResetData reinitialises it because the pool may
         // hand back a used instance.
-        a.transform.GetComponent<FXControl>().ResetData(src, pt, dmg, kpTim, flySpd, normalOffset, isFloatingData, starPos, dir, rotat);
-        return a;
+        fx.transform.GetComponent<FXControl>().ResetData(src, pt, dmg, kpTim, flySpd, normalOffset, isFloatingData, startPos, dir, rotat);
+        return fx;
     }
 
-    public void WaitCreateFX(float wtTim, int idd, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool normalOffset, bool isFloatingData, Vector3 starPos, Vector3 dir = default(Vector3), int rotat = 0)
+    public void WaitCreateFX(float wtTim, int fxID, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool normalOffset, bool isFloatingData, Vector3 startPos, Vector3 dir = default(Vector3), int rotat = 0)
     {
-        StartCoroutine(WaitCreateFX_Wait(wtTim, idd, src, pt, dmg, kpTim, flySpd, normalOffset, isFloatingData, starPos, dir, rotat));
+        StartCoroutine(WaitCreateFX_Wait(wtTim, fxID, src, pt, dmg, kpTim, flySpd, normalOffset, isFloatingData, startPos, dir, rotat));
     }
-    public void WaitCreateFX_Follow(float wtTim, int idd, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool normalOffset, bool isFloatingData, GameObject starPos, Vector3 dir, int rotat = 0)
+    public void WaitCreateFX_Follow(float wtTim, int fxID, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool normalOffset, bool isFloatingData, GameObject startObject, Vector3 dir, int rotat = 0)
     {
-        StartCoroutine(WaitCreateFX_Wait_Follow(wtTim, idd, src, pt, dmg, kpTim, flySpd, normalOffset, isFloatingData, starPos, dir, rotat));
+        StartCoroutine(WaitCreateFX_Wait_Follow(wtTim, fxID, src, pt, dmg, kpTim, flySpd, normalOffset, isFloatingData, startObject, dir, rotat));
     }
 
 
@@ -364,17 +363,17 @@ public class ResourcesHub : ManagerBase<ResourcesHub>
         else
             ObjectPoolManager.Instance.InstantiateGameObject(prefabs_skN2).transform.GetComponent<SakuyaKnife>().ResetAll(dir, rt);
     }
-    IEnumerator WaitCreateFX_Wait(float wtTim, int idd, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool oneTim, bool isBrk, Vector3 starPos, Vector3 dir, int rotat)
+    IEnumerator WaitCreateFX_Wait(float wtTim, int fxID, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool oneTim, bool isBrk, Vector3 startPos, Vector3 dir, int rotat)
     {
         yield return new WaitForSeconds(wtTim);
-        CreateFX(idd, src, pt, dmg, kpTim, flySpd, oneTim, isBrk, starPos, dir, rotat);
+        CreateFX(fxID, src, pt, dmg, kpTim, flySpd, oneTim, isBrk, startPos, dir, rotat);
     }
-    IEnumerator WaitCreateFX_Wait_Follow(float wtTim, int idd, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool oneTim, bool isBrk, GameObject starPos, Vector3 dir, int rotat)
+    IEnumerator WaitCreateFX_Wait_Follow(float wtTim, int fxID, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool oneTim, bool isBrk, GameObject startObject, Vector3 dir, int rotat)
     {
         yield return new WaitForSeconds(wtTim);
-        // Position and direction are read when the delay ends, so the effect starts where starPos
-        // is then and points toward the house; starPos must still exist at that time.
-        CreateFX(idd, src, pt, dmg, kpTim, flySpd, oneTim, isBrk, starPos.transform.position, (TerrainManager.Instance.house.transform.position - starPos.transform.position).normalized, rotat);
+        // Position and direction are read when the delay ends, so the effect starts where startObject
+        // is then and points toward the house; startObject must still exist at that time.
+        CreateFX(fxID, src, pt, dmg, kpTim, flySpd, oneTim, isBrk, startObject.transform.position, (TerrainManager.Instance.house.transform.position - startObject.transform.position).normalized, rotat);
     }
     public void CreateLetter(int iddd, int spID,Vector3 ps)
     {
