@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// Empty component with no fields or methods; any behaviour for book piles lives in BooKStack.

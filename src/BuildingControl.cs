@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// Drives one home building by id: unlocking, its look, its click handling and the timed effects of

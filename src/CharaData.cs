@@ -1,5 +1,3 @@
-using UnityEngine;
-
 /// <summary>
 /// Plain record of a character's combat stats.
 /// </summary>

@@ -1,5 +1,3 @@
-using UnityEngine;
-
 /// <summary>
 /// Shared string constants for resource paths, save files, rich-text colors, tags and UI text.
 /// </summary>

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using LitJson;
 
 /// <summary>
 /// Singleton store for fixed game tables, plus the load and save entry points for settings, the
