@@ -55,11 +55,11 @@ public class AudioFXControl : MonoBehaviour
         {
             // Settings are on a 0 to 10 scale; 8 for effects and 5 for master gives 0.8 times 0.5,
             // or 0.4.
-            audioPlayer_Audio.volume = (ManagerBase<GameManager>.Instance.settingDic[3] * 0.1f) * (ManagerBase<GameManager>.Instance.settingDic[0] * 0.1f);
+            audioPlayer_Audio.volume = (ManagerBase<GameManager>.Instance.settingDic[3] * 0.1f) * (ManagerBase<GameManager>.Instance.settingDic[(int)GameManager.SETTING.Main_Vol] * 0.1f);
         }
         else
         {
-            audioPlayer_Audio.volume = (ManagerBase<GameManager>.Instance.settingDic[2] * 0.1f) * (ManagerBase<GameManager>.Instance.settingDic[0] * 0.1f);
+            audioPlayer_Audio.volume = (ManagerBase<GameManager>.Instance.settingDic[(int)GameManager.SETTING.FX_Vol] * 0.1f) * (ManagerBase<GameManager>.Instance.settingDic[(int)GameManager.SETTING.Main_Vol] * 0.1f);
         }
 
         audioPlayer_Audio.Play();

@@ -810,11 +810,11 @@ public class SettingAudio : MonoBehaviour,UnityEngine.EventSystems.IPointerEnter
             // Target volume is slot 1 times slot 0, each on a 0 to 10 scale and multiplied by 0.1,
             // then halved outside battle. For example, 8 and 5 give 0.4 in battle and 0.2 out of
             // battle.
-            ManagerBase<AudioManager>.Instance.targetVol = ManagerBase<GameManager>.Instance.settingDic[1]*0.1f * (ManagerBase<GameManager>.Instance.settingDic[0]*0.1f) * 0.5f;
+            ManagerBase<AudioManager>.Instance.targetVol = ManagerBase<GameManager>.Instance.settingDic[(int)GameManager.SETTING.BGM_Vol]*0.1f * (ManagerBase<GameManager>.Instance.settingDic[(int)GameManager.SETTING.Main_Vol]*0.1f) * 0.5f;
         }
         else
         {
-            ManagerBase<AudioManager>.Instance.targetVol = ManagerBase<GameManager>.Instance.settingDic[1]*0.1f * (ManagerBase<GameManager>.Instance.settingDic[0]*0.1f);
+            ManagerBase<AudioManager>.Instance.targetVol = ManagerBase<GameManager>.Instance.settingDic[(int)GameManager.SETTING.BGM_Vol]*0.1f * (ManagerBase<GameManager>.Instance.settingDic[(int)GameManager.SETTING.Main_Vol]*0.1f);
         }
         Refresh();
     }
@@ -833,9 +833,9 @@ public class SettingAudio : MonoBehaviour,UnityEngine.EventSystems.IPointerEnter
         transform.GetChild(2).GetComponent<Text>().text = ManagerBase<TextManager>.Instance.GetTextBySystem(4);
         transform.GetChild(3).GetComponent<Text>().text = ManagerBase<TextManager>.Instance.GetTextBySystem(5);
         transform.GetChild(4).GetComponent<Text>().text = ManagerBase<TextManager>.Instance.GetTextBySystem(6);
-        transform.GetChild(5).GetChild(0).GetComponent<Text>().text = ManagerBase<GameManager>.Instance.settingDic[0].ToString();
-        transform.GetChild(6).GetChild(0).GetComponent<Text>().text = ManagerBase<GameManager>.Instance.settingDic[1].ToString();
-        transform.GetChild(7).GetChild(0).GetComponent<Text>().text = ManagerBase<GameManager>.Instance.settingDic[2].ToString();
+        transform.GetChild(5).GetChild(0).GetComponent<Text>().text = ManagerBase<GameManager>.Instance.settingDic[(int)GameManager.SETTING.Main_Vol].ToString();
+        transform.GetChild(6).GetChild(0).GetComponent<Text>().text = ManagerBase<GameManager>.Instance.settingDic[(int)GameManager.SETTING.BGM_Vol].ToString();
+        transform.GetChild(7).GetChild(0).GetComponent<Text>().text = ManagerBase<GameManager>.Instance.settingDic[(int)GameManager.SETTING.FX_Vol].ToString();
         transform.GetChild(8).GetChild(0).GetComponent<Text>().text = ManagerBase<GameManager>.Instance.settingDic[3].ToString();
     }
 
