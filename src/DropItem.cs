@@ -36,7 +36,7 @@ public class DropItem : MonoBehaviour
         Debug.Log("a");
         // Only the last two or three steps of flight react to a Book, so a Book passed early in
         // the flight is ignored.
-        if (collision.tag == "Book" && flyTime >= 2 && flyTime <= 3)
+        if (collision.tag == ConstData.tag_Book && flyTime >= 2 && flyTime <= 3)
         {
             Debug.Log("b");
             myCLD.enabled = false;
