@@ -259,7 +259,7 @@ public class DataHub : ManagerBase<DataHub>
         else
         {
             // This logs and fills the 20 slots with 0. Execution continues into the settingDic[5] read.
-            ManagerBase<DebugController>.Instance.WriteDebugContent(1, "'settingDataSource_JD' is Null!");
+            ManagerBase<DebugController>.Instance.WriteDebugContent(DebugController.MessageDifficult.NECESSARY, "'settingDataSource_JD' is Null!");
             for (int i = 0; i < 20; i++)
             {
                 ManagerBase<GameManager>.Instance.settingDic.Add(i, 0);
@@ -401,7 +401,7 @@ public class DataHub : ManagerBase<DataHub>
         else
         {
             // This only logs. fileDataDic stays all zeros and meeting state is left unchanged.
-            ManagerBase<DebugController>.Instance.WriteDebugContent(1, "'fileJD' is Null!");
+            ManagerBase<DebugController>.Instance.WriteDebugContent(DebugController.MessageDifficult.NECESSARY, "'fileJD' is Null!");
         }
     }
 
@@ -431,7 +431,7 @@ public class DataHub : ManagerBase<DataHub>
         }
         else
         {
-            ManagerBase<DebugController>.Instance.WriteDebugContent(1, "'recordDataSource_JD' is Null!");
+            ManagerBase<DebugController>.Instance.WriteDebugContent(DebugController.MessageDifficult.NECESSARY, "'recordDataSource_JD' is Null!");
         }
     }
 
