@@ -3,14 +3,14 @@ using UnityEngine;
 public class AchievementManager : ManagerBase<AchievementManager>
 {
 
-    private int updataTime;
-    private bool needToUpdata;
+    private int updateTime;
+    private bool needToUpdate;
 
     protected override void Awake()
     {
         base.Awake();
-        updataTime = 0;
-        needToUpdata = false;
+        updateTime = 0;
+        needToUpdate = false;
     }
 
     private void Update()
@@ -26,18 +26,18 @@ public class AchievementManager : ManagerBase<AchievementManager>
     {
         // Stores are batched: at most one StoreStats attempt every 10 fixed steps, retried while
         // it fails.
-        if (updataTime >= 10 && needToUpdata)
+        if (updateTime >= 10 && needToUpdate)
         {
             if (SteamManager.Initialized && Steamworks.SteamUserStats.StoreStats())
             {
-                needToUpdata = false;
-                updataTime = 0;
+                needToUpdate = false;
+                updateTime = 0;
             }
         }
         
-        if (updataTime < 10)
+        if (updateTime < 10)
         {
-            updataTime++;
+            updateTime++;
         }
         
     }
@@ -61,7 +61,7 @@ public class AchievementManager : ManagerBase<AchievementManager>
                         // 成就未解锁，解锁它
                         Steamworks.SteamUserStats.SetAchievement(ToolManager.StringSplicing("AC", acID.ToString()));
                         // Only marks a pending store; FixedUpdate sends it to Steam later.
-                        needToUpdata = true;
+                        needToUpdate = true;
                     }
                 }
             }

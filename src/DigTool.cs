@@ -19,7 +19,7 @@ public class DigTool : MonoBehaviour
         // The sprite refresh runs every fixed step only after 25 warm-up steps.
         if(oneTime >= 25)
         {
-            Refesh();
+            Refresh();
         }
         else
         {
@@ -33,12 +33,12 @@ public class DigTool : MonoBehaviour
         if(ManagerBase<CurrentDataHub>.Instance.isBattle && !ManagerBase<CurrentDataHub>.Instance.holdDigTool)
         {
             ManagerBase<CurrentDataHub>.Instance.holdDigTool = true;
-            Refesh();
+            Refresh();
             ManagerBase<GuideManager>.Instance.BeOpened(-11);
         }
     }
 
-    private void Refesh()
+    private void Refresh()
     {
         if (ManagerBase<CurrentDataHub>.Instance.holdDigTool)
         {
