@@ -18,7 +18,7 @@ public class AyaReport : ManagerBase<AyaReport>
     bool isAct;
     bool isStack;
     string allTxt;
-    string tempTxt;
+    string typedTxt;
     float readSpeed;
 
     int id;
@@ -102,7 +102,7 @@ public class AyaReport : ManagerBase<AyaReport>
         this.StopAllCoroutines();
         talkID = tkID;
         this.allTxt = ManagerBase<TextManager>.Instance.GetTextByTalk(talkID);
-        this.tempTxt = "";
+        this.typedTxt = "";
         this.myTXT.text = "";
         switch (ManagerBase<GameManager>.Instance.Language())
         {
@@ -142,8 +142,8 @@ public class AyaReport : ManagerBase<AyaReport>
             yield return new WaitForSecondsRealtime(readSpeed);
             // Appends one character at a time, so a tag such as a color tag is shown half-typed
             // until it is complete.
-            this.tempTxt = this.tempTxt + this.allTxt[i].ToString();
-            this.myTXT.text = tempTxt;
+            this.typedTxt = this.typedTxt + this.allTxt[i].ToString();
+            this.myTXT.text = typedTxt;
             keepTime = 500;
         }
         this.StopAllCoroutines();

@@ -34,23 +34,23 @@ public class BooKStack : MonoBehaviour
         }
     }
     /// <summary>
-    /// Removes up to iNd books and returns how many were actually taken: with 7 stored, asking for
+    /// Removes up to count books and returns how many were actually taken: with 7 stored, asking for
     /// 10 takes 7 and leaves 0.
     /// </summary>
-    public int LostBook(int iNd)
+    public int LostBook(int count)
     {
-        int stackNum = 0;
-        if (ManagerBase<CurrentDataHub>.Instance.bookStackList[id] >= iNd)
+        int taken = 0;
+        if (ManagerBase<CurrentDataHub>.Instance.bookStackList[id] >= count)
         {
-            stackNum = iNd;
-            ManagerBase<CurrentDataHub>.Instance.DelBook_Stack(id, iNd);
+            taken = count;
+            ManagerBase<CurrentDataHub>.Instance.DelBook_Stack(id, count);
         }
         else
         {
-            stackNum = ManagerBase<CurrentDataHub>.Instance.bookStackList[id];
-            ManagerBase<CurrentDataHub>.Instance.DelBook_Stack(id, stackNum);
+            taken = ManagerBase<CurrentDataHub>.Instance.bookStackList[id];
+            ManagerBase<CurrentDataHub>.Instance.DelBook_Stack(id, taken);
         }
-        return stackNum;
+        return taken;
     }
     public void RefreshStackImage()
     {

@@ -23,10 +23,10 @@ public class CurrentCharaData
     /// id is not set here. The skill list is always rebuilt with 9 zeroed slots and then filled
     /// from skD. If skD has more than 9 entries, the copy throws.
     /// </summary>
-    public void New(int mdIDDD, int hpp, int revc, int bkTP, int bkCT, int posX, int posY, List<int> skD)
+    public void New(int monsterDataID, int hitPoints, int revc, int bkTP, int bkCT, int posX, int posY, List<int> skD)
     {
-        mdID = mdIDDD;
-        hp = hpp;
+        mdID = monsterDataID;
+        hp = hitPoints;
         revCountDown = revc;
         bookType = bkTP;
         bookCount = bkCT;

@@ -89,9 +89,9 @@ public class RankControl : ManagerBase<RankControl>,UnityEngine.EventSystems.IPo
     public void RefreshMessage()
     {
         //用來設定佔有的欄位數：
-        int cout = 0;
+        int shownCount = 0;
         // Each of the 8 slots is hidden first and then shown again only if its value is above
-        // zero, so slots that fall to zero disappear. cout counts only the shown slots for sizing.
+        // zero, so slots that fall to zero disappear. shownCount counts only the shown slots for sizing.
         for(int i = 0; i < 8; i ++)
         {
             transform.GetChild(0).GetChild(1).GetChild(i).gameObject.SetActive(false);
@@ -99,7 +99,7 @@ public class RankControl : ManagerBase<RankControl>,UnityEngine.EventSystems.IPo
             if(ManagerBase<CurrentDataHub>.Instance.damageRank_Value[i] > 0)
             {
                 //佔用的欄位數加一：
-                cout ++;
+                shownCount ++;
 
                 transform.GetChild(0).GetChild(1).GetChild(i).gameObject.SetActive(true);
                 transform.GetChild(0).GetChild(2).GetChild(i).gameObject.SetActive(true);
@@ -114,7 +114,7 @@ public class RankControl : ManagerBase<RankControl>,UnityEngine.EventSystems.IPo
         }
         // The height grows by 60 per shown slot above a base of 80. For example, 3 shown slots
         // give 400 by 260.
-        myRec.sizeDelta = new Vector2(400,80 + cout*60);
+        myRec.sizeDelta = new Vector2(400,80 + shownCount*60);
     }
     #endregion
 
@@ -231,7 +231,7 @@ public class RecRankControl : ManagerBase<RecRankControl>
     public void RefreshMessage()
     {
         //用來設定佔有的欄位數：
-        int cout = 0;
+        int shownCount = 0;
         for(int i = 0; i < 8; i ++)
         {
             transform.GetChild(0).GetChild(1).GetChild(i).gameObject.SetActive(false);
@@ -239,7 +239,7 @@ public class RecRankControl : ManagerBase<RecRankControl>
             if(ManagerBase<CurrentDataHub>.Instance.recycleRank_Value[i] > 0)
             {
                 //佔用的欄位數加一：
-                cout ++;
+                shownCount ++;
 
                 transform.GetChild(0).GetChild(1).GetChild(i).gameObject.SetActive(true);
                 transform.GetChild(0).GetChild(2).GetChild(i).gameObject.SetActive(true);
@@ -263,7 +263,7 @@ public class RecRankControl : ManagerBase<RecRankControl>
                 }
             }
         }
-        myRec.sizeDelta = new Vector2(400,80 + cout*60);
+        myRec.sizeDelta = new Vector2(400,80 + shownCount*60);
     }
     #endregion
 

@@ -118,15 +118,15 @@ public class DataHub : ManagerBase<DataHub>
         for (int i = 0; i < atkList.Length; i++)
         {
             // A fresh object per entry, so no two model IDs share stats.
-            MonsterData temp = new MonsterData();
+            MonsterData monsterData = new MonsterData();
             // The model ID comes from the array position. For example, index 12 becomes model 512
             // with atk 100.
-            temp.modelID = 500 + i;
-            temp.atk = atkList[i];
-            temp.atkRate = atkRateList[i];
-            temp.movSpd = movSpdList[i];
+            monsterData.modelID = 500 + i;
+            monsterData.atk = atkList[i];
+            monsterData.atkRate = atkRateList[i];
+            monsterData.movSpd = movSpdList[i];
             // Add throws on a duplicate key, so this loop relies on the dictionary being new.
-            monsterDataDic.Add(temp.modelID, temp);
+            monsterDataDic.Add(monsterData.modelID, monsterData);
         }
 
         //载入建造工程数据

@@ -52,10 +52,10 @@ public class DropItem : MonoBehaviour
     }
     private void Stop()
     {
-        GameObject a = ManagerBase<ObjectPoolManager>.Instance.InstantiateGameObject(ManagerBase<ResourcesHub>.Instance.prefabs_Book);
+        GameObject book = ManagerBase<ObjectPoolManager>.Instance.InstantiateGameObject(ManagerBase<ResourcesHub>.Instance.prefabs_Book);
         // The new Book's own pos field decides where it lands, not where this item stopped.
-        a.transform.position = a.GetComponent<Book>().pos;
-        a.transform.SetParent(TerrainManager.Instance.transform.GetChild(0).transform);
+        book.transform.position = book.GetComponent<Book>().pos;
+        book.transform.SetParent(TerrainManager.Instance.transform.GetChild(0).transform);
     }
     private void Clear()
     {
