@@ -25,14 +25,14 @@ public class BaseMessageShow : ManagerBase<BaseMessageShow>
     }
     private void Update()
     {
-        Vector2 tempVec = ManagerBase<GameManager>.Instance.CanvasUI.GetComponent<RectTransform>().anchoredPosition;
+        Vector2 canvasAnchor = ManagerBase<GameManager>.Instance.CanvasUI.GetComponent<RectTransform>().anchoredPosition;
         // Cursor position relative to the canvas anchor, scaled from screen pixels to canvas
         // units.
-        Vector3 uiResult = Input.mousePosition - new Vector3(tempVec.x, tempVec.y, 0f);
-        float cWidth = ManagerBase<GameManager>.Instance.CanvasUI.GetComponent<RectTransform>().sizeDelta.x / Screen.width;
-        float cHeight = ManagerBase<GameManager>.Instance.CanvasUI.GetComponent<RectTransform>().sizeDelta.y / Screen.height;
-        float resultFinalX = uiResult.x * cWidth;
-        float resultFinalY = uiResult.y * cHeight;
+        Vector3 uiResult = Input.mousePosition - new Vector3(canvasAnchor.x, canvasAnchor.y, 0f);
+        float scaleX = ManagerBase<GameManager>.Instance.CanvasUI.GetComponent<RectTransform>().sizeDelta.x / Screen.width;
+        float scaleY = ManagerBase<GameManager>.Instance.CanvasUI.GetComponent<RectTransform>().sizeDelta.y / Screen.height;
+        float resultFinalX = uiResult.x * scaleX;
+        float resultFinalY = uiResult.y * scaleY;
         // The pivot flips by quadrant so the tooltip opens toward the screen centre and stays on
         // screen.
         if (uiResult.x < 0)
@@ -67,29 +67,29 @@ public class BaseMessageShow : ManagerBase<BaseMessageShow>
         }
     }
 
-    public void BeOpened(int iddd)
+    public void BeOpened(int id)
     {
-        myID = iddd;
+        myID = id;
         this.transform.GetChild(0).gameObject.SetActive(true);
         // IDs 0 to 10 use item text, with the description stored at ID + 10000.
         if (myID>=0 && myID < 11)
         {
-            title_TXT.text = ManagerBase<TextManager>.Instance.GetTextByItems(iddd);
-            content_TXT.text = ManagerBase<TextManager>.Instance.GetTextByItems(iddd+10000);
+            title_TXT.text = ManagerBase<TextManager>.Instance.GetTextByItems(id);
+            content_TXT.text = ManagerBase<TextManager>.Instance.GetTextByItems(id+10000);
             if (myID == 3)
             {//科塔特殊机制
                 // Item 3 switches to the description at ID 10004 once meeting 217 has been
                 // recorded.
                 if(ManagerBase<CurrentDataHub>.Instance.CheckMeeting(217))
-                    content_TXT.text = ManagerBase<TextManager>.Instance.GetTextByItems(iddd + 1 + 10000);
+                    content_TXT.text = ManagerBase<TextManager>.Instance.GetTextByItems(id + 1 + 10000);
             }
         }
         // IDs 200 to 299 take their title from the system table and their body from the item table
         // under the same ID. Other IDs keep the last text shown.
         if (myID >= 200 && myID < 300)
         {
-            title_TXT.text = ManagerBase<TextManager>.Instance.GetTextBySystem(iddd);
-            content_TXT.text = ManagerBase<TextManager>.Instance.GetTextByItems(iddd);
+            title_TXT.text = ManagerBase<TextManager>.Instance.GetTextBySystem(id);
+            content_TXT.text = ManagerBase<TextManager>.Instance.GetTextByItems(id);
         }
     }
     public void BeClosed()

@@ -29,8 +29,8 @@ public class CameraFollow : ManagerBase<CameraFollow>
 
     public float dragSpd;
     bool isDrag;
-    Vector3 nextPos;
-    Vector3 offset;
+    Vector3 mouseDelta;
+    Vector3 lastMousePos;
 
     //是否在移动中
     bool isMoving;
@@ -75,7 +75,7 @@ public class CameraFollow : ManagerBase<CameraFollow>
                         && !ManagerBase<GameManager>.Instance.isOver)
                     {
                         isDrag = true;
-                        offset = Input.mousePosition;
+                        lastMousePos = Input.mousePosition;
                     }
 
                     if (Input.GetMouseButtonUp(1))
@@ -89,9 +89,9 @@ public class CameraFollow : ManagerBase<CameraFollow>
                         // The movement is the mouse delta since the last frame, inverted so the
                         // scene follows the cursor. Because it is scaled by deltaTime, the drag
                         // distance changes with frame rate.
-                        nextPos = Input.mousePosition - offset;
-                        transform.Translate(-nextPos.x * dragSpd * Time.deltaTime, -nextPos.y * dragSpd * Time.deltaTime, 0f, Space.Self);
-                        offset = Input.mousePosition;
+                        mouseDelta = Input.mousePosition - lastMousePos;
+                        transform.Translate(-mouseDelta.x * dragSpd * Time.deltaTime, -mouseDelta.y * dragSpd * Time.deltaTime, 0f, Space.Self);
+                        lastMousePos = Input.mousePosition;
 
                         LockPos();
                     }
@@ -196,11 +196,11 @@ public class CameraFollow : ManagerBase<CameraFollow>
     Vector3 shakeOffset;
 
     /// <summary>
-    /// shakePower is a duration in seconds, divided by decreaseFactor.
+    /// shakeTime is a duration in seconds, divided by decreaseFactor.
     /// </summary>
-    public void Shake(float shakePower)
+    public void Shake(float shakeTime)
     {
-        shakeDuration = shakePower;
+        shakeDuration = shakeTime;
     }
 
     /// <summary>

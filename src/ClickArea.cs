@@ -24,7 +24,7 @@ public class ClickArea : MonoBehaviour
     {
         if(ManagerBase<CurrentDataHub>.Instance.isBattle && !ManagerBase<GameManager>.Instance.isOver && !isOK)
         {
-            bool mayAttackNum = true;
+            bool nothingClicked = true;
             // Only FX ids listed in clickFX react. Ids 5257 and 5258 also need the dig tool held,
             // a click-ready state and hp above 0.
             if (collision.GetComponent<FXControl>() && ManagerBase<DataHub>.Instance.clickFX.Contains(collision.GetComponent<FXControl>().id))
@@ -33,20 +33,20 @@ public class ClickArea : MonoBehaviour
                 {
                     if (ManagerBase<CurrentDataHub>.Instance.holdDigTool && collision.GetComponent<FXControl>().CheckClick() && collision.GetComponent<FXControl>().hp > 0)
                     {
-                        mayAttackNum = false;
+                        nothingClicked = false;
                         collision.GetComponent<FXControl>().OnClick();
                     }
                 }
                 else
                 {
-                    mayAttackNum = false;
+                    nothingClicked = false;
                     collision.GetComponent<FXControl>().OnClick();
                 }
             }
 
             if (collision.GetComponent<FoodMeta>())
             {
-                mayAttackNum = false;
+                nothingClicked = false;
                 collision.GetComponent<FoodMeta>().OnClick();
             }
 
@@ -62,7 +62,7 @@ public class ClickArea : MonoBehaviour
                 {
                     if (ManagerBase<TerrainManager>.Instance.house.GetComponent<House>().CheckClickOK())
                     {
-                        mayAttackNum = false;
+                        nothingClicked = false;
                         ManagerBase<TerrainManager>.Instance.house.GetComponent<House>().BeHit(1);
                         ManagerBase<TerrainManager>.Instance.house.GetComponent<House>().ToClick();
                         // Clicks are counted up to 500 while character 36 is locked; reaching 500
@@ -116,7 +116,7 @@ public class ClickArea : MonoBehaviour
 
             // isOK locks the probe after a handled hit, so later overlaps in the same lifetime are
             // ignored.
-            if (!mayAttackNum)
+            if (!nothingClicked)
             {
                 isOK = true;
             }

@@ -7,23 +7,23 @@ public class DigTool : MonoBehaviour
 {
     SpriteRenderer mySP;
 
-    int oneTime;
+    int warmUpTime;
 
     private void Awake()
     {
         mySP = transform.GetComponent<SpriteRenderer>();
-        oneTime = 0;
+        warmUpTime = 0;
     }
     private void FixedUpdate()
     {
         // The sprite refresh runs every fixed step only after 25 warm-up steps.
-        if(oneTime >= 25)
+        if(warmUpTime >= 25)
         {
             Refresh();
         }
         else
         {
-            oneTime++;
+            warmUpTime++;
         }
     }
 
