@@ -1,5 +1,4 @@
 using System.Collections;
-using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 public class RankControl : ManagerBase<RankControl>,UnityEngine.EventSystems.IPointerEnterHandler,UnityEngine.EventSystems.IPointerExitHandler
@@ -90,9 +89,9 @@ public class RankControl : ManagerBase<RankControl>,UnityEngine.EventSystems.IPo
     public void RefreshMessage()
     {
         //用來設定佔有的欄位數：
-        int cout = 0;
+        int shownCount = 0;
         // Each of the 8 slots is hidden first and then shown again only if its value is above
-        // zero, so slots that fall to zero disappear. cout counts only the shown slots for sizing.
+        // zero, so slots that fall to zero disappear. shownCount counts only the shown slots for sizing.
         for(int i = 0; i < 8; i ++)
         {
             transform.GetChild(0).GetChild(1).GetChild(i).gameObject.SetActive(false);
@@ -100,7 +99,7 @@ public class RankControl : ManagerBase<RankControl>,UnityEngine.EventSystems.IPo
             if(ManagerBase<CurrentDataHub>.Instance.damageRank_Value[i] > 0)
             {
                 //佔用的欄位數加一：
-                cout ++;
+                shownCount ++;
 
                 transform.GetChild(0).GetChild(1).GetChild(i).gameObject.SetActive(true);
                 transform.GetChild(0).GetChild(2).GetChild(i).gameObject.SetActive(true);
@@ -115,7 +114,7 @@ public class RankControl : ManagerBase<RankControl>,UnityEngine.EventSystems.IPo
         }
         // The height grows by 60 per shown slot above a base of 80. For example, 3 shown slots
         // give 400 by 260.
-        myRec.sizeDelta = new Vector2(400,80 + cout*60);
+        myRec.sizeDelta = new Vector2(400,80 + shownCount*60);
     }
     #endregion
 
@@ -232,7 +231,7 @@ public class RecRankControl : ManagerBase<RecRankControl>
     public void RefreshMessage()
     {
         //用來設定佔有的欄位數：
-        int cout = 0;
+        int shownCount = 0;
         for(int i = 0; i < 8; i ++)
         {
             transform.GetChild(0).GetChild(1).GetChild(i).gameObject.SetActive(false);
@@ -240,7 +239,7 @@ public class RecRankControl : ManagerBase<RecRankControl>
             if(ManagerBase<CurrentDataHub>.Instance.recycleRank_Value[i] > 0)
             {
                 //佔用的欄位數加一：
-                cout ++;
+                shownCount ++;
 
                 transform.GetChild(0).GetChild(1).GetChild(i).gameObject.SetActive(true);
                 transform.GetChild(0).GetChild(2).GetChild(i).gameObject.SetActive(true);
@@ -264,7 +263,7 @@ public class RecRankControl : ManagerBase<RecRankControl>
                 }
             }
         }
-        myRec.sizeDelta = new Vector2(400,80 + cout*60);
+        myRec.sizeDelta = new Vector2(400,80 + shownCount*60);
     }
     #endregion
 
@@ -811,11 +810,11 @@ public class SettingAudio : MonoBehaviour,UnityEngine.EventSystems.IPointerEnter
             // Target volume is slot 1 times slot 0, each on a 0 to 10 scale and multiplied by 0.1,
             // then halved outside battle. For example, 8 and 5 give 0.4 in battle and 0.2 out of
             // battle.
-            ManagerBase<AudioManager>.Instance.targetVol = ManagerBase<GameManager>.Instance.settingDic[1]*0.1f * (ManagerBase<GameManager>.Instance.settingDic[0]*0.1f) * 0.5f;
+            ManagerBase<AudioManager>.Instance.targetVol = ManagerBase<GameManager>.Instance.settingDic[(int)GameManager.SETTING.BGM_Vol]*0.1f * (ManagerBase<GameManager>.Instance.settingDic[(int)GameManager.SETTING.Main_Vol]*0.1f) * 0.5f;
         }
         else
         {
-            ManagerBase<AudioManager>.Instance.targetVol = ManagerBase<GameManager>.Instance.settingDic[1]*0.1f * (ManagerBase<GameManager>.Instance.settingDic[0]*0.1f);
+            ManagerBase<AudioManager>.Instance.targetVol = ManagerBase<GameManager>.Instance.settingDic[(int)GameManager.SETTING.BGM_Vol]*0.1f * (ManagerBase<GameManager>.Instance.settingDic[(int)GameManager.SETTING.Main_Vol]*0.1f);
         }
         Refresh();
     }
@@ -834,9 +833,9 @@ public class SettingAudio : MonoBehaviour,UnityEngine.EventSystems.IPointerEnter
         transform.GetChild(2).GetComponent<Text>().text = ManagerBase<TextManager>.Instance.GetTextBySystem(4);
         transform.GetChild(3).GetComponent<Text>().text = ManagerBase<TextManager>.Instance.GetTextBySystem(5);
         transform.GetChild(4).GetComponent<Text>().text = ManagerBase<TextManager>.Instance.GetTextBySystem(6);
-        transform.GetChild(5).GetChild(0).GetComponent<Text>().text = ManagerBase<GameManager>.Instance.settingDic[0].ToString();
-        transform.GetChild(6).GetChild(0).GetComponent<Text>().text = ManagerBase<GameManager>.Instance.settingDic[1].ToString();
-        transform.GetChild(7).GetChild(0).GetComponent<Text>().text = ManagerBase<GameManager>.Instance.settingDic[2].ToString();
+        transform.GetChild(5).GetChild(0).GetComponent<Text>().text = ManagerBase<GameManager>.Instance.settingDic[(int)GameManager.SETTING.Main_Vol].ToString();
+        transform.GetChild(6).GetChild(0).GetComponent<Text>().text = ManagerBase<GameManager>.Instance.settingDic[(int)GameManager.SETTING.BGM_Vol].ToString();
+        transform.GetChild(7).GetChild(0).GetComponent<Text>().text = ManagerBase<GameManager>.Instance.settingDic[(int)GameManager.SETTING.FX_Vol].ToString();
         transform.GetChild(8).GetChild(0).GetComponent<Text>().text = ManagerBase<GameManager>.Instance.settingDic[3].ToString();
     }
 

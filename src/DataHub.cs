@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using LitJson;
 
 /// <summary>
 /// Singleton store for fixed game tables, plus the load and save entry points for settings, the
@@ -119,15 +118,15 @@ public class DataHub : ManagerBase<DataHub>
         for (int i = 0; i < atkList.Length; i++)
         {
             // A fresh object per entry, so no two model IDs share stats.
-            MonsterData temp = new MonsterData();
+            MonsterData monsterData = new MonsterData();
             // The model ID comes from the array position. For example, index 12 becomes model 512
             // with atk 100.
-            temp.modelID = 500 + i;
-            temp.atk = atkList[i];
-            temp.atkRate = atkRateList[i];
-            temp.movSpd = movSpdList[i];
+            monsterData.modelID = 500 + i;
+            monsterData.atk = atkList[i];
+            monsterData.atkRate = atkRateList[i];
+            monsterData.movSpd = movSpdList[i];
             // Add throws on a duplicate key, so this loop relies on the dictionary being new.
-            monsterDataDic.Add(temp.modelID, temp);
+            monsterDataDic.Add(monsterData.modelID, monsterData);
         }
 
         //载入建造工程数据
@@ -260,7 +259,7 @@ public class DataHub : ManagerBase<DataHub>
         else
         {
             // This logs and fills the 20 slots with 0. Execution continues into the settingDic[5] read.
-            ManagerBase<DebugController>.Instance.WriteDebugContent(1, "'settingDataSource_JD' is Null!");
+            ManagerBase<DebugController>.Instance.WriteDebugContent(DebugController.MessageDifficult.NECESSARY, "'settingDataSource_JD' is Null!");
             for (int i = 0; i < 20; i++)
             {
                 ManagerBase<GameManager>.Instance.settingDic.Add(i, 0);
@@ -402,7 +401,7 @@ public class DataHub : ManagerBase<DataHub>
         else
         {
             // This only logs. fileDataDic stays all zeros and meeting state is left unchanged.
-            ManagerBase<DebugController>.Instance.WriteDebugContent(1, "'fileJD' is Null!");
+            ManagerBase<DebugController>.Instance.WriteDebugContent(DebugController.MessageDifficult.NECESSARY, "'fileJD' is Null!");
         }
     }
 
@@ -432,7 +431,7 @@ public class DataHub : ManagerBase<DataHub>
         }
         else
         {
-            ManagerBase<DebugController>.Instance.WriteDebugContent(1, "'recordDataSource_JD' is Null!");
+            ManagerBase<DebugController>.Instance.WriteDebugContent(DebugController.MessageDifficult.NECESSARY, "'recordDataSource_JD' is Null!");
         }
     }
 

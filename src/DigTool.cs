@@ -7,23 +7,23 @@ public class DigTool : MonoBehaviour
 {
     SpriteRenderer mySP;
 
-    int oneTime;
+    int warmUpTime;
 
     private void Awake()
     {
         mySP = transform.GetComponent<SpriteRenderer>();
-        oneTime = 0;
+        warmUpTime = 0;
     }
     private void FixedUpdate()
     {
         // The sprite refresh runs every fixed step only after 25 warm-up steps.
-        if(oneTime >= 25)
+        if(warmUpTime >= 25)
         {
-            Refesh();
+            Refresh();
         }
         else
         {
-            oneTime++;
+            warmUpTime++;
         }
     }
 
@@ -33,12 +33,12 @@ public class DigTool : MonoBehaviour
         if(ManagerBase<CurrentDataHub>.Instance.isBattle && !ManagerBase<CurrentDataHub>.Instance.holdDigTool)
         {
             ManagerBase<CurrentDataHub>.Instance.holdDigTool = true;
-            Refesh();
+            Refresh();
             ManagerBase<GuideManager>.Instance.BeOpened(-11);
         }
     }
 
-    private void Refesh()
+    private void Refresh()
     {
         if (ManagerBase<CurrentDataHub>.Instance.holdDigTool)
         {
