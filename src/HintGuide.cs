@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// Tutorial pointer. Each fixed step it moves onto the target of the first unfinished record, or

@@ -1,5 +1,3 @@
-using UnityEngine;
-
 /// <summary>
 /// Static monster stats, looked up by model ID.
 /// </summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Random = UnityEngine.Random;
 
 /// <summary>
 /// Cursor overlay that follows the mouse; child 0 and child 1 are two alternative cursor graphics,
