@@ -131,7 +131,7 @@ public class PhaseControl : ManagerBase<PhaseControl>
         {
             //魔理沙
             title_TXT.text = TextManager.Instance.GetTextBySystem(-116);
-            bar.fillAmount = (float)CurrentDataHub.Instance.marisaHP / maxCount;
+            bar.fillAmount = CurrentDataHub.Instance.marisaHP / maxCount;
             if (bar2.fillAmount > bar.fillAmount)
             {
                 // The trailing bars close 1/25 and 1/50 of the gap each step. For example, with a
@@ -160,7 +160,7 @@ public class PhaseControl : ManagerBase<PhaseControl>
         else
         {
             title_TXT.text = TextManager.Instance.GetTextBySystem(-(CurrentDataHub.Instance.nowPhase + 100));
-            barWhite.fillAmount = (float)CurrentDataHub.Instance.totalBook / (float)maxCount;
+            barWhite.fillAmount = CurrentDataHub.Instance.totalBook / maxCount;
             if (!marisaA.enabled) { marisaA.enabled = true; }
             if (marisaB.enabled) { marisaB.enabled = false; }
             if (marisaC.enabled) { marisaC.enabled = false; }
