@@ -36,38 +36,38 @@ public class JsonManager : ManagerBase<JsonManager>
     {
         // Both branches load each file when it exists and otherwise write and load defaults, so
         // after this all three *_JD fields are filled.
-        if (!Directory.Exists(Application.dataPath + "/MrsF"))
+        if (!Directory.Exists(Application.dataPath + ConstData.dataPath_CreateFle))
         {
-            Directory.CreateDirectory(Application.dataPath + "/MrsF");
+            Directory.CreateDirectory(Application.dataPath + ConstData.dataPath_CreateFle);
 
 
-            if (File.Exists(Application.dataPath + "/MrsF/sz.ms"))
+            if (File.Exists(Application.dataPath + ConstData.dataPath_setting))
                 LoadSettingData();
             else
                 ResetSettingData();
 
-            if (File.Exists(Application.dataPath + "/MrsF/wj.ms"))
+            if (File.Exists(Application.dataPath + ConstData.dataPath_file))
                 LoadFileData();
             else
                 ResetFileAData();
 
-            if (File.Exists(Application.dataPath + "/MrsF/jl.ms"))
+            if (File.Exists(Application.dataPath + ConstData.dataPath_rc))
                 LoadRecord();
             else
                 ResetRecord();
         }
         else
         {
-            if (File.Exists(Application.dataPath + "/MrsF/sz.ms"))
+            if (File.Exists(Application.dataPath + ConstData.dataPath_setting))
                 LoadSettingData();
             else
                 ResetSettingData();
 
-            if (File.Exists(Application.dataPath + "/MrsF/wj.ms"))
+            if (File.Exists(Application.dataPath + ConstData.dataPath_file))
                 LoadFileData();
             else
                 ResetFileAData();
-            if (File.Exists(Application.dataPath + "/MrsF/jl.ms"))
+            if (File.Exists(Application.dataPath + ConstData.dataPath_rc))
                 LoadRecord();
             else
                 ResetRecord();
@@ -103,7 +103,7 @@ public class JsonManager : ManagerBase<JsonManager>
 
             // The writer opens and truncates the file at once; it is closed only inside the length
             // check.
-            StreamWriter w = new StreamWriter(Application.dataPath + "/MrsF/sz.ms");
+            StreamWriter w = new StreamWriter(Application.dataPath + ConstData.dataPath_setting);
             string _str = JsonMapper.ToJson(_sD_JD);
             if (_str.Length > 10)
             {
@@ -145,7 +145,7 @@ public class JsonManager : ManagerBase<JsonManager>
         _sD_JD[14] = 1;
         _sD_JD[15] = 0; //第15位为全屏 1- 是  0- 否
         _sD_JD[17] = 1;
-        string _sAd = Application.dataPath + "/MrsF/sz.ms";
+        string _sAd = Application.dataPath + ConstData.dataPath_setting;
         StreamWriter w = new StreamWriter(_sAd);
         string _str = JsonMapper.ToJson(_sD_JD);
         if (_str.Length > 10)
@@ -169,7 +169,7 @@ public class JsonManager : ManagerBase<JsonManager>
     private void LoadSettingData()
     {
         StreamReader r =
-            new StreamReader(Application.dataPath + "/MrsF/sz.ms");
+            new StreamReader(Application.dataPath + ConstData.dataPath_setting);
         string _str = r.ReadToEnd();
         r.Close();
         settingDataSource_JD = JsonMapper.ToObject(_str);
@@ -317,7 +317,7 @@ public class JsonManager : ManagerBase<JsonManager>
                 }
             }
 
-            StreamWriter w = new StreamWriter(Application.dataPath + "/MrsF/wj.ms");
+            StreamWriter w = new StreamWriter(Application.dataPath + ConstData.dataPath_file);
             string _str = JsonMapper.ToJson(_fD_JD);
             if (_str.Length > 10)
             {
@@ -364,7 +364,7 @@ public class JsonManager : ManagerBase<JsonManager>
             _fD_JD[i.ToString()] = 0;
         }
 
-        string _fwA = Application.dataPath + "/MrsF/wj.ms";
+        string _fwA = Application.dataPath + ConstData.dataPath_file;
         StreamWriter w = new StreamWriter(_fwA);
         string _str = JsonMapper.ToJson(_fD_JD);
         if (_str.Length > 10)
@@ -387,7 +387,7 @@ public class JsonManager : ManagerBase<JsonManager>
 
     private void LoadFileData()
     {
-        StreamReader r = new StreamReader(Application.dataPath + "/MrsF/wj.ms");
+        StreamReader r = new StreamReader(Application.dataPath + ConstData.dataPath_file);
         string _str = r.ReadToEnd();
         r.Close();
         fileDataSource_JD = JsonMapper.ToObject(_str);
@@ -412,7 +412,7 @@ public class JsonManager : ManagerBase<JsonManager>
                     _rD_JD[i] = 0;
             }
 
-            StreamWriter w = new StreamWriter(Application.dataPath + "/MrsF/jl.ms");
+            StreamWriter w = new StreamWriter(Application.dataPath + ConstData.dataPath_rc);
             string _str = JsonMapper.ToJson(_rD_JD);
 
             if (_str.Length > 10)
@@ -438,7 +438,7 @@ public class JsonManager : ManagerBase<JsonManager>
             _rD_JD[i] = 0;
         }
 
-        string _rAd = Application.dataPath + "/MrsF/jl.ms";
+        string _rAd = Application.dataPath + ConstData.dataPath_rc;
         StreamWriter w = new StreamWriter(_rAd);
         string _str = JsonMapper.ToJson(_rD_JD);
         if (_str.Length > 10)
@@ -460,7 +460,7 @@ public class JsonManager : ManagerBase<JsonManager>
 
     private void LoadRecord()
     {
-        StreamReader r = new StreamReader(Application.dataPath + "/MrsF/jl.ms");
+        StreamReader r = new StreamReader(Application.dataPath + ConstData.dataPath_rc);
         string _str = r.ReadToEnd();
         r.Close();
         recordDataSource_JD = JsonMapper.ToObject(_str);
