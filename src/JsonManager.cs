@@ -145,8 +145,8 @@ public class JsonManager : ManagerBase<JsonManager>
         _sD_JD[14] = 1;
         _sD_JD[15] = 0; //第15位为全屏 1- 是  0- 否
         _sD_JD[17] = 1;
-        string _sAd = Application.dataPath + ConstData.dataPath_setting;
-        StreamWriter w = new StreamWriter(_sAd);
+        string settingPath = Application.dataPath + ConstData.dataPath_setting;
+        StreamWriter w = new StreamWriter(settingPath);
         string _str = JsonMapper.ToJson(_sD_JD);
         if (_str.Length > 10)
         {
@@ -158,7 +158,7 @@ public class JsonManager : ManagerBase<JsonManager>
 
         // The defaults are read back from disk so they reach memory in the same form as a loaded
         // file.
-        StreamReader r = new StreamReader(_sAd);
+        StreamReader r = new StreamReader(settingPath);
 
         string _readStr = r.ReadToEnd();
 
@@ -364,8 +364,8 @@ public class JsonManager : ManagerBase<JsonManager>
             _fD_JD[i.ToString()] = 0;
         }
 
-        string _fwA = Application.dataPath + ConstData.dataPath_file;
-        StreamWriter w = new StreamWriter(_fwA);
+        string filePath = Application.dataPath + ConstData.dataPath_file;
+        StreamWriter w = new StreamWriter(filePath);
         string _str = JsonMapper.ToJson(_fD_JD);
         if (_str.Length > 10)
         {
@@ -375,7 +375,7 @@ public class JsonManager : ManagerBase<JsonManager>
             w.Dispose();
         }
 
-        StreamReader r = new StreamReader(_fwA);
+        StreamReader r = new StreamReader(filePath);
 
 
         string _readStr = r.ReadToEnd();
@@ -438,8 +438,8 @@ public class JsonManager : ManagerBase<JsonManager>
             _rD_JD[i] = 0;
         }
 
-        string _rAd = Application.dataPath + ConstData.dataPath_rc;
-        StreamWriter w = new StreamWriter(_rAd);
+        string recordPath = Application.dataPath + ConstData.dataPath_rc;
+        StreamWriter w = new StreamWriter(recordPath);
         string _str = JsonMapper.ToJson(_rD_JD);
         if (_str.Length > 10)
         {
@@ -449,7 +449,7 @@ public class JsonManager : ManagerBase<JsonManager>
             w.Dispose();
         }
 
-        StreamReader r = new StreamReader(_rAd);
+        StreamReader r = new StreamReader(recordPath);
 
 
         string _readStr = r.ReadToEnd();
