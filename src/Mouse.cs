@@ -7,7 +7,7 @@ using UnityEngine;
 public class Mouse : ManagerBase<Mouse>
 {
 
-    private int unlocklTime;
+    private int unlockTime;
     private Animator myAni;
     private Animator myAni2;
 
@@ -16,7 +16,7 @@ public class Mouse : ManagerBase<Mouse>
         base.Awake();       
         // Counts down in fixed steps, about 0.4 s at the default 50 Hz, before the saved cursor
         // choice is applied and scaling starts.
-        unlocklTime = 20;
+        unlockTime = 20;
         myAni = transform.GetChild(0).GetChild(0).GetComponent<Animator>();
         myAni2 = transform.GetChild(1).GetComponent<Animator>();
     }
@@ -43,13 +43,13 @@ public class Mouse : ManagerBase<Mouse>
 
     private void FixedUpdate()
     {
-        if(unlocklTime > 0)
+        if(unlockTime > 0)
         {
-            unlocklTime--;
+            unlockTime--;
         }
         // Fires once, on the step the countdown reaches 1; on the next step it reaches 0 and
         // ChangeSize runs from then on.
-        if (unlocklTime == 1)
+        if (unlockTime == 1)
         {
             if(GameManager.Instance.settingDic[9] > 0)
             {
@@ -60,7 +60,7 @@ public class Mouse : ManagerBase<Mouse>
                 ChangeMouse(0);
             }
         }
-        if (unlocklTime <= 0)
+        if (unlockTime <= 0)
         {
             ChangeSize();
         }
@@ -70,9 +70,9 @@ public class Mouse : ManagerBase<Mouse>
     /// 0 uses the system cursor, 1 shows child 0 and 2 shows child 1; any other value changes
     /// nothing.
     /// </summary>
-    public void ChangeMouse(int tpp)
+    public void ChangeMouse(int cursorType)
     {
-        switch (tpp)
+        switch (cursorType)
         {
             case 0:
                 Cursor.visible = true;

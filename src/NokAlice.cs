@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class NokAlice : MonoBehaviour
 {
-    private SpriteRenderer mySP,sahdowSP;
+    private SpriteRenderer mySP,shadowSP;
     private Animator myAni;
 
     private int waitTime;
@@ -10,7 +10,7 @@ public class NokAlice : MonoBehaviour
     private void Awake()
     {
         mySP = transform.GetComponent<SpriteRenderer>();
-        sahdowSP = transform.GetChild(0).GetComponent<SpriteRenderer>();
+        shadowSP = transform.GetChild(0).GetComponent<SpriteRenderer>();
         myAni = transform.GetComponent<Animator>();
     }
 
@@ -42,7 +42,7 @@ public class NokAlice : MonoBehaviour
     public void Show()
     {
         mySP.enabled = true;
-        sahdowSP.enabled = true;
+        shadowSP.enabled = true;
         myAni.enabled = true;
         // Restarts the entrance countdown; calling Show again while visible replays the effects
         // and dialogue.
@@ -52,7 +52,7 @@ public class NokAlice : MonoBehaviour
     public void Hide()
     {
         mySP.enabled =false;
-        sahdowSP.enabled = false;
+        shadowSP.enabled = false;
         myAni.enabled = false;
     }
 }
