@@ -82,33 +82,33 @@ public class House : MonoBehaviour
 	}
 
 
-	public void BeHitWait(float tm, int ct)
+	public void BeHitWait(float delay, int damage)
 	{
-		StartCoroutine(WaitHit(tm, ct));
+		StartCoroutine(WaitHit(delay, damage));
 	}
 
-	IEnumerator WaitHit(float tm, int ct)
+	IEnumerator WaitHit(float delay, int damage)
 	{
-		yield return new WaitForSeconds(tm);
+		yield return new WaitForSeconds(delay);
 		// A delayed hit is dropped if the battle ended during the wait.
 		if (ManagerBase<CurrentDataHub>.Instance.isBattle && !ManagerBase<GameManager>.Instance.isOver)
 		{
-			BeHit(ct);
+			BeHit(damage);
 		}
 	}
 	
-	public void BeHit(int ct)
+	public void BeHit(int damage)
     	{
     		if (!ManagerBase<GameManager>.Instance.isOver && ManagerBase<CurrentDataHub>.Instance.isBattle)
     		{
     			myAni.SetTrigger("beHit");
-    			int realCT = ct;
+    			int realDamage = damage;
 
     			// A one-time +100 bonus on the first hit after ResetFirst. nekoClick = 1 stops it
     			// from repeating.
     			if (isFirst &&  ManagerBase<CurrentDataHub>.Instance.CheckMeeting(201) && ManagerBase<CurrentDataHub>.Instance.nekoClick <= 0)
     			{
-    				realCT += 100;
+    				realDamage += 100;
     				ManagerBase<CurrentDataHub>.Instance.nekoClick = 1;
     			}
     		
@@ -119,12 +119,12 @@ public class House : MonoBehaviour
     			damageRate = ManagerBase<CurrentDataHub>.Instance.GetDamageRate();
     			// Damage is scaled by the rate and rounded up, so any nonzero hit costs at least
     			// 1.
-    			realCT = ToolManager.FloatToInt_ByUp(realCT * damageRate);
+    			realDamage = ToolManager.FloatToInt_ByUp(realDamage * damageRate);
     			
     			if (!ManagerBase<Rocket>.Instance.CheckRocket() && ManagerBase<CurrentDataHub>.Instance.retreatShowTime <= 0)
     			{
     				// No damage is taken while the rocket is active or during the retreat display.
-    				ManagerBase<CurrentDataHub>.Instance.DownBook(realCT);
+    				ManagerBase<CurrentDataHub>.Instance.DownBook(realDamage);
     			}
     			// The first-hit flag clears even when the damage was skipped.
     			isFirst = false;
@@ -133,21 +133,21 @@ public class House : MonoBehaviour
 
 	private void SettlementBuff()// 结算 buff 伤害
 	{
-		int tt = 0;
+		int buffDamage = 0;
 		// Buff 0 adds 1 and buff 1 adds 2, so both together deal 3 per settlement.
 		if (ManagerBase<CurrentDataHub>.Instance.CheckBuff(0))
 		{
-			tt++;
+			buffDamage++;
 		}
 
 		if (ManagerBase<CurrentDataHub>.Instance.CheckBuff(1))
 		{
-			tt += 2;
+			buffDamage += 2;
 		}
 
-		if (tt > 0)
+		if (buffDamage > 0)
 		{
-			BeHit(tt);
+			BeHit(buffDamage);
 		}
 	}
 
