@@ -73,10 +73,10 @@ public class Marisa : MonoBehaviour
 
 	private void OneTimeCheck()
 	{
-		bool ch = true;
+		bool attacksUnlocked = true;
 		if (ManagerBase<CurrentDataHub>.Instance.CheckRecord(10) <= 0)
 		{
-			ch = false;
+			attacksUnlocked = false;
 		}
 
 		sparkTime = 20;
@@ -126,7 +126,7 @@ public class Marisa : MonoBehaviour
 
 		// Attack counters advance only while not waiting, not dizzy, and with record 10 set;
 		// otherwise the attacks pause.
-		if (atkWait <= 0 && !(ManagerBase<CurrentDataHub>.Instance.dizzTime > 0) && ch)
+		if (atkWait <= 0 && !(ManagerBase<CurrentDataHub>.Instance.dizzTime > 0) && attacksUnlocked)
 		{
 			if (masterSparkCheck >= sparkTime)
 			{
@@ -178,8 +178,8 @@ public class Marisa : MonoBehaviour
 			{
 				starCheck = 0;
 				// The star count grows with phase: 8 + phase waves, spaced 0.05 s apart.
-				int start = (8 + ManagerBase<CurrentDataHub>.Instance.nowPhase);
-				for (int j = 0; j < start; j++)
+				int waveCount = (8 + ManagerBase<CurrentDataHub>.Instance.nowPhase);
+				for (int j = 0; j < waveCount; j++)
 				{
 					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(j * 0.05f, 5221, gameObject, 2, 1, 2f,
 						Random.Range(2f, 4f), true, false, transform.position, Vector3.up, Random.Range(0, 360));
