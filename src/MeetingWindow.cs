@@ -50,12 +50,12 @@ public class MeetingWindow:ManagerBase<MeetingWindow>
         // CheckRecord(2) is above zero.
         if (Input.GetMouseButtonDown(1) || Input.GetKeyDown(KeyCode.Escape))
         {
-            bool flag = true;
+            bool meetingGuideRead = true;
             if (ManagerBase<CurrentDataHub>.Instance.CheckRecord(2) <= 0)
             {
-                flag = false;
+                meetingGuideRead = false;
             }
-            if (CheckOpen() && flag)
+            if (CheckOpen() && meetingGuideRead)
             {
                 BeClosed();
             }
@@ -69,12 +69,12 @@ public class MeetingWindow:ManagerBase<MeetingWindow>
             !ManagerBase<Rocket>.Instance.CheckRocket() &&
             !ManagerBase<GuideManager>.Instance.CheckOpen())//人物图鉴开启时不能开启该菜单
         {
-            bool flag = true;
+            bool meetingGuideRead = true;
             if (ManagerBase<CurrentDataHub>.Instance.CheckRecord(2) <= 0)
             {
-                flag = false;
+                meetingGuideRead = false;
             }
-            if (Input.GetKeyDown(KeyCode.Tab) && flag)
+            if (Input.GetKeyDown(KeyCode.Tab) && meetingGuideRead)
             {
                 if (!CheckOpen())
                 {
@@ -466,8 +466,8 @@ public class MeetingWindow:ManagerBase<MeetingWindow>
     /// <summary>
     /// 选中会议事项
     /// </summary>
-    /// <param name="idd"></param>
-    private void MeetingClick(int idd)
+    /// <param name="meetingID"></param>
+    private void MeetingClick(int meetingID)
     {
         // Options cannot be changed during a battle.
         if (!ManagerBase<CurrentDataHub>.Instance.isBattle)
@@ -475,16 +475,16 @@ public class MeetingWindow:ManagerBase<MeetingWindow>
             // Clicking an option that is already chosen removes it, which gives its cost back.
             // Choosing a new option needs enough points left, or nothing happens. When the points
             // left equal the cost exactly, the option is still allowed.
-            if (ManagerBase<CurrentDataHub>.Instance.CheckMeeting(idd))
+            if (ManagerBase<CurrentDataHub>.Instance.CheckMeeting(meetingID))
             {
-                ManagerBase<CurrentDataHub>.Instance.MeetingRemove(idd);
+                ManagerBase<CurrentDataHub>.Instance.MeetingRemove(meetingID);
             }
             else
             {
-                int i = ManagerBase<DataHub>.Instance.GetMeetingCost(idd);
-                if (ManagerBase<CurrentDataHub>.Instance.totalPhase - totalPoint >= i)
+                int cost = ManagerBase<DataHub>.Instance.GetMeetingCost(meetingID);
+                if (ManagerBase<CurrentDataHub>.Instance.totalPhase - totalPoint >= cost)
                 {
-                    ManagerBase<CurrentDataHub>.Instance.MeetingGet(idd);
+                    ManagerBase<CurrentDataHub>.Instance.MeetingGet(meetingID);
                 }
             }
             RefreshPoint();
@@ -538,23 +538,23 @@ public class MeetingWindow:ManagerBase<MeetingWindow>
         {
             // The id is copied into a local variable inside the loop, so each lambda keeps its own
             // id and not the final value of i.
-            int tmp = 200 + i;
-            window.transform.GetChild(1).GetChild(i).GetComponent<Button>().onClick.AddListener(() => { MeetingClick(tmp); });
+            int meetingID = 200 + i;
+            window.transform.GetChild(1).GetChild(i).GetComponent<Button>().onClick.AddListener(() => { MeetingClick(meetingID); });
         }
         for (int i = 0; i < window.transform.GetChild(2).childCount; i++)
         {
-            int tmp = 200 + i + 6;
-            window.transform.GetChild(2).GetChild(i).GetComponent<Button>().onClick.AddListener(() => { MeetingClick(tmp); });
+            int meetingID = 200 + i + 6;
+            window.transform.GetChild(2).GetChild(i).GetComponent<Button>().onClick.AddListener(() => { MeetingClick(meetingID); });
         }
         for (int i = 0; i < window.transform.GetChild(3).childCount; i++)
         {
-            int tmp = 200 + i + 6 + 9;
-            window.transform.GetChild(3).GetChild(i).GetComponent<Button>().onClick.AddListener(() => { MeetingClick(tmp); });
+            int meetingID = 200 + i + 6 + 9;
+            window.transform.GetChild(3).GetChild(i).GetComponent<Button>().onClick.AddListener(() => { MeetingClick(meetingID); });
         }
         for (int i = 0; i < window.transform.GetChild(4).childCount; i++)
         {
-            int tmp = 200 + i + 6 + 9 + 8;
-            window.transform.GetChild(4).GetChild(i).GetComponent<Button>().onClick.AddListener(() => { MeetingClick(tmp); });
+            int meetingID = 200 + i + 6 + 9 + 8;
+            window.transform.GetChild(4).GetChild(i).GetComponent<Button>().onClick.AddListener(() => { MeetingClick(meetingID); });
         }
         totalPoint = 0;
     }
@@ -566,12 +566,12 @@ public class MeetingWindow:ManagerBase<MeetingWindow>
     {
         // Starting a battle needs the same CheckRecord(2) condition that the close key and Tab
         // use.
-        bool flag = true;
+        bool meetingGuideRead = true;
         if (ManagerBase<CurrentDataHub>.Instance.CheckRecord(2) <= 0)
         {
-            flag = false;
+            meetingGuideRead = false;
         }
-        if (flag)
+        if (meetingGuideRead)
         {
             ManagerBase<TerrainManager>.Instance.GoToBattle();
             BeClosed();
