@@ -249,8 +249,7 @@ public class Marisa : MonoBehaviour
 		// This runs on every check, even while attacks are paused.
 		if (ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(432) > 0)
 		{
-			int addBook = ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(432)*100;
-			ManagerBase<CurrentDataHub>.Instance.DownBook(addBook);
+			ManagerBase<CurrentDataHub>.Instance.DownBook(ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(432)*100);
 		}
 	}
 

@@ -102,8 +102,7 @@ public class MeetingWindow:ManagerBase<MeetingWindow>
             }
             if (dollList.transform.GetChild(0).GetComponent<Image>().color.a < 1f)
             {
-                Image bt = dollList.transform.GetChild(0).GetComponent<Image>();
-                bt.color += new Color(0f, 0f, 0f, 0.04f);
+                dollList.transform.GetChild(0).GetComponent<Image>().color += new Color(0f, 0f, 0f, 0.04f);
             }
 
             // The other pieces wait until waitTime has fallen to 50, which is after child 0 has
@@ -119,8 +118,7 @@ public class MeetingWindow:ManagerBase<MeetingWindow>
                 }
                 if (dollList.transform.GetChild(1).GetComponent<Image>().color.a < 1f)
                 {
-                    Image bt = dollList.transform.GetChild(1).GetComponent<Image>();
-                    bt.color += new Color(0f, 0f, 0f, 0.02f);
+                    dollList.transform.GetChild(1).GetComponent<Image>().color += new Color(0f, 0f, 0f, 0.02f);
                 }
 
                 if (dollList.transform.GetChild(2).GetComponent<RectTransform>().anchoredPosition3D.y < 0f)
@@ -131,8 +129,7 @@ public class MeetingWindow:ManagerBase<MeetingWindow>
                 }
                 if (dollList.transform.GetChild(2).GetComponent<Image>().color.a < 1f)
                 {
-                    Image bt = dollList.transform.GetChild(2).GetComponent<Image>();
-                    bt.color += new Color(0f, 0f, 0f, 0.02f);
+                    dollList.transform.GetChild(2).GetComponent<Image>().color += new Color(0f, 0f, 0f, 0.02f);
                 }
 
                 // Child 3 starts above 0, at (300, 300), so this test is > 0 instead of < 0. It
@@ -143,16 +140,14 @@ public class MeetingWindow:ManagerBase<MeetingWindow>
                 }
                 if (dollList.transform.GetChild(3).GetComponent<Image>().color.a < 1f)
                 {
-                    Image bt = dollList.transform.GetChild(3).GetComponent<Image>();
-                    bt.color += new Color(0f, 0f, 0f, 0.02f);
+                    dollList.transform.GetChild(3).GetComponent<Image>().color += new Color(0f, 0f, 0f, 0.02f);
                 }
 
                 for (int i = 0; i < window.transform.GetChild(1).childCount; i++)
                 {
                     if (window.transform.GetChild(1).GetChild(i).GetComponent<Image>().color.a < 1f)
                     {
-                        Image bt = window.transform.GetChild(1).GetChild(i).GetComponent<Image>();
-                        bt.color += new Color(0f, 0f, 0f, 0.02f);
+                        window.transform.GetChild(1).GetChild(i).GetComponent<Image>().color += new Color(0f, 0f, 0f, 0.02f);
                     }
                 }
 
@@ -160,8 +155,7 @@ public class MeetingWindow:ManagerBase<MeetingWindow>
                 {
                     if (window.transform.GetChild(2).GetChild(i).GetComponent<Image>().color.a < 1f)
                     {
-                        Image bt = window.transform.GetChild(2).GetChild(i).GetComponent<Image>();
-                        bt.color += new Color(0f, 0f, 0f, 0.02f);
+                        window.transform.GetChild(2).GetChild(i).GetComponent<Image>().color += new Color(0f, 0f, 0f, 0.02f);
                     }
                 }
 
@@ -169,8 +163,7 @@ public class MeetingWindow:ManagerBase<MeetingWindow>
                 {
                     if (window.transform.GetChild(3).GetChild(i).GetComponent<Image>().color.a < 1f)
                     {
-                        Image bt = window.transform.GetChild(3).GetChild(i).GetComponent<Image>();
-                        bt.color += new Color(0f, 0f, 0f, 0.02f);
+                        window.transform.GetChild(3).GetChild(i).GetComponent<Image>().color += new Color(0f, 0f, 0f, 0.02f);
                     }
                 }
 
@@ -178,19 +171,16 @@ public class MeetingWindow:ManagerBase<MeetingWindow>
                 {
                     if (window.transform.GetChild(4).GetChild(i).GetComponent<Image>().color.a < 1f)
                     {
-                        Image bt = window.transform.GetChild(4).GetChild(i).GetComponent<Image>();
-                        bt.color += new Color(0f, 0f, 0f, 0.02f);
+                        window.transform.GetChild(4).GetChild(i).GetComponent<Image>().color += new Color(0f, 0f, 0f, 0.02f);
                     }
                 }
 
                 {
-                    Text bt = nowPoint_TXT;
-                    bt.color += new Color(0f, 0f, 0f, 0.02f);
+                    nowPoint_TXT.color += new Color(0f, 0f, 0f, 0.02f);
                 }
 
                 {
-                    Text bt = record_TXT;
-                    bt.color += new Color(0f, 0f, 0f, 0.02f);
+                    record_TXT.color += new Color(0f, 0f, 0f, 0.02f);
                 }
             }
 
@@ -222,8 +212,7 @@ public class MeetingWindow:ManagerBase<MeetingWindow>
         }
         else if (window.transform.GetChild(5).GetComponent<Image>().color.a < 1f)
         {
-            Image bt = window.transform.GetChild(5).GetComponent<Image>();
-            bt.color += new Color(0f, 0f, 0f, 0.02f);
+            window.transform.GetChild(5).GetComponent<Image>().color += new Color(0f, 0f, 0f, 0.02f);
         }
         else
         {
