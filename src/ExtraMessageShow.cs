@@ -14,10 +14,10 @@ public class ExtraMessageShow : MonoBehaviour, IPointerEnterHandler, IPointerExi
     /// <summary>
     /// Lets pooled or reused UI items point the same trigger at a new ID.
     /// </summary>
-    public void ResetData(int iddd, int tp)
+    public void ResetData(int newID, int newType)
     {
-        myID = iddd;
-        myType = tp;
+        myID = newID;
+        myType = newType;
     }
 
     public void OpenTheEXMessageWindow()

@@ -213,9 +213,9 @@ public class FoodMeta : MonoBehaviour
         }
     }
 
-    public void ResetAll(int type, Vector3 ps, bool isLt)
+    public void ResetAll(int type, Vector3 pos, bool toLeft)
     {
-        isOK = false; foodType = type; this.transform.position = ps;isLeft = isLt;
+        isOK = false; foodType = type; this.transform.position = pos;isLeft = toLeft;
         // 500 fixed steps is 10 seconds at the default 50 Hz step.
         keepTime = 500;
         for(int i = 0; i < transform.childCount; i++)

@@ -83,9 +83,9 @@ public class GameManager : ManagerBase<GameManager>
         return isBattle;
     }
 
-    public void ChangeBattle(bool isOK)
+    public void ChangeBattle(bool inBattle)
     {
-        isBattle = isOK;
+        isBattle = inBattle;
     }
 
     public int Language()

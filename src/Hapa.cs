@@ -85,9 +85,9 @@ public class Hapa : MonoBehaviour
 		Huishou();
 	}
 
-	public void ResetAll(Vector3 ps)
+	public void ResetAll(Vector3 pos)
 	{
-		transform.position = ps;
+		transform.position = pos;
 		randomOffset = Random.Range(0f, 1000f);
 		
 		lifeTime = 0;

@@ -40,17 +40,17 @@ public class JumpShow : MonoBehaviour
         }
     }
 
-    public void BeOpened(GameObject tgt, bool isFlow, int color, string contet)
+    public void BeOpened(GameObject tgt, bool follow, int color, string content)
     {
         target = tgt;
-        isFollow = isFlow;
+        isFollow = follow;
         // Assigning parent keeps the world scale, so the local scales are reset to 1 afterwards.
         transform.parent = ManagerBase<GameManager>.Instance.CanvasFX.transform;
         transform.localScale = new Vector3(1, 1, 1);
         transform.GetChild(0).localScale = new Vector3(1, 1, 1);
         transform.position = Camera.main.WorldToScreenPoint(target.transform.position + new Vector3(0, 0.2f,0))
             + new Vector3(0, flySpeed*duration, 0);
-        GetComponent<Text>().text = contet;
+        GetComponent<Text>().text = content;
         duration = 0;
     } 
 

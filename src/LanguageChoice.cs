@@ -5,12 +5,12 @@ public class LanguageChoice : MonoBehaviour
 {
     private void Awake()
     {
-        // Needs at least nine Button children. ii gives each listener its own index, since the for
+        // Needs at least nine Button children. choice gives each listener its own index, since the for
         // variable is shared across iterations.
         for (int i = 0; i < 9; i++)
         {
-            int ii = i;
-            transform.GetChild(i).GetComponent<Button>().onClick.AddListener(()=> GetLanguage(ii));
+            int choice = i;
+            transform.GetChild(i).GetComponent<Button>().onClick.AddListener(()=> GetLanguage(choice));
         }
     }
 
@@ -22,11 +22,11 @@ public class LanguageChoice : MonoBehaviour
         }
     }
 
-    private void GetLanguage(int iddd)
+    private void GetLanguage(int languageIndex)
     {
         // Setting 14 holds the language index. The F2 help texts refresh last so they use the new
         // choice.
-        ManagerBase<GameManager>.Instance.settingDic[14] = iddd;
+        ManagerBase<GameManager>.Instance.settingDic[14] = languageIndex;
         ManagerBase<DataHub>.Instance.SaveSetting();
         ManagerBase<StartWindow>.Instance.Refresh();
         Close();

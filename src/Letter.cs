@@ -99,13 +99,13 @@ public class Letter : MonoBehaviour
 		}
 	}
 
-	public void ResetAll(int iddd, int spID, Vector3 ps)
+	public void ResetAll(int letterID, int spID, Vector3 pos)
 	{
-		id = iddd;
+		id = letterID;
 		specialID = spID;
 		overTime = 0;
 
-		transform.position = ps;
+		transform.position = pos;
 		isOK = true;
 		myAni.Play("Down");
 	}

@@ -13,9 +13,9 @@ public class PjShow : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
     /// <summary>
     /// Only the id is replaced; pos keeps its value from the Inspector.
     /// </summary>
-    public void ResetID(int idd)
+    public void ResetID(int newID)
     {
-        this.id = idd;
+        this.id = newID;
     }
 
     public void OnPointerEnter(PointerEventData eventData)
