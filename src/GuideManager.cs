@@ -13,7 +13,7 @@ public class GuideManager : ManagerBase<GuideManager>
     private Image myIMG;
     private Text myTXT;
 
-    private GameObject windw;
+    private GameObject window;
 
     private Button bt;
 
@@ -25,7 +25,7 @@ public class GuideManager : ManagerBase<GuideManager>
 
     public bool CheckOpen()
     {
-        return windw.activeSelf;
+        return window.activeSelf;
     }
 
     #endregion
@@ -39,8 +39,8 @@ public class GuideManager : ManagerBase<GuideManager>
         // Relies on the prefab layout: child 0 is the window, its child 0 holds the text and its
         // child 1 the close button.
         myTXT = transform.GetChild(0).GetChild(0).GetComponent<Text>();
-        windw = transform.GetChild(0).gameObject;
-        bt = windw.transform.GetChild(1).GetComponent<Button>();
+        window = transform.GetChild(0).gameObject;
+        bt = window.transform.GetChild(1).GetComponent<Button>();
         bt.onClick.AddListener(() => { Close(); });
         waitTim = 0;
         bt.interactable = false;
@@ -73,7 +73,7 @@ public class GuideManager : ManagerBase<GuideManager>
     {
         bt.interactable = false;
         talkID = tkID;
-        windw.SetActive(true);
+        window.SetActive(true);
         myIMG.enabled = true;
         myTXT.text = ManagerBase<TextManager>.Instance.GetTextByTalk(talkID);
         // About 49 fixed steps, roughly one second at the default 0.02 s step, before the hint can
@@ -92,7 +92,7 @@ public class GuideManager : ManagerBase<GuideManager>
     {
         bt.interactable = false;
         talkID = tkID;
-        windw.SetActive(true);
+        window.SetActive(true);
         myIMG.enabled = true;
         myTXT.text = mTxt;
         waitTim = 49;
@@ -103,7 +103,7 @@ public class GuideManager : ManagerBase<GuideManager>
         bt.interactable = false;
         // -10 matches no case in Close, so closing an unlock notice records and chains nothing.
         talkID = -10;
-        windw.SetActive(true);
+        window.SetActive(true);
 
         myIMG.enabled = true;
         myTXT.text = ToolManager.StringSplicing(
@@ -139,7 +139,7 @@ public class GuideManager : ManagerBase<GuideManager>
     {
         bt.interactable = false;
         myIMG.enabled = false;
-        windw.SetActive(false);
+        window.SetActive(false);
         // Chains that end in a record: 3 to 4, 6 to 7, 8 to 9, 12 to 13, 16 to 17, 18 to 19 to 20
         // to 21. The chain -7 to -8 to -9 records nothing. Record IDs rise from 1 to 14 along the
         // tutorial.

@@ -13,7 +13,7 @@ public class HPBar : MonoBehaviour
     /// The bar sits 0.6 world units below kkr before screen conversion.
     /// </summary>
     Vector3 offset = new Vector3(0, -0.6f, 0);
-    Vector3 hide = new Vector3(-999, -999, 0);
+    Vector3 hidePos = new Vector3(-999, -999, 0);
     private void Awake()
     {
         myRec = transform.GetComponent<RectTransform>();
@@ -37,7 +37,7 @@ public class HPBar : MonoBehaviour
         }
         else
         {
-            myRec.transform.position = hide;
+            myRec.transform.position = hidePos;
         }
     }
 }

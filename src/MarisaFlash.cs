@@ -10,7 +10,7 @@ public class MarisaFlash : ManagerBase<MarisaFlash>
     GameObject lightt;
     Image lightt_IMG;
     GameObject blackMaku1;
-    RectTransform blackMaku_Rec;
+    RectTransform blackMaku1_Rec;
     GameObject blackMaku2;
     RectTransform blackMaku2_Rec;
     GameObject marisa;
@@ -26,7 +26,7 @@ public class MarisaFlash : ManagerBase<MarisaFlash>
         lightt_IMG = lightt.transform.GetComponent<Image>();
         blackMaku1 = transform.GetChild(1).gameObject;
         blackMaku2 = transform.GetChild(2).gameObject;
-        blackMaku_Rec = blackMaku1.GetComponent<RectTransform>();
+        blackMaku1_Rec = blackMaku1.GetComponent<RectTransform>();
         blackMaku2_Rec = blackMaku2.GetComponent<RectTransform>();
         marisa = transform.GetChild(3).gameObject;
         marisa_IMG = marisa.GetComponent<Image>();
@@ -52,7 +52,7 @@ public class MarisaFlash : ManagerBase<MarisaFlash>
                 // Bars slide on steps 99..85: 15 × 40 = 600, covering their ±600 start.
                 if (tim >= 85)
                 {
-                    blackMaku_Rec.anchoredPosition3D -= new Vector3(0, 40, 0);
+                    blackMaku1_Rec.anchoredPosition3D -= new Vector3(0, 40, 0);
                     blackMaku2_Rec.anchoredPosition3D += new Vector3(0, 40, 0);
                 }
             }
@@ -68,7 +68,7 @@ public class MarisaFlash : ManagerBase<MarisaFlash>
             {
                 // Remaining steps move the bars back by 40 each and fade the light by 0.05, about
                 // 20 steps from full to clear.
-                blackMaku_Rec.anchoredPosition3D += new Vector3(0, 40, 0);
+                blackMaku1_Rec.anchoredPosition3D += new Vector3(0, 40, 0);
                 blackMaku2_Rec.anchoredPosition3D -= new Vector3(0, 40, 0);
                 if (lightt_IMG.color.a > 0)
                 {
@@ -99,7 +99,7 @@ public class MarisaFlash : ManagerBase<MarisaFlash>
         myAni.Play("Idle");
         tim = 100;
         lightt_IMG.color = Color.white;
-        blackMaku_Rec.anchoredPosition3D = new Vector3(0,600,0);
+        blackMaku1_Rec.anchoredPosition3D = new Vector3(0,600,0);
         blackMaku2_Rec.anchoredPosition3D = new Vector3(0,-600,0);
         _glowMaterial.SetFloat("_Brightness", 10f);
         _glowMaterial.SetFloat("_BlurRadius", 9f);

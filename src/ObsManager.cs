@@ -15,7 +15,7 @@ public class ObsManager : ManagerBase<ObsManager>
     /// The dialog is hidden by moving it far off screen rather than deactivating it, so its buttons
     /// keep their listeners.
     /// </summary>
-    private Vector3 rangePos = new Vector3(99999, 99999, 0);
+    private Vector3 hidePos = new Vector3(99999, 99999, 0);
 
     protected override void Awake()
     {
@@ -92,7 +92,7 @@ public class ObsManager : ManagerBase<ObsManager>
     public void NO()
     {
         tempObs = null;
-        myRec.anchoredPosition3D = rangePos;
+        myRec.anchoredPosition3D = hidePos;
     }
 
 
@@ -104,7 +104,7 @@ public class ObsManager : ManagerBase<ObsManager>
     {
         obsTarget = null;
         tempObs = null;
-        myRec.anchoredPosition3D = rangePos;
+        myRec.anchoredPosition3D = hidePos;
         for (int i = 0; i < ManagerBase<TerrainManager>.Instance.charaList_base.transform.childCount; i++)
         {
             ManagerBase<TerrainManager>.Instance.charaList_base.transform.GetChild(i).gameObject.SetActive(true);
