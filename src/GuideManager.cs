@@ -109,7 +109,7 @@ public class GuideManager : ManagerBase<GuideManager>
         myTXT.text = ToolManager.StringSplicing(
             ManagerBase<TextManager>.Instance.GetTextByTalk(-10),
             ManagerBase<TextManager>.Instance.AddColorForString(
-                ManagerBase<TextManager>.Instance.GetTextByItems(charaID), "<color=#FFFF00>"));
+                ManagerBase<TextManager>.Instance.GetTextByItems(charaID), ConstData.color_Huang));
         // Unlock notices use a shorter delay than normal hints.
         waitTim = 25;
         // Items 131 to 141 map to achievements 1 to 11, e.g. 135 to 5; item 142 maps to

@@ -63,7 +63,7 @@ public class GuideTips : ManagerBase<GuideTips>
             {
                 str = ToolManager.StringSplicing(str, "★",
                     ManagerBase<TextManager>.Instance.AddColorForString
-                    (ManagerBase<TextManager>.Instance.GetTextByTalk(-100), "<color=#7E7E7E>"),
+                    (ManagerBase<TextManager>.Instance.GetTextByTalk(-100), ConstData.color_Gay),
                     "\n");
             }
             else
@@ -78,7 +78,7 @@ public class GuideTips : ManagerBase<GuideTips>
             {
                 str = ToolManager.StringSplicing(str, "★",
                     ManagerBase<TextManager>.Instance.AddColorForString
-                    (ManagerBase<TextManager>.Instance.GetTextByTalk(-101), "<color=#7E7E7E>"),
+                    (ManagerBase<TextManager>.Instance.GetTextByTalk(-101), ConstData.color_Gay),
                     "\n");
             }
             else
@@ -93,7 +93,7 @@ public class GuideTips : ManagerBase<GuideTips>
             {
                 str = ToolManager.StringSplicing(str, "★",
                     ManagerBase<TextManager>.Instance.AddColorForString
-                    (ManagerBase<TextManager>.Instance.GetTextByTalk(-102), "<color=#7E7E7E>"),
+                    (ManagerBase<TextManager>.Instance.GetTextByTalk(-102), ConstData.color_Gay),
                     "\n");
             }
             else
@@ -108,7 +108,7 @@ public class GuideTips : ManagerBase<GuideTips>
             {
                 str = ToolManager.StringSplicing(str, "★",
                     ManagerBase<TextManager>.Instance.AddColorForString
-                    (ManagerBase<TextManager>.Instance.GetTextByTalk(-103), "<color=#7E7E7E>"),
+                    (ManagerBase<TextManager>.Instance.GetTextByTalk(-103), ConstData.color_Gay),
                     "\n");
             }
             else
@@ -123,7 +123,7 @@ public class GuideTips : ManagerBase<GuideTips>
             {
                 str = ToolManager.StringSplicing(str, "★",
                     ManagerBase<TextManager>.Instance.AddColorForString
-                    (ManagerBase<TextManager>.Instance.GetTextByTalk(-104), "<color=#7E7E7E>"),
+                    (ManagerBase<TextManager>.Instance.GetTextByTalk(-104), ConstData.color_Gay),
                     "\n");
             }
             else
@@ -138,7 +138,7 @@ public class GuideTips : ManagerBase<GuideTips>
             {
                 str = ToolManager.StringSplicing(str, "★",
                     ManagerBase<TextManager>.Instance.AddColorForString
-                    (ManagerBase<TextManager>.Instance.GetTextByTalk(-105), "<color=#7E7E7E>"),
+                    (ManagerBase<TextManager>.Instance.GetTextByTalk(-105), ConstData.color_Gay),
                     "\n");
             }
             else
@@ -153,7 +153,7 @@ public class GuideTips : ManagerBase<GuideTips>
             {
                 str = ToolManager.StringSplicing(str, "★",
                     ManagerBase<TextManager>.Instance.AddColorForString
-                    (ManagerBase<TextManager>.Instance.GetTextByTalk(-106), "<color=#7E7E7E>"),
+                    (ManagerBase<TextManager>.Instance.GetTextByTalk(-106), ConstData.color_Gay),
                     "\n");
             }
             else
@@ -169,7 +169,7 @@ public class GuideTips : ManagerBase<GuideTips>
             {
                 str = ToolManager.StringSplicing(str, "★",
                     ManagerBase<TextManager>.Instance.AddColorForString
-                    (ManagerBase<TextManager>.Instance.GetTextByTalk(-107), "<color=#7E7E7E>"),
+                    (ManagerBase<TextManager>.Instance.GetTextByTalk(-107), ConstData.color_Gay),
                     "\n");
             }
             else
@@ -184,7 +184,7 @@ public class GuideTips : ManagerBase<GuideTips>
             {
                 str = ToolManager.StringSplicing(str, "★",
                     ManagerBase<TextManager>.Instance.AddColorForString
-                    (ManagerBase<TextManager>.Instance.GetTextByTalk(-108), "<color=#7E7E7E>"),
+                    (ManagerBase<TextManager>.Instance.GetTextByTalk(-108), ConstData.color_Gay),
                     "\n");
             }
             else
