@@ -49,7 +49,7 @@ public class JsonManager : ManagerBase<JsonManager>
             if (File.Exists(Application.dataPath + ConstData.dataPath_file))
                 LoadFileData();
             else
-                ResetFileAData();
+                ResetFileData();
 
             if (File.Exists(Application.dataPath + ConstData.dataPath_rc))
                 LoadRecord();
@@ -66,7 +66,7 @@ public class JsonManager : ManagerBase<JsonManager>
             if (File.Exists(Application.dataPath + ConstData.dataPath_file))
                 LoadFileData();
             else
-                ResetFileAData();
+                ResetFileData();
             if (File.Exists(Application.dataPath + ConstData.dataPath_rc))
                 LoadRecord();
             else
@@ -335,7 +335,7 @@ public class JsonManager : ManagerBase<JsonManager>
     /// <summary>
     /// Also writes keys 500 to 599, which SaveFileData never writes, so a later save drops them.
     /// </summary>
-    private void ResetFileAData()
+    private void ResetFileData()
     {
         JsonData _fD_JD = new JsonData();
 
