@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.SceneManagement;
-using UnityEngine.UI;
 
 /// <summary>
 /// Central manager that starts every subsystem in a fixed order and holds global pause, battle and
@@ -85,9 +83,9 @@ public class GameManager : ManagerBase<GameManager>
         return isBattle;
     }
 
-    public void ChangeBattle(bool isOK)
+    public void ChangeBattle(bool inBattle)
     {
-        isBattle = isOK;
+        isBattle = inBattle;
     }
 
     public int Language()

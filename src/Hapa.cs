@@ -1,4 +1,3 @@
-using LitJson;
 using UnityEngine;
 
 public class Hapa : MonoBehaviour
@@ -86,9 +85,9 @@ public class Hapa : MonoBehaviour
 		Huishou();
 	}
 
-	public void ResetAll(Vector3 ps)
+	public void ResetAll(Vector3 pos)
 	{
-		transform.position = ps;
+		transform.position = pos;
 		randomOffset = Random.Range(0f, 1000f);
 		
 		lifeTime = 0;

@@ -36,38 +36,38 @@ public class JsonManager : ManagerBase<JsonManager>
     {
         // Both branches load each file when it exists and otherwise write and load defaults, so
         // after this all three *_JD fields are filled.
-        if (!Directory.Exists(Application.dataPath + "/MrsF"))
+        if (!Directory.Exists(Application.dataPath + ConstData.dataPath_CreateFle))
         {
-            Directory.CreateDirectory(Application.dataPath + "/MrsF");
+            Directory.CreateDirectory(Application.dataPath + ConstData.dataPath_CreateFle);
 
 
-            if (File.Exists(Application.dataPath + "/MrsF/sz.ms"))
+            if (File.Exists(Application.dataPath + ConstData.dataPath_setting))
                 LoadSettingData();
             else
                 ResetSettingData();
 
-            if (File.Exists(Application.dataPath + "/MrsF/wj.ms"))
+            if (File.Exists(Application.dataPath + ConstData.dataPath_file))
                 LoadFileData();
             else
-                ResetFileAData();
+                ResetFileData();
 
-            if (File.Exists(Application.dataPath + "/MrsF/jl.ms"))
+            if (File.Exists(Application.dataPath + ConstData.dataPath_rc))
                 LoadRecord();
             else
                 ResetRecord();
         }
         else
         {
-            if (File.Exists(Application.dataPath + "/MrsF/sz.ms"))
+            if (File.Exists(Application.dataPath + ConstData.dataPath_setting))
                 LoadSettingData();
             else
                 ResetSettingData();
 
-            if (File.Exists(Application.dataPath + "/MrsF/wj.ms"))
+            if (File.Exists(Application.dataPath + ConstData.dataPath_file))
                 LoadFileData();
             else
-                ResetFileAData();
-            if (File.Exists(Application.dataPath + "/MrsF/jl.ms"))
+                ResetFileData();
+            if (File.Exists(Application.dataPath + ConstData.dataPath_rc))
                 LoadRecord();
             else
                 ResetRecord();
@@ -103,7 +103,7 @@ public class JsonManager : ManagerBase<JsonManager>
 
             // The writer opens and truncates the file at once; it is closed only inside the length
             // check.
-            StreamWriter w = new StreamWriter(Application.dataPath + "/MrsF/sz.ms");
+            StreamWriter w = new StreamWriter(Application.dataPath + ConstData.dataPath_setting);
             string _str = JsonMapper.ToJson(_sD_JD);
             if (_str.Length > 10)
             {
@@ -145,8 +145,8 @@ public class JsonManager : ManagerBase<JsonManager>
         _sD_JD[14] = 1;
         _sD_JD[15] = 0; //第15位为全屏 1- 是  0- 否
         _sD_JD[17] = 1;
-        string _sAd = Application.dataPath + "/MrsF/sz.ms";
-        StreamWriter w = new StreamWriter(_sAd);
+        string settingPath = Application.dataPath + ConstData.dataPath_setting;
+        StreamWriter w = new StreamWriter(settingPath);
         string _str = JsonMapper.ToJson(_sD_JD);
         if (_str.Length > 10)
         {
@@ -158,7 +158,7 @@ public class JsonManager : ManagerBase<JsonManager>
 
         // The defaults are read back from disk so they reach memory in the same form as a loaded
         // file.
-        StreamReader r = new StreamReader(_sAd);
+        StreamReader r = new StreamReader(settingPath);
 
         string _readStr = r.ReadToEnd();
 
@@ -169,7 +169,7 @@ public class JsonManager : ManagerBase<JsonManager>
     private void LoadSettingData()
     {
         StreamReader r =
-            new StreamReader(Application.dataPath + "/MrsF/sz.ms");
+            new StreamReader(Application.dataPath + ConstData.dataPath_setting);
         string _str = r.ReadToEnd();
         r.Close();
         settingDataSource_JD = JsonMapper.ToObject(_str);
@@ -317,7 +317,7 @@ public class JsonManager : ManagerBase<JsonManager>
                 }
             }
 
-            StreamWriter w = new StreamWriter(Application.dataPath + "/MrsF/wj.ms");
+            StreamWriter w = new StreamWriter(Application.dataPath + ConstData.dataPath_file);
             string _str = JsonMapper.ToJson(_fD_JD);
             if (_str.Length > 10)
             {
@@ -335,7 +335,7 @@ public class JsonManager : ManagerBase<JsonManager>
     /// <summary>
     /// Also writes keys 500 to 599, which SaveFileData never writes, so a later save drops them.
     /// </summary>
-    private void ResetFileAData()
+    private void ResetFileData()
     {
         JsonData _fD_JD = new JsonData();
 
@@ -364,8 +364,8 @@ public class JsonManager : ManagerBase<JsonManager>
             _fD_JD[i.ToString()] = 0;
         }
 
-        string _fwA = Application.dataPath + "/MrsF/wj.ms";
-        StreamWriter w = new StreamWriter(_fwA);
+        string filePath = Application.dataPath + ConstData.dataPath_file;
+        StreamWriter w = new StreamWriter(filePath);
         string _str = JsonMapper.ToJson(_fD_JD);
         if (_str.Length > 10)
         {
@@ -375,7 +375,7 @@ public class JsonManager : ManagerBase<JsonManager>
             w.Dispose();
         }
 
-        StreamReader r = new StreamReader(_fwA);
+        StreamReader r = new StreamReader(filePath);
 
 
         string _readStr = r.ReadToEnd();
@@ -387,7 +387,7 @@ public class JsonManager : ManagerBase<JsonManager>
 
     private void LoadFileData()
     {
-        StreamReader r = new StreamReader(Application.dataPath + "/MrsF/wj.ms");
+        StreamReader r = new StreamReader(Application.dataPath + ConstData.dataPath_file);
         string _str = r.ReadToEnd();
         r.Close();
         fileDataSource_JD = JsonMapper.ToObject(_str);
@@ -412,7 +412,7 @@ public class JsonManager : ManagerBase<JsonManager>
                     _rD_JD[i] = 0;
             }
 
-            StreamWriter w = new StreamWriter(Application.dataPath + "/MrsF/jl.ms");
+            StreamWriter w = new StreamWriter(Application.dataPath + ConstData.dataPath_rc);
             string _str = JsonMapper.ToJson(_rD_JD);
 
             if (_str.Length > 10)
@@ -438,8 +438,8 @@ public class JsonManager : ManagerBase<JsonManager>
             _rD_JD[i] = 0;
         }
 
-        string _rAd = Application.dataPath + "/MrsF/jl.ms";
-        StreamWriter w = new StreamWriter(_rAd);
+        string recordPath = Application.dataPath + ConstData.dataPath_rc;
+        StreamWriter w = new StreamWriter(recordPath);
         string _str = JsonMapper.ToJson(_rD_JD);
         if (_str.Length > 10)
         {
@@ -449,7 +449,7 @@ public class JsonManager : ManagerBase<JsonManager>
             w.Dispose();
         }
 
-        StreamReader r = new StreamReader(_rAd);
+        StreamReader r = new StreamReader(recordPath);
 
 
         string _readStr = r.ReadToEnd();
@@ -460,7 +460,7 @@ public class JsonManager : ManagerBase<JsonManager>
 
     private void LoadRecord()
     {
-        StreamReader r = new StreamReader(Application.dataPath + "/MrsF/jl.ms");
+        StreamReader r = new StreamReader(Application.dataPath + ConstData.dataPath_rc);
         string _str = r.ReadToEnd();
         r.Close();
         recordDataSource_JD = JsonMapper.ToObject(_str);

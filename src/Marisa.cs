@@ -1,4 +1,3 @@
-using LitJson;
 using UnityEngine;
 
 public class Marisa : MonoBehaviour
@@ -74,10 +73,10 @@ public class Marisa : MonoBehaviour
 
 	private void OneTimeCheck()
 	{
-		bool ch = true;
+		bool attacksUnlocked = true;
 		if (ManagerBase<CurrentDataHub>.Instance.CheckRecord(10) <= 0)
 		{
-			ch = false;
+			attacksUnlocked = false;
 		}
 
 		sparkTime = 20;
@@ -127,7 +126,7 @@ public class Marisa : MonoBehaviour
 
 		// Attack counters advance only while not waiting, not dizzy, and with record 10 set;
 		// otherwise the attacks pause.
-		if (atkWait <= 0 && !(ManagerBase<CurrentDataHub>.Instance.dizzTime > 0) && ch)
+		if (atkWait <= 0 && !(ManagerBase<CurrentDataHub>.Instance.dizzTime > 0) && attacksUnlocked)
 		{
 			if (masterSparkCheck >= sparkTime)
 			{
@@ -179,8 +178,8 @@ public class Marisa : MonoBehaviour
 			{
 				starCheck = 0;
 				// The star count grows with phase: 8 + phase waves, spaced 0.05 s apart.
-				int start = (8 + ManagerBase<CurrentDataHub>.Instance.nowPhase);
-				for (int j = 0; j < start; j++)
+				int waveCount = (8 + ManagerBase<CurrentDataHub>.Instance.nowPhase);
+				for (int j = 0; j < waveCount; j++)
 				{
 					ManagerBase<ResourcesHub>.Instance.WaitCreateFX(j * 0.05f, 5221, gameObject, 2, 1, 2f,
 						Random.Range(2f, 4f), true, false, transform.position, Vector3.up, Random.Range(0, 360));
@@ -250,8 +249,7 @@ public class Marisa : MonoBehaviour
 		// This runs on every check, even while attacks are paused.
 		if (ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(432) > 0)
 		{
-			int addBook = ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(432)*100;
-			ManagerBase<CurrentDataHub>.Instance.DownBook(addBook);
+			ManagerBase<CurrentDataHub>.Instance.DownBook(ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(432)*100);
 		}
 	}
 

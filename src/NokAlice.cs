@@ -1,10 +1,8 @@
-using System.Diagnostics.CodeAnalysis;
 using UnityEngine;
-using UnityEngine.EventSystems;
 
 public class NokAlice : MonoBehaviour
 {
-    private SpriteRenderer mySP,sahdowSP;
+    private SpriteRenderer mySP,shadowSP;
     private Animator myAni;
 
     private int waitTime;
@@ -12,7 +10,7 @@ public class NokAlice : MonoBehaviour
     private void Awake()
     {
         mySP = transform.GetComponent<SpriteRenderer>();
-        sahdowSP = transform.GetChild(0).GetComponent<SpriteRenderer>();
+        shadowSP = transform.GetChild(0).GetComponent<SpriteRenderer>();
         myAni = transform.GetComponent<Animator>();
     }
 
@@ -44,7 +42,7 @@ public class NokAlice : MonoBehaviour
     public void Show()
     {
         mySP.enabled = true;
-        sahdowSP.enabled = true;
+        shadowSP.enabled = true;
         myAni.enabled = true;
         // Restarts the entrance countdown; calling Show again while visible replays the effects
         // and dialogue.
@@ -54,7 +52,7 @@ public class NokAlice : MonoBehaviour
     public void Hide()
     {
         mySP.enabled =false;
-        sahdowSP.enabled = false;
+        shadowSP.enabled = false;
         myAni.enabled = false;
     }
 }
