@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using UnityEngine.Events;
 
 /// <summary>
 /// Screen sub-panel. It depends on a fixed child order: 0-4 labels, 5 stepper (0 text, 1 down, 2

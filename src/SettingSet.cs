@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using UnityEngine.Events;
 
 /// <summary>
 /// Game-settings sub-panel. Children 5-8 are steppers (0 text, 1 down, 2 up) bound to keys 5, 10, 7

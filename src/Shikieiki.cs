@@ -1,5 +1,3 @@
-using UnityEngine;
-
 /// <summary>
 /// Project 418 (judgement): once Marisa is beaten again, Shikieiki declares the victory and the ending starts.
 /// </summary>

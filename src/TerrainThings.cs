@@ -1,5 +1,3 @@
-using UnityEngine;
-
 /// <summary>
 /// Members take implicit values from zero, so reordering changes serialized values.
 /// </summary>

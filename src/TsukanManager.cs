@@ -1,5 +1,3 @@
-using UnityEngine;
-
 /// <summary>
 /// The tsukan window: child 0 is its panel, shown while the window is open.
 /// </summary>
