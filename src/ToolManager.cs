@@ -43,18 +43,15 @@ public class ToolManager : ManagerBase<ToolManager>
     /// <returns></returns>
     public static string StringSplicing(string stringA, string stringB)
     {
-        string result = string.Format("{0}{1}", stringA, stringB);
-        return result;
+        return string.Format("{0}{1}", stringA, stringB);
     }
     public static string StringSplicing(string stringA, string stringB, string stringC)
     {
-        string result = string.Format("{0}{1}{2}", stringA, stringB, stringC);
-        return result;
+        return string.Format("{0}{1}{2}", stringA, stringB, stringC);
     }
     public static string StringSplicing(string stringA, string stringB, string stringC,string stringD)
     {
-        string result = string.Format("{0}{1}{2}{3}", stringA, stringB, stringC, stringD);
-        return result;
+        return string.Format("{0}{1}{2}{3}", stringA, stringB, stringC, stringD);
     }
     public static string StringSplicing(string[] stringN)
     {
@@ -224,8 +221,7 @@ public class ToolManager : ManagerBase<ToolManager>
     public static int FloatToInt(float count)
     {
         // Convert.ToInt32 rounds halves to the even neighbour, so 2.5 gives 2 and 3.5 gives 4.
-        int result = Convert.ToInt32(count);
-        return result;
+        return Convert.ToInt32(count);
     }
     /// <summary>
     /// 随机一个百分比数
@@ -234,8 +230,7 @@ public class ToolManager : ManagerBase<ToolManager>
     public static int GetRandomCountByPercent()
     {
         // Integer Range excludes the upper bound, so the result is 0 to 99.
-        int result = UnityEngine.Random.Range(0, 100);
-        return result;
+        return UnityEngine.Random.Range(0, 100);
     }
     /// <summary>
     /// 随机一个万分比数
@@ -347,10 +342,9 @@ public class ToolManager : ManagerBase<ToolManager>
     /// <returns></returns>
     public static float AttackRate_SystemToPersecondCount(int systemCount)
     {
-        float temp = systemCount;
         // Converts a system value to a rate with a constant of 50: 25 gives 2 per second. Zero
         // gives infinity.
-        return 50.0f / temp;
+        return 50.0f / systemCount;
     }
     /// <summary>
     /// 将系统变量换算为攻速次/s
@@ -359,9 +353,8 @@ public class ToolManager : ManagerBase<ToolManager>
     /// <returns></returns>
     public static int AttackRate_PersecondCountToSystem(float persecondCount)
     {
-        float temp = persecondCount;
         // Inverse of the conversion above, floored: 3 per second gives floor(16.67) = 16.
-        return FloatToInt_ByDown(50.0f / temp);
+        return FloatToInt_ByDown(50.0f / persecondCount);
     }
 
     /// <summary>
@@ -372,9 +365,7 @@ public class ToolManager : ManagerBase<ToolManager>
     public static int FloatToInt_Normal(float vl)
     {
         // Mathf.RoundToInt rounds halves to even, the same as Convert.ToInt32.
-        int result = Mathf.RoundToInt(vl);
-
-        return result;
+        return Mathf.RoundToInt(vl);
     }
     /// <summary>
     /// 浮点数变为整数，不足向上数再进位
@@ -383,8 +374,7 @@ public class ToolManager : ManagerBase<ToolManager>
     /// <returns></returns>
     public static int FloatToInt_ByUp(float vl)
     {
-        int result = Mathf.CeilToInt(vl);
-        return result;
+        return Mathf.CeilToInt(vl);
     }
     /// <summary>
     /// 浮点数变为整数，不足向下数再退位
@@ -393,8 +383,7 @@ public class ToolManager : ManagerBase<ToolManager>
     /// <returns></returns>
     public static int FloatToInt_ByDown(float vl)
     {
-        int result = Mathf.FloorToInt(vl);
-        return result;
+        return Mathf.FloorToInt(vl);
     }
 
     /// <summary>
@@ -440,8 +429,7 @@ public class ToolManager : ManagerBase<ToolManager>
     {
         // Rotates targetVec by angle degrees about axi through centerVec. The direction follows
         // Unity's rotation convention for that axis.
-        Vector3 rotate = Quaternion.AngleAxis(angle, axi) * (targetVec - centerVec) + centerVec;
-        return rotate;       
+        return Quaternion.AngleAxis(angle, axi) * (targetVec - centerVec) + centerVec;       
         
     }
 
