@@ -395,7 +395,7 @@ public class ToolManager : ManagerBase<ToolManager>
     public float CheckNumPer(int currentCt,int maxCt)
     {
         // maxCt of 0 gives infinity or NaN instead of an exception.
-        return (float)currentCt / (float)maxCt;
+        return (float)currentCt / maxCt;
     }
     /// <summary>
     /// 战斗层数：3合1法后要除去几个每个能量环的
@@ -405,7 +405,7 @@ public class ToolManager : ManagerBase<ToolManager>
     /// <returns></returns>
     public int CheckThreeToOne_Down(int vl,int eachCount)
     {
-        return ToolManager.FloatToInt_ByDown((float)vl/(float)eachCount);
+        return ToolManager.FloatToInt_ByDown((float)vl/eachCount);
     }
     /// <summary>
     /// 战斗层数：3合1法后要除去几个每个能量环的
@@ -415,7 +415,7 @@ public class ToolManager : ManagerBase<ToolManager>
     /// <returns></returns>
     public int CheckThreeToOne_Up(int vl, int eachCount)
     {
-        return ToolManager.FloatToInt_ByUp((float)vl / (float)eachCount);
+        return ToolManager.FloatToInt_ByUp((float)vl / eachCount);
     }
     /// <summary>
     /// 根据顺时针方向，物体沿着旋转中心走了多少度之后，旋转的位置
