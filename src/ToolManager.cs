@@ -9,8 +9,8 @@ using UnityEngine;
 /// </summary>
 public class ToolManager : ManagerBase<ToolManager>
 {
-    private string timeS=" : ";
-    private string zeroo="0";
+    private string timeSeparator=" : ";
+    private string zero="0";
     protected override void Awake()
     {
         base.Awake();
@@ -67,26 +67,26 @@ public class ToolManager : ManagerBase<ToolManager>
     /// Expects at least three values, read as the leading field and then two fields padded to two
     /// digits; [1, 5, 30] gives "1 : 05 : 30".
     /// </summary>
-    public string TimeShowString(List<int> tim)
+    public string TimeShowString(List<int> timeParts)
     {
-        string ls = tim[0].ToString();
-        if (tim[1]<10)
+        string timeText = timeParts[0].ToString();
+        if (timeParts[1]<10)
         {
-            ls = StringSplicing(ls, timeS, zeroo, tim[1].ToString());
+            timeText = StringSplicing(timeText, timeSeparator, zero, timeParts[1].ToString());
         }
         else
         {
-            ls = StringSplicing(ls, timeS, tim[1].ToString());
+            timeText = StringSplicing(timeText, timeSeparator, timeParts[1].ToString());
         }
-        if (tim[2] < 10)
+        if (timeParts[2] < 10)
         {
-            ls = StringSplicing(ls, timeS, zeroo, tim[2].ToString());
+            timeText = StringSplicing(timeText, timeSeparator, zero, timeParts[2].ToString());
         }
         else
         {
-            ls = StringSplicing(ls, timeS, tim[2].ToString());
+            timeText = StringSplicing(timeText, timeSeparator, timeParts[2].ToString());
         }
-        return ls;
+        return timeText;
         
     }
 
@@ -134,22 +134,22 @@ public class ToolManager : ManagerBase<ToolManager>
             {
                 // From 1000 to 99999 the value is shown in full with a comma, so 12005 gives
                 // "12,005"; the remainder is zero-padded to three digits.
-                float yy = coin * 0.001f;
-                int ytemp = coin % 1000;
-                string ddd;
-                if (ytemp < 10)
+                float thousands = coin * 0.001f;
+                int remainder = coin % 1000;
+                string remainderText;
+                if (remainder < 10)
                 {
-                    ddd = ToolManager.StringSplicing("00", ytemp.ToString());
+                    remainderText = ToolManager.StringSplicing("00", remainder.ToString());
                 }
-                else if (ytemp >= 10 && ytemp < 100)
+                else if (remainder >= 10 && remainder < 100)
                 {
-                    ddd = ToolManager.StringSplicing("0", ytemp.ToString());
+                    remainderText = ToolManager.StringSplicing("0", remainder.ToString());
                 }
                 else
                 {
-                    ddd = ytemp.ToString();
+                    remainderText = remainder.ToString();
                 }
-                showStr = StringSplicing((((int)yy).ToString()), ",", ddd);
+                showStr = StringSplicing((((int)thousands).ToString()), ",", remainderText);
             }
         }
         else
@@ -301,18 +301,18 @@ public class ToolManager : ManagerBase<ToolManager>
         // ct must not exceed the number of elements. Each pick is removed before the next, so the
         // same slot is never chosen twice.
         int[] result = new int[ct];
-        List<int> ls = new List<int>();
+        List<int> pool = new List<int>();
         for (int i = 0; i < lst.Length; i++)
         {
-            ls.Add(lst[i]);
+            pool.Add(lst[i]);
         }
         for (int i = 0; i < ct; i++)
         {
-            int singleLst = GetSingleRandomCount(ls);
+            int picked = GetSingleRandomCount(pool);
             // Remove deletes only the first matching value, so repeated values in lst can each
             // still be drawn once.
-            ls.Remove(singleLst);
-            result[i] = singleLst;
+            pool.Remove(picked);
+            result[i] = picked;
         }
         return result;
     }
@@ -325,13 +325,13 @@ public class ToolManager : ManagerBase<ToolManager>
     public static List<int> GetSomeRandomCount(List<int> lst, int ct)
     {
         List<int> result = new List<int>();
-        // ls is the caller's list itself, not a copy, so the picked values are removed from lst.
-        List<int> ls = lst;
+        // pool is the caller's list itself, not a copy, so the picked values are removed from lst.
+        List<int> pool = lst;
         for (int i = 0; i < ct; i++)
         {
-            int singleLst = GetSingleRandomCount(ls);
-            ls.Remove(singleLst);
-            result.Add(singleLst);
+            int picked = GetSingleRandomCount(pool);
+            pool.Remove(picked);
+            result.Add(picked);
         }
         return result;
     }
@@ -360,30 +360,30 @@ public class ToolManager : ManagerBase<ToolManager>
     /// <summary>
     /// 浮点数变为整数，普通四舍五入
     /// </summary>
-    /// <param name="vl"></param>
+    /// <param name="value"></param>
     /// <returns></returns>
-    public static int FloatToInt_Normal(float vl)
+    public static int FloatToInt_Normal(float value)
     {
         // Mathf.RoundToInt rounds halves to even, the same as Convert.ToInt32.
-        return Mathf.RoundToInt(vl);
+        return Mathf.RoundToInt(value);
     }
     /// <summary>
     /// 浮点数变为整数，不足向上数再进位
     /// </summary>
-    /// <param name="vl"></param>
+    /// <param name="value"></param>
     /// <returns></returns>
-    public static int FloatToInt_ByUp(float vl)
+    public static int FloatToInt_ByUp(float value)
     {
-        return Mathf.CeilToInt(vl);
+        return Mathf.CeilToInt(value);
     }
     /// <summary>
     /// 浮点数变为整数，不足向下数再退位
     /// </summary>
-    /// <param name="vl"></param>
+    /// <param name="value"></param>
     /// <returns></returns>
-    public static int FloatToInt_ByDown(float vl)
+    public static int FloatToInt_ByDown(float value)
     {
-        return Mathf.FloorToInt(vl);
+        return Mathf.FloorToInt(value);
     }
 
     /// <summary>
@@ -400,22 +400,22 @@ public class ToolManager : ManagerBase<ToolManager>
     /// <summary>
     /// 战斗层数：3合1法后要除去几个每个能量环的
     /// </summary>
-    /// <param name="vl"></param>
+    /// <param name="value"></param>
     /// <param name="eachCount"></param>
     /// <returns></returns>
-    public int CheckThreeToOne_Down(int vl,int eachCount)
+    public int CheckThreeToOne_Down(int value,int eachCount)
     {
-        return ToolManager.FloatToInt_ByDown((float)vl/eachCount);
+        return ToolManager.FloatToInt_ByDown((float)value/eachCount);
     }
     /// <summary>
     /// 战斗层数：3合1法后要除去几个每个能量环的
     /// </summary>
-    /// <param name="vl"></param>
+    /// <param name="value"></param>
     /// <param name="eachCount"></param>
     /// <returns></returns>
-    public int CheckThreeToOne_Up(int vl, int eachCount)
+    public int CheckThreeToOne_Up(int value, int eachCount)
     {
-        return ToolManager.FloatToInt_ByUp((float)vl / eachCount);
+        return ToolManager.FloatToInt_ByUp((float)value / eachCount);
     }
     /// <summary>
     /// 根据顺时针方向，物体沿着旋转中心走了多少度之后，旋转的位置
@@ -423,13 +423,13 @@ public class ToolManager : ManagerBase<ToolManager>
     /// <param name="targetVec"></param>
     /// <param name="centerVec"></param>
     /// <param name="angle"></param>
-    /// <param name="axi"></param>
+    /// <param name="axis"></param>
     /// <returns></returns>
-    public Vector3 VecRotate(Vector3 targetVec, Vector3 centerVec, float angle, Vector3 axi)
+    public Vector3 VecRotate(Vector3 targetVec, Vector3 centerVec, float angle, Vector3 axis)
     {
-        // Rotates targetVec by angle degrees about axi through centerVec. The direction follows
+        // Rotates targetVec by angle degrees about axis through centerVec. The direction follows
         // Unity's rotation convention for that axis.
-        return Quaternion.AngleAxis(angle, axi) * (targetVec - centerVec) + centerVec;       
+        return Quaternion.AngleAxis(angle, axis) * (targetVec - centerVec) + centerVec;       
         
     }
 
