@@ -34,7 +34,7 @@ public class ProjectControl : ManagerBase<ProjectControl>, IPointerEnterHandler,
     /// <summary>
     /// Holds the costs shown for each of the 8 rows: [0] books, [1] stars, [2] base dolls. The key
     /// is the row index, which is also the project's index in buildingProjectDic[id], so
-    /// ClickProject(ps) reads the same numbers the player sees.
+    /// ClickProject(row) reads the same numbers the player sees.
     /// </summary>
     Dictionary<int, int[]> costList;
 
@@ -122,28 +122,28 @@ public class ProjectControl : ManagerBase<ProjectControl>, IPointerEnterHandler,
         }
     }
     /// <summary>
-    /// ps is the row index. The click does nothing when the project is already at max level. A
+    /// row is the clicked row's index. The click does nothing when the project is already at max level. A
     /// click that passes that check always reopens the menu afterwards, so names, levels and costs
     /// are rebuilt from the new state.
     /// </summary>
-    void ClickProject(int ps)
+    void ClickProject(int row)
     {
         //檢查是有可點條件
-        if (ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(ManagerBase<DataHub>.Instance.buildingProjectDic[id][ps]) < ManagerBase<DataHub>.Instance.GetProjectMaxLevel(ManagerBase<DataHub>.Instance.buildingProjectDic[id][ps]))
+        if (ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(ManagerBase<DataHub>.Instance.buildingProjectDic[id][row]) < ManagerBase<DataHub>.Instance.GetProjectMaxLevel(ManagerBase<DataHub>.Instance.buildingProjectDic[id][row]))
         {
             bool isNext = true;
 
             // Books and stars are checked only when their cost is positive. Dolls are compared
             // even when the cost is 0.
-            if (costList[ps][0] > 0 && ManagerBase<CurrentDataHub>.Instance.nowBook < costList[ps][0])
+            if (costList[row][0] > 0 && ManagerBase<CurrentDataHub>.Instance.nowBook < costList[row][0])
             {
                 isNext = false;
             }
-            if (costList[ps][1] > 0 && ManagerBase<CurrentDataHub>.Instance.nowStar < costList[ps][1])
+            if (costList[row][1] > 0 && ManagerBase<CurrentDataHub>.Instance.nowStar < costList[row][1])
             {
                 isNext = false;
             }
-            if (ManagerBase<CurrentDataHub>.Instance.CheckBaseDollCount() < costList[ps][2])
+            if (ManagerBase<CurrentDataHub>.Instance.CheckBaseDollCount() < costList[row][2])
             {
                 isNext = false;
             }
@@ -153,24 +153,24 @@ public class ProjectControl : ManagerBase<ProjectControl>, IPointerEnterHandler,
 
                 // Resources are taken only after every check has passed, so a failed purchase
                 // spends nothing.
-                if (costList[ps][0] > 0)
+                if (costList[row][0] > 0)
                 {
-                    ManagerBase<CurrentDataHub>.Instance.DelBook(costList[ps][0]);
+                    ManagerBase<CurrentDataHub>.Instance.DelBook(costList[row][0]);
                 }
-                if (costList[ps][1] > 0)
+                if (costList[row][1] > 0)
                 {
-                    ManagerBase<CurrentDataHub>.Instance.DelStar(costList[ps][1]);
+                    ManagerBase<CurrentDataHub>.Instance.DelStar(costList[row][1]);
                 }
-                if (costList[ps][2] > 0)
+                if (costList[row][2] > 0)
                 {
                     // delDollCount adds up every doll spent on projects, on top of removing them.
-                    ManagerBase<CurrentDataHub>.Instance.delDollCount += costList[ps][2];
-                    ManagerBase<CurrentDataHub>.Instance.DelBaseDoll(costList[ps][2]);
+                    ManagerBase<CurrentDataHub>.Instance.delDollCount += costList[row][2];
+                    ManagerBase<CurrentDataHub>.Instance.DelBaseDoll(costList[row][2]);
                 }
 
                 // ProjectEffect also raises the level, so BeOpened below already sees the new
                 // level.
-                ProjectEffect(ManagerBase<DataHub>.Instance.buildingProjectDic[id][ps]);
+                ProjectEffect(ManagerBase<DataHub>.Instance.buildingProjectDic[id][row]);
 
                 // 9002 plays on a successful purchase and 9001 on a refused one.
                 ManagerBase<AudioManager>.Instance.PlayUIAudio(9002);
@@ -185,14 +185,14 @@ public class ProjectControl : ManagerBase<ProjectControl>, IPointerEnterHandler,
 
     }
     /// <summary>
-    /// Applies one purchase of project iddd. The switch runs before ProjectLevelUp, so any
-    /// CheckProjectLevel(iddd) inside it reads the level from before this purchase. A result of 0
+    /// Applies one purchase of project projectID. The switch runs before ProjectLevelUp, so any
+    /// CheckProjectLevel(projectID) inside it reads the level from before this purchase. A result of 0
     /// there means this is the first purchase. Ids with no case, or an empty case, only gain a
     /// level.
     /// </summary>
-    public void ProjectEffect(int iddd)
+    public void ProjectEffect(int projectID)
     {
-        switch (iddd)
+        switch (projectID)
         {
             case 300:
                 ManagerBase<CurrentDataHub>.Instance.CreateNewDoll(500, new Vector3(Random.Range(-7f, 7f), -5f, 0));
@@ -473,13 +473,13 @@ public class ProjectControl : ManagerBase<ProjectControl>, IPointerEnterHandler,
         }
         // The level rises after the effect and before the follow-up rules below. Those rules
         // therefore see the new level.
-        ManagerBase<CurrentDataHub>.Instance.ProjectLevelUp(iddd);
+        ManagerBase<CurrentDataHub>.Instance.ProjectLevelUp(projectID);
 
         //因為先升級，所以檢查到0才是第一次升級
         if (id == 107 && ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(335) <= 0)
         {
 
-            switch (iddd)//先跑單線再跑迴圈所以不會跑錯
+            switch (projectID)//先跑單線再跑迴圈所以不會跑錯
             {
                 case 330:
                     ManagerBase<CurrentDataHub>.Instance.ProjectLevelDown(331);
@@ -514,13 +514,13 @@ public class ProjectControl : ManagerBase<ProjectControl>, IPointerEnterHandler,
             }
         }
 
-        if (iddd == 400)//街道工程
+        if (projectID == 400)//街道工程
         {
             // The level of 400 is locked to the current level of 397, which ties the two projects
             // together.
-            ManagerBase<CurrentDataHub>.Instance.ProjectLevelLock(iddd, ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(397));
+            ManagerBase<CurrentDataHub>.Instance.ProjectLevelLock(projectID, ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(397));
         }
-        if (iddd == 384)
+        if (projectID == 384)
         {
             //鎖-爆音攻勢 
             if (ManagerBase<CurrentDataHub>.Instance.CheckMeeting(221))
@@ -532,7 +532,7 @@ public class ProjectControl : ManagerBase<ProjectControl>, IPointerEnterHandler,
             }
         }
         // Building 40 redraws its image after 437 or 438 changes its look.
-        if (iddd == 437 || iddd == 438)
+        if (projectID == 437 || projectID == 438)
         {
             ManagerBase<TerrainManager>.Instance.bulding.transform.GetChild(40).GetComponent<BuildingControl>().RefreshImage();
         }
@@ -610,13 +610,13 @@ public class ProjectControl : ManagerBase<ProjectControl>, IPointerEnterHandler,
     }
 
     /// <summary>
-    /// Opens or rebuilds the menu for building iddd attached to mst. Every call resets the timeout
+    /// Opens or rebuilds the menu for building buildingID attached to buildingObj. Every call resets the timeout
     /// to 50 ticks, including the reopen after a click.
     /// </summary>
-    public void BeOpened(int iddd, GameObject mst)
+    public void BeOpened(int buildingID, GameObject buildingObj)
     {
-        id = iddd;
-        int childLimit = 3;
+        id = buildingID;
+        int rowCount = 3;
         keepTime = 50;
         transform.GetChild(0).gameObject.SetActive(true);
 
@@ -624,11 +624,11 @@ public class ProjectControl : ManagerBase<ProjectControl>, IPointerEnterHandler,
         // of charaList_base. 101 adds its 3 starting helpers, plus 3 more with meeting 201. 103
         // uses the 313 and 316 level sum.
         int titleDollCount = 0;
-        if (iddd < 130)
+        if (buildingID < 130)
         {
-            titleDollCount = ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(ManagerBase<DataHub>.Instance.GetDollCount(iddd));
+            titleDollCount = ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(ManagerBase<DataHub>.Instance.GetDollCount(buildingID));
         }
-        switch (iddd)
+        switch (buildingID)
         {
             case 100://霧雨
                 titleDollCount = ManagerBase<TerrainManager>.Instance.charaList_base.transform.childCount;
@@ -645,24 +645,24 @@ public class ProjectControl : ManagerBase<ProjectControl>, IPointerEnterHandler,
                 break;
         }
 
-        if (iddd < 130)
+        if (buildingID < 130)
         {
-            title_TXT.text = ManagerBase<TextManager>.Instance.GetTextByItems(iddd) + "(" + titleDollCount.ToString() + ")";
+            title_TXT.text = ManagerBase<TextManager>.Instance.GetTextByItems(buildingID) + "(" + titleDollCount.ToString() + ")";
         }
         else
         {
-            title_TXT.text = ManagerBase<TextManager>.Instance.GetTextByItems(iddd);
+            title_TXT.text = ManagerBase<TextManager>.Instance.GetTextByItems(buildingID);
         }
-        master = mst;
+        master = buildingObj;
 
         Follow();
         switch (id)
         {
             case 100:
-                childLimit = 3;
+                rowCount = 3;
                 break;
             case 101:
-                childLimit = 6;
+                rowCount = 6;
                 break;
         }
 
@@ -676,9 +676,9 @@ public class ProjectControl : ManagerBase<ProjectControl>, IPointerEnterHandler,
             costList[i][1] = 0;
             costList[i][2] = 0;
         }
-        // From here on, childLimit counts the rows actually shown, and it sets the panel height
+        // From here on, rowCount counts the rows actually shown, and it sets the panel height
         // below.
-        childLimit = 0;
+        rowCount = 0;
         for (int i = 0; i < ManagerBase<DataHub>.Instance.buildingProjectDic[id].Count; i++)
         {
             bool isRender = false;
@@ -719,7 +719,7 @@ public class ProjectControl : ManagerBase<ProjectControl>, IPointerEnterHandler,
 
             if (isRender)
             {
-                childLimit++;
+                rowCount++;
 
                 frame_Name.transform.GetChild(i).gameObject.SetActive(true);
                 frame_Cost.transform.GetChild(i).gameObject.SetActive(true);
@@ -798,7 +798,7 @@ public class ProjectControl : ManagerBase<ProjectControl>, IPointerEnterHandler,
         }
 
         // A 60 px header plus 60 px per shown row. Three rows make 450 × 240.
-        myRec.sizeDelta = new Vector2(450, 60 + childLimit * 60);
+        myRec.sizeDelta = new Vector2(450, 60 + rowCount * 60);
 
 
         //guide
@@ -821,18 +821,18 @@ public class ProjectControl : ManagerBase<ProjectControl>, IPointerEnterHandler,
         transform.GetChild(0).gameObject.SetActive(false);
     }
     /// <summary>
-    /// Shows the description text 20000 + iddd. The window goes on the side away from the screen
+    /// Shows the description text 20000 + projectID. The window goes on the side away from the screen
     /// centre: to the left when the menu is right of centre, to the right otherwise. posOffset is
     /// not used.
     /// </summary>
-    public void MessageShow(int iddd, int posOffset)
+    public void MessageShow(int projectID, int posOffset)
     {
         if (!messageWindow.activeSelf)
         {
             messageWindow.SetActive(true);
         }
 
-        messageWindow.transform.GetChild(0).GetComponent<Text>().text = ManagerBase<TextManager>.Instance.GetTextByItems(20000 + iddd);
+        messageWindow.transform.GetChild(0).GetComponent<Text>().text = ManagerBase<TextManager>.Instance.GetTextByItems(20000 + projectID);
 
         float posOffsetX = 370;
         if (transform.GetComponent<RectTransform>().anchoredPosition3D.x > 0)
@@ -882,8 +882,8 @@ public class ProjectControl : ManagerBase<ProjectControl>, IPointerEnterHandler,
         {
             // Each listener gets its own copy of i. Capturing the loop variable directly would
             // make every button see the same final value.
-            int ps = i;
-            frame_Name.transform.GetChild(i).GetComponent<Button>().onClick.AddListener(() => ClickProject(ps));
+            int row = i;
+            frame_Name.transform.GetChild(i).GetComponent<Button>().onClick.AddListener(() => ClickProject(row));
         }
         // All 8 slots are created up front, so later code can index costList[i] without checking.
         costList = new Dictionary<int, int[]>();
