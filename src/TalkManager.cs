@@ -64,22 +64,22 @@ public class TalkManager : ManagerBase<TalkManager>
 	}
 
 	/// <summary>
-	/// Delays the start of a line by tm seconds of scaled time; calling Talk first cancels the
+	/// Delays the start of a line by delay seconds of scaled time; calling Talk first cancels the
 	/// delay.
 	/// </summary>
-	public void TalkWait(float tm, int tkID, int dare)
+	public void TalkWait(float delay, int tkID, int speaker)
 	{
-		base.StartCoroutine(this.WaitTalk(tm, tkID, dare));
+		base.StartCoroutine(this.WaitTalk(delay, tkID, speaker));
 	}
 
-	private IEnumerator WaitTalk(float tm, int tkID, int dare)
+	private IEnumerator WaitTalk(float delay, int tkID, int speaker)
 	{
-		yield return new WaitForSeconds(tm);
-		this.Talk(tkID, dare);
+		yield return new WaitForSeconds(delay);
+		this.Talk(tkID, speaker);
 		yield break;
 	}
 
-	public void Talk(int tkID, int dare)
+	public void Talk(int tkID, int speaker)
 	{
 		// Stops every coroutine on this behaviour, both a pending WaitTalk and a running
 		// ShowTheText, so a new line never interleaves letters with the previous one.
@@ -87,7 +87,7 @@ public class TalkManager : ManagerBase<TalkManager>
 		ManagerBase<MeetingWindow>.Instance.BeClosed();
 		ManagerBase<TsukanManager>.Instance.BeClosed();
 		ManagerBase<QuitWindow>.Instance.Close();
-		this.id = dare;
+		this.speaker = speaker;
 		this.talkID = tkID;
 		// Six FixedUpdate ticks must pass before Space advances again; a Space press held over
 		// from the previous line is ignored. Buttons bypass this wait.
@@ -96,12 +96,12 @@ public class TalkManager : ManagerBase<TalkManager>
 		this.tempTxt = "";
 		// Language 1 types at 0.04 seconds per letter, twice as fast as the 0.08 used for every
 		// other language; a 50-letter line takes 2 seconds instead of 4.
-		int num = ManagerBase<GameManager>.Instance.Language();
-		if (num != 0)
+		int language = ManagerBase<GameManager>.Instance.Language();
+		if (language != 0)
 		{
-			if (num != 1)
+			if (language != 1)
 			{
-				if (num != 2)
+				if (language != 2)
 				{
 					this.readSpeed = 0.08f;
 				}
@@ -123,7 +123,7 @@ public class TalkManager : ManagerBase<TalkManager>
 		this.alice.gameObject.SetActive(false);
 		this.marisa.gameObject.SetActive(false);
 		this.kokoro.gameObject.SetActive(false);
-		switch (this.id)
+		switch (this.speaker)
 		{
 		case 0:
 			this.alice.gameObject.SetActive(true);
@@ -146,13 +146,13 @@ public class TalkManager : ManagerBase<TalkManager>
 
 	private IEnumerator ShowTheText(int len)
 	{
-		int num;
-		for (int i = 0; i < len; i = num + 1)
+		int lastIndex;
+		for (int i = 0; i < len; i = lastIndex + 1)
 		{
 			// Uses real time, so typing continues while the game's time scale is zero.
 			yield return new WaitForSecondsRealtime(this.readSpeed);
 			this.tempTxt += this.allTxt[i].ToString();
-			switch (this.id)
+			switch (this.speaker)
 			{
 			case 0:
 				this.aliceTalk_TXT.text = this.tempTxt;
@@ -164,7 +164,7 @@ public class TalkManager : ManagerBase<TalkManager>
 				this.kokoroTalk_TXT.text = this.tempTxt;
 				break;
 			}
-			num = i;
+			lastIndex = i;
 		}
 		yield break;
 	}
@@ -177,7 +177,7 @@ public class TalkManager : ManagerBase<TalkManager>
 		{
 			base.StopCoroutine(this.typing);
 			this.tempTxt = this.allTxt;
-			switch (this.id)
+			switch (this.speaker)
 			{
 			case 0:
 				this.aliceTalk_TXT.text = this.tempTxt;
@@ -284,7 +284,7 @@ public class TalkManager : ManagerBase<TalkManager>
 
 	private float readSpeed;
 
-	private int id;
+	private int speaker;
 
 	private int talkID;
 
