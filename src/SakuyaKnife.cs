@@ -57,21 +57,21 @@ public class SakuyaKnife : MonoBehaviour
                 _currentTargetRadius = Mathf.Lerp(startOrbitRadius, finalOrbitRadius, t);
 
                 // 旋转速度从基础速度线性插值到增加上限
-                float _orbitSpeed = Mathf.Lerp(baseOrbitSpeed, maxOrbitSpeed, t);
+                float orbitSpeed = Mathf.Lerp(baseOrbitSpeed, maxOrbitSpeed, t);
 
                 // 计算朝向目标的方向
-                Vector2 dirioo = (target.position - transform.position).normalized;
+                Vector2 toTarget = (target.position - transform.position).normalized;
 
                 // 旋转方向：顺时针旋转（-90° → 曲线轨道）
-                Vector2 tangentDirection = new Vector2(-dirioo.y, dirioo.x);
+                Vector2 tangentDirection = new Vector2(-toTarget.y, toTarget.x);
 
                 // 朝向切线方向转动
                 Quaternion toTangentRotation = Quaternion.LookRotation(Vector3.forward, tangentDirection);
-                transform.rotation = Quaternion.RotateTowards(transform.rotation, toTangentRotation, _orbitSpeed * Time.deltaTime);
+                transform.rotation = Quaternion.RotateTowards(transform.rotation, toTangentRotation, orbitSpeed * Time.deltaTime);
 
                 // 半径调整（逐渐靠近目标）
                 Vector2 radialAdjust = Vector2.Distance(transform.position, target.position) > _currentTargetRadius
-                    ? (Vector2)transform.InverseTransformDirection(dirioo) * 0.2f
+                    ? (Vector2)transform.InverseTransformDirection(toTarget) * 0.2f
                     : Vector2.zero;
 
                 // 继续向上飞行
@@ -124,7 +124,7 @@ public class SakuyaKnife : MonoBehaviour
 
     }
 
-    public void ResetAll(Vector3 dir, int rt)
+    public void ResetAll(Vector3 dir, int turnAngle)
     {
 
         // Spawns on a random edge of a 44 by 30 rectangle around the origin.
@@ -152,7 +152,7 @@ public class SakuyaKnife : MonoBehaviour
         // house is never reached.
         keepTime = 250;
         transform.up = dir;
-        transform.Rotate(0, 0, rt);
+        transform.Rotate(0, 0, turnAngle);
         flySpeed = UnityEngine.Random.Range(15f, 22f);
         baseOrbitSpeed = UnityEngine.Random.Range(400f, 450f);
         startOrbitRadius = UnityEngine.Random.Range(3.5f, 4f);
