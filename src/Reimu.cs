@@ -3,7 +3,7 @@ using UnityEngine;
 
 public class Reimu : MonoBehaviour
 {
-    private Vector3 orginPos = new Vector3(0.3f, 10, 0), endPos = new Vector3(0.3f, 2, 0);
+    private Vector3 originPos = new Vector3(0.3f, 10, 0), endPos = new Vector3(0.3f, 2, 0);
 
 
     private int aniTime;
@@ -96,7 +96,7 @@ public class Reimu : MonoBehaviour
     {
         // Returns to the start position, since the descent moves it by offsets and would otherwise
         // begin where the last run ended.
-        transform.position = orginPos;
+        transform.position = originPos;
         aniTime = 0;
         transform.GetComponent<SpriteRenderer>().enabled = true;
         transform.GetChild(0).GetComponent<SpriteRenderer>().enabled = false;
