@@ -6,7 +6,7 @@ using UnityEngine;
 public class StarFlyControl : ManagerBase<StarFlyControl>
 {
     Animator myAni;
-    int tim;
+    int starDelay;
 
     protected override void Awake()
     {
@@ -16,12 +16,12 @@ public class StarFlyControl : ManagerBase<StarFlyControl>
 
     private void FixedUpdate()
     {
-        // tim counts physics steps; the star is granted on the step it reaches zero, not while it
+        // starDelay counts physics steps; the star is granted on the step it reaches zero, not while it
         // stays there.
-        if(tim > 0)
+        if(starDelay > 0)
         {
-            tim--;
-            if(tim == 0)
+            starDelay--;
+            if(starDelay == 0)
             {
                 // If the battle ended or a rocket started during the flight, no star is given.
                 if(ManagerBase<CurrentDataHub>.Instance.isBattle && !ManagerBase<GameManager>.Instance.isOver && !ManagerBase<Rocket>.Instance.CheckRocket())
@@ -38,7 +38,7 @@ public class StarFlyControl : ManagerBase<StarFlyControl>
     public void ResetAll()
     {
         myAni.Play("Idle");
-        tim = 0;
+        starDelay = 0;
     }
 
     public void PlayAni()
@@ -46,7 +46,7 @@ public class StarFlyControl : ManagerBase<StarFlyControl>
         myAni.SetTrigger("isFly");
         // 78 fixed steps before the star is added; at the default 0.02 s step this is about 1.56
         // s.
-        tim = 78;
+        starDelay = 78;
     }
 
     private void GetStar()

@@ -7,9 +7,9 @@ public class WaterDoll:ManagerBase<WaterDoll>
     private Animator myAni;
 
     /// <summary>
-    /// tim is the click cooldown in fixed steps; waterCount counts clicks within the current level.
+    /// cooldown is the click cooldown in fixed steps; waterCount counts clicks within the current level.
     /// </summary>
-    private int tim, waterCount;
+    private int cooldown, waterCount;
     public int flwLevel;
 
 
@@ -63,19 +63,19 @@ public class WaterDoll:ManagerBase<WaterDoll>
             ok = false;
         }
 
-        if (tim <= 0 && flwLevel < 7 && ok)
+        if (cooldown <= 0 && flwLevel < 7 && ok)
         {
             // 75 fixed steps, 1.5 seconds at the default rate, between waterings.
-            tim = 75;
+            cooldown = 75;
             Click();
         }
     }
 
     private void FixedUpdate()
     {
-        if (tim > 0)
+        if (cooldown > 0)
         {
-            tim--;
+            cooldown--;
         }
     }
 
@@ -139,7 +139,7 @@ public class WaterDoll:ManagerBase<WaterDoll>
 
     public void ResetAll()
     {
-        tim = 0;
+        cooldown = 0;
         waterCount = 0;
         flwLevel = 0;
         RefreshFlw();
