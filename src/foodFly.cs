@@ -6,10 +6,10 @@ using UnityEngine;
 /// </summary>
 public class foodFly : MonoBehaviour
 {
-    int tppp; public int mode;
+    int kind; public int mode;
     private Vector3 startPos;
     private Vector3 targetPos;
-    private float flyTime; float delTime; bool isMoving;
+    private float flyTime; float elapsedTime; bool isMoving;
     private int waitTime;
 
     void Update()
@@ -20,15 +20,15 @@ public class foodFly : MonoBehaviour
             // times 50, so mode 0 delays depend on frame rate.
             if (isMoving && waitTime <= 0)
             {
-                if (tppp == 6)
+                if (kind == 6)
                 {
                     // Target 6 follows kkr every frame, while other targets are fixed at reset.
                     targetPos = CurrentDataHub.Instance.kkr.transform.position;
                 }
-                delTime += Time.deltaTime;
-                float t = Mathf.Clamp01(delTime / flyTime);
+                elapsedTime += Time.deltaTime;
+                float t = Mathf.Clamp01(elapsedTime / flyTime);
                 transform.position = Vector3.Lerp(startPos, targetPos, t);
-                // t is clamped to 1 and flyTime is 1, so this holds once delTime reaches one
+                // t is clamped to 1 and flyTime is 1, so this holds once elapsedTime reaches one
                 // second.
                 if (t >= flyTime)
                 {
@@ -65,27 +65,27 @@ public class foodFly : MonoBehaviour
         }
     }
 
-    public void ResetAll(int tp, Vector3 ps, float waitTim)
+    public void ResetAll(int kind, Vector3 start, float waitSeconds)
     {
-        tppp = tp;
-        this.startPos = ps;
+        this.kind = kind;
+        this.startPos = start;
         transform.position = startPos;
-        delTime = 0f;
+        elapsedTime = 0f;
         flyTime = 1f;
         isMoving = true;
         targetPos = CurrentDataHub.Instance.GetCharaPos(31);
-        if (tp == 4) { targetPos = CurrentDataHub.Instance.GetCharaPos(36); }
-        if (tp == 5) { targetPos = TerrainManager.Instance.house.transform.position + new Vector3(0f, 3f, 0f); }
-        if (tp == 6) { targetPos = CurrentDataHub.Instance.kkr.transform.position; }
+        if (kind == 4) { targetPos = CurrentDataHub.Instance.GetCharaPos(36); }
+        if (kind == 5) { targetPos = TerrainManager.Instance.house.transform.position + new Vector3(0f, 3f, 0f); }
+        if (kind == 6) { targetPos = CurrentDataHub.Instance.kkr.transform.position; }
         // Seconds are turned into 50-per-second ticks. For example, 0.4 seconds gives 20 ticks, so
         // the i * 0.2 seconds passed by FoodMeta staggers icons 10 ticks apart.
-        waitTime = ToolManager.FloatToInt_ByUp(waitTim * 50f);
+        waitTime = ToolManager.FloatToInt_ByUp(waitSeconds * 50f);
         for(int i = 0;i< transform.childCount; i++)
         {
             transform.GetChild(i).gameObject.SetActive(false);
         }
-        // tp selects which child is shown, so it must be below childCount.
-        transform.GetChild(tp).gameObject.SetActive(true);
+        // kind selects which child is shown, so it must be below childCount.
+        transform.GetChild(kind).gameObject.SetActive(true);
         if (mode == 1)
         {
             // Only children 0 to 2 are faded in mode 1, so their alpha is reset to white on every
