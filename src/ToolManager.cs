@@ -9,8 +9,8 @@ using UnityEngine;
 /// </summary>
 public class ToolManager : ManagerBase<ToolManager>
 {
-    private string timeS=" : ";
-    private string zeroo="0";
+    private string timeSeparator=" : ";
+    private string zero="0";
     protected override void Awake()
     {
         base.Awake();
@@ -43,18 +43,15 @@ public class ToolManager : ManagerBase<ToolManager>
     /// <returns></returns>
     public static string StringSplicing(string stringA, string stringB)
     {
-        string result = string.Format("{0}{1}", stringA, stringB);
-        return result;
+        return string.Format("{0}{1}", stringA, stringB);
     }
     public static string StringSplicing(string stringA, string stringB, string stringC)
     {
-        string result = string.Format("{0}{1}{2}", stringA, stringB, stringC);
-        return result;
+        return string.Format("{0}{1}{2}", stringA, stringB, stringC);
     }
     public static string StringSplicing(string stringA, string stringB, string stringC,string stringD)
     {
-        string result = string.Format("{0}{1}{2}{3}", stringA, stringB, stringC, stringD);
-        return result;
+        return string.Format("{0}{1}{2}{3}", stringA, stringB, stringC, stringD);
     }
     public static string StringSplicing(string[] stringN)
     {
@@ -70,26 +67,26 @@ public class ToolManager : ManagerBase<ToolManager>
     /// Expects at least three values, read as the leading field and then two fields padded to two
     /// digits; [1, 5, 30] gives "1 : 05 : 30".
     /// </summary>
-    public string TimeShowString(List<int> tim)
+    public string TimeShowString(List<int> timeParts)
     {
-        string ls = tim[0].ToString();
-        if (tim[1]<10)
+        string timeText = timeParts[0].ToString();
+        if (timeParts[1]<10)
         {
-            ls = StringSplicing(ls, timeS, zeroo, tim[1].ToString());
+            timeText = StringSplicing(timeText, timeSeparator, zero, timeParts[1].ToString());
         }
         else
         {
-            ls = StringSplicing(ls, timeS, tim[1].ToString());
+            timeText = StringSplicing(timeText, timeSeparator, timeParts[1].ToString());
         }
-        if (tim[2] < 10)
+        if (timeParts[2] < 10)
         {
-            ls = StringSplicing(ls, timeS, zeroo, tim[2].ToString());
+            timeText = StringSplicing(timeText, timeSeparator, zero, timeParts[2].ToString());
         }
         else
         {
-            ls = StringSplicing(ls, timeS, tim[2].ToString());
+            timeText = StringSplicing(timeText, timeSeparator, timeParts[2].ToString());
         }
-        return ls;
+        return timeText;
         
     }
 
@@ -137,22 +134,22 @@ public class ToolManager : ManagerBase<ToolManager>
             {
                 // From 1000 to 99999 the value is shown in full with a comma, so 12005 gives
                 // "12,005"; the remainder is zero-padded to three digits.
-                float yy = coin * 0.001f;
-                int ytemp = coin % 1000;
-                string ddd;
-                if (ytemp < 10)
+                float thousands = coin * 0.001f;
+                int remainder = coin % 1000;
+                string remainderText;
+                if (remainder < 10)
                 {
-                    ddd = ToolManager.StringSplicing("00", ytemp.ToString());
+                    remainderText = ToolManager.StringSplicing("00", remainder.ToString());
                 }
-                else if (ytemp >= 10 && ytemp < 100)
+                else if (remainder >= 10 && remainder < 100)
                 {
-                    ddd = ToolManager.StringSplicing("0", ytemp.ToString());
+                    remainderText = ToolManager.StringSplicing("0", remainder.ToString());
                 }
                 else
                 {
-                    ddd = ytemp.ToString();
+                    remainderText = remainder.ToString();
                 }
-                showStr = StringSplicing((((int)yy).ToString()), ",", ddd);
+                showStr = StringSplicing((((int)thousands).ToString()), ",", remainderText);
             }
         }
         else
@@ -224,8 +221,7 @@ public class ToolManager : ManagerBase<ToolManager>
     public static int FloatToInt(float count)
     {
         // Convert.ToInt32 rounds halves to the even neighbour, so 2.5 gives 2 and 3.5 gives 4.
-        int result = Convert.ToInt32(count);
-        return result;
+        return Convert.ToInt32(count);
     }
     /// <summary>
     /// 随机一个百分比数
@@ -234,8 +230,7 @@ public class ToolManager : ManagerBase<ToolManager>
     public static int GetRandomCountByPercent()
     {
         // Integer Range excludes the upper bound, so the result is 0 to 99.
-        int result = UnityEngine.Random.Range(0, 100);
-        return result;
+        return UnityEngine.Random.Range(0, 100);
     }
     /// <summary>
     /// 随机一个万分比数
@@ -306,18 +301,18 @@ public class ToolManager : ManagerBase<ToolManager>
         // ct must not exceed the number of elements. Each pick is removed before the next, so the
         // same slot is never chosen twice.
         int[] result = new int[ct];
-        List<int> ls = new List<int>();
+        List<int> pool = new List<int>();
         for (int i = 0; i < lst.Length; i++)
         {
-            ls.Add(lst[i]);
+            pool.Add(lst[i]);
         }
         for (int i = 0; i < ct; i++)
         {
-            int singleLst = GetSingleRandomCount(ls);
+            int picked = GetSingleRandomCount(pool);
             // Remove deletes only the first matching value, so repeated values in lst can each
             // still be drawn once.
-            ls.Remove(singleLst);
-            result[i] = singleLst;
+            pool.Remove(picked);
+            result[i] = picked;
         }
         return result;
     }
@@ -330,13 +325,13 @@ public class ToolManager : ManagerBase<ToolManager>
     public static List<int> GetSomeRandomCount(List<int> lst, int ct)
     {
         List<int> result = new List<int>();
-        // ls is the caller's list itself, not a copy, so the picked values are removed from lst.
-        List<int> ls = lst;
+        // pool is the caller's list itself, not a copy, so the picked values are removed from lst.
+        List<int> pool = lst;
         for (int i = 0; i < ct; i++)
         {
-            int singleLst = GetSingleRandomCount(ls);
-            ls.Remove(singleLst);
-            result.Add(singleLst);
+            int picked = GetSingleRandomCount(pool);
+            pool.Remove(picked);
+            result.Add(picked);
         }
         return result;
     }
@@ -347,10 +342,9 @@ public class ToolManager : ManagerBase<ToolManager>
     /// <returns></returns>
     public static float AttackRate_SystemToPersecondCount(int systemCount)
     {
-        float temp = systemCount;
         // Converts a system value to a rate with a constant of 50: 25 gives 2 per second. Zero
         // gives infinity.
-        return 50.0f / temp;
+        return 50.0f / systemCount;
     }
     /// <summary>
     /// 将系统变量换算为攻速次/s
@@ -359,42 +353,37 @@ public class ToolManager : ManagerBase<ToolManager>
     /// <returns></returns>
     public static int AttackRate_PersecondCountToSystem(float persecondCount)
     {
-        float temp = persecondCount;
         // Inverse of the conversion above, floored: 3 per second gives floor(16.67) = 16.
-        return FloatToInt_ByDown(50.0f / temp);
+        return FloatToInt_ByDown(50.0f / persecondCount);
     }
 
     /// <summary>
     /// 浮点数变为整数，普通四舍五入
     /// </summary>
-    /// <param name="vl"></param>
+    /// <param name="value"></param>
     /// <returns></returns>
-    public static int FloatToInt_Normal(float vl)
+    public static int FloatToInt_Normal(float value)
     {
         // Mathf.RoundToInt rounds halves to even, the same as Convert.ToInt32.
-        int result = Mathf.RoundToInt(vl);
-
-        return result;
+        return Mathf.RoundToInt(value);
     }
     /// <summary>
     /// 浮点数变为整数，不足向上数再进位
     /// </summary>
-    /// <param name="vl"></param>
+    /// <param name="value"></param>
     /// <returns></returns>
-    public static int FloatToInt_ByUp(float vl)
+    public static int FloatToInt_ByUp(float value)
     {
-        int result = Mathf.CeilToInt(vl);
-        return result;
+        return Mathf.CeilToInt(value);
     }
     /// <summary>
     /// 浮点数变为整数，不足向下数再退位
     /// </summary>
-    /// <param name="vl"></param>
+    /// <param name="value"></param>
     /// <returns></returns>
-    public static int FloatToInt_ByDown(float vl)
+    public static int FloatToInt_ByDown(float value)
     {
-        int result = Mathf.FloorToInt(vl);
-        return result;
+        return Mathf.FloorToInt(value);
     }
 
     /// <summary>
@@ -406,27 +395,27 @@ public class ToolManager : ManagerBase<ToolManager>
     public float CheckNumPer(int currentCt,int maxCt)
     {
         // maxCt of 0 gives infinity or NaN instead of an exception.
-        return (float)currentCt / (float)maxCt;
+        return (float)currentCt / maxCt;
     }
     /// <summary>
     /// 战斗层数：3合1法后要除去几个每个能量环的
     /// </summary>
-    /// <param name="vl"></param>
+    /// <param name="value"></param>
     /// <param name="eachCount"></param>
     /// <returns></returns>
-    public int CheckThreeToOne_Down(int vl,int eachCount)
+    public int CheckThreeToOne_Down(int value,int eachCount)
     {
-        return ToolManager.FloatToInt_ByDown((float)vl/(float)eachCount);
+        return ToolManager.FloatToInt_ByDown((float)value/eachCount);
     }
     /// <summary>
     /// 战斗层数：3合1法后要除去几个每个能量环的
     /// </summary>
-    /// <param name="vl"></param>
+    /// <param name="value"></param>
     /// <param name="eachCount"></param>
     /// <returns></returns>
-    public int CheckThreeToOne_Up(int vl, int eachCount)
+    public int CheckThreeToOne_Up(int value, int eachCount)
     {
-        return ToolManager.FloatToInt_ByUp((float)vl / (float)eachCount);
+        return ToolManager.FloatToInt_ByUp((float)value / eachCount);
     }
     /// <summary>
     /// 根据顺时针方向，物体沿着旋转中心走了多少度之后，旋转的位置
@@ -434,14 +423,13 @@ public class ToolManager : ManagerBase<ToolManager>
     /// <param name="targetVec"></param>
     /// <param name="centerVec"></param>
     /// <param name="angle"></param>
-    /// <param name="axi"></param>
+    /// <param name="axis"></param>
     /// <returns></returns>
-    public Vector3 VecRotate(Vector3 targetVec, Vector3 centerVec, float angle, Vector3 axi)
+    public Vector3 VecRotate(Vector3 targetVec, Vector3 centerVec, float angle, Vector3 axis)
     {
-        // Rotates targetVec by angle degrees about axi through centerVec. The direction follows
+        // Rotates targetVec by angle degrees about axis through centerVec. The direction follows
         // Unity's rotation convention for that axis.
-        Vector3 rotate = Quaternion.AngleAxis(angle, axi) * (targetVec - centerVec) + centerVec;
-        return rotate;       
+        return Quaternion.AngleAxis(angle, axis) * (targetVec - centerVec) + centerVec;       
         
     }
 
