@@ -324,7 +324,7 @@ public class ResourcesHub : ManagerBase<ResourcesHub>
     /// <summary>
     /// Builds a pooled effect from prefabsDic_FX; fxID must be a loaded key or the lookup throws.
     /// </summary>
-    public GameObject CreateFX(int fxID, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool normalOffset, bool isFloatingData, Vector3 startPos, Vector3 dir = default(Vector3), int rotat = 0)
+    public GameObject CreateFX(int fxID, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool isOneTime, bool isBreak, Vector3 startPos, Vector3 dir = default(Vector3), int rotat = 0)
     {
         // When setting 10 is zero or below, listed effects are skipped and null is returned,
         // unless exempted or their prefab has a Rigidbody2D; callers must accept null.
@@ -333,17 +333,17 @@ public class ResourcesHub : ManagerBase<ResourcesHub>
         var fx = ObjectPoolManager.Instance.InstantiateGameObject(prefabsDic_FX[fxID]);
         // The pooled object must carry FXControl; ResetData reinitialises it because the pool may
         // hand back a used instance.
-        fx.transform.GetComponent<FXControl>().ResetData(src, pt, dmg, kpTim, flySpd, normalOffset, isFloatingData, startPos, dir, rotat);
+        fx.transform.GetComponent<FXControl>().ResetData(src, pt, dmg, kpTim, flySpd, isOneTime, isBreak, startPos, dir, rotat);
         return fx;
     }
 
-    public void WaitCreateFX(float wtTim, int fxID, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool normalOffset, bool isFloatingData, Vector3 startPos, Vector3 dir = default(Vector3), int rotat = 0)
+    public void WaitCreateFX(float wtTim, int fxID, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool isOneTime, bool isBreak, Vector3 startPos, Vector3 dir = default(Vector3), int rotat = 0)
     {
-        StartCoroutine(WaitCreateFX_Wait(wtTim, fxID, src, pt, dmg, kpTim, flySpd, normalOffset, isFloatingData, startPos, dir, rotat));
+        StartCoroutine(WaitCreateFX_Wait(wtTim, fxID, src, pt, dmg, kpTim, flySpd, isOneTime, isBreak, startPos, dir, rotat));
     }
-    public void WaitCreateFX_Follow(float wtTim, int fxID, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool normalOffset, bool isFloatingData, GameObject startObject, Vector3 dir, int rotat = 0)
+    public void WaitCreateFX_Follow(float wtTim, int fxID, GameObject src, int pt, int dmg, float kpTim, float flySpd, bool isOneTime, bool isBreak, GameObject startObject, Vector3 dir, int rotat = 0)
     {
-        StartCoroutine(WaitCreateFX_Wait_Follow(wtTim, fxID, src, pt, dmg, kpTim, flySpd, normalOffset, isFloatingData, startObject, dir, rotat));
+        StartCoroutine(WaitCreateFX_Wait_Follow(wtTim, fxID, src, pt, dmg, kpTim, flySpd, isOneTime, isBreak, startObject, dir, rotat));
     }
 
 
