@@ -1313,10 +1313,10 @@ public class DataHub : ManagerBase<DataHub>
 
 
     /// <summary>
-    /// Despite its name, this returns a project ID for a character ID. The values match
+    /// Returns a project ID for a character ID. The values match
     /// DollIDToProID for the primary doll of each character. Unknown IDs return 0.
     /// </summary>
-    public int GetDollCount(int charaID)
+    public int CharaIDToProID(int charaID)
     {
         switch (charaID)
         {

@@ -626,7 +626,7 @@ public class ProjectControl : ManagerBase<ProjectControl>, IPointerEnterHandler,
         int titleDollCount = 0;
         if (buildingID < 130)
         {
-            titleDollCount = ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(ManagerBase<DataHub>.Instance.GetDollCount(buildingID));
+            titleDollCount = ManagerBase<CurrentDataHub>.Instance.CheckProjectLevel(ManagerBase<DataHub>.Instance.CharaIDToProID(buildingID));
         }
         switch (buildingID)
         {
