@@ -70,11 +70,11 @@ public class DropItem : MonoBehaviour
         // steps.
         flyTime = Random.Range(17,25);
         transform.position = TerrainManager.Instance.house.transform.position;
-        // The child is kept facing up while the parent is aimed down, then turned up to 80 degrees
-        // either way, so the item flies off the house in a random downward arc.
-        transform.GetChild(0).transform.up = Vector3.up;
+        // The parent is aimed down, then turned up to 80 degrees either way, so the item flies off
+        // the house in a random downward arc; the child is then set facing up.
         transform.up = Vector3.down;
         transform.Rotate(0f, 0f, Random.Range(-80f, 80f));
+        transform.GetChild(0).transform.up = Vector3.up;
     }
     #endregion
 }

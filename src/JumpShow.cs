@@ -48,10 +48,10 @@ public class JumpShow : MonoBehaviour
         transform.parent = ManagerBase<GameManager>.Instance.CanvasFX.transform;
         transform.localScale = new Vector3(1, 1, 1);
         transform.GetChild(0).localScale = new Vector3(1, 1, 1);
+        duration = 0;
         transform.position = Camera.main.WorldToScreenPoint(target.transform.position + new Vector3(0, 0.2f,0))
             + new Vector3(0, flySpeed*duration, 0);
         GetComponent<Text>().text = content;
-        duration = 0;
     } 
 
 

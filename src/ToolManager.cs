@@ -325,8 +325,8 @@ public class ToolManager : ManagerBase<ToolManager>
     public static List<int> GetSomeRandomCount(List<int> lst, int ct)
     {
         List<int> result = new List<int>();
-        // pool is the caller's list itself, not a copy, so the picked values are removed from lst.
-        List<int> pool = lst;
+        // pool is a copy, so the picked values are not removed from the caller's list.
+        List<int> pool = new List<int>(lst);
         for (int i = 0; i < ct; i++)
         {
             int picked = GetSingleRandomCount(pool);
